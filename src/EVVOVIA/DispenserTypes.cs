@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+
+namespace EVVOVIA
+{
+	public class DispenserTypes
+	{
+		private List<DispenserType> types;
+
+		public DispenserTypes(params DispenserType[] supportedTypes)
+		{
+			types = new List<DispenserType>();
+			for (int i = 0; i < supportedTypes.Length; i++)
+			{
+				types.Add(supportedTypes[i]);
+			}
+		}
+
+		/// <summary>
+		/// UNSPECIFIED is always accepted, even if it was not passed to the constructor. Any other
+		/// type must be in the supported list.
+		/// </summary>
+		public bool IsSupported(DispenserType type)
+		{
+			if (type == DispenserType.UNSPECIFIED)
+			{
+				return true;
+			}
+			else
+			{
+				return types.Exists(delegate(DispenserType d) { return d == type; });
+			}
+		}
+	}
+}

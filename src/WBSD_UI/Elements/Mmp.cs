@@ -1,0 +1,11 @@
+namespace WBSD_UI.Elements
+{
+    /// <summary>
+    /// NO is 0, the value of an unset field.
+    /// </summary>
+    public enum Mmp
+    {
+        NO = 0,
+        YES
+    }
+}
