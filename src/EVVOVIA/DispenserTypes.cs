@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using WBSD_UI;
 
 namespace EVVOVIA
 {
@@ -16,12 +17,12 @@ namespace EVVOVIA
 		}
 
 		/// <summary>
-		/// UNSPECIFIED is always accepted, even if it was not passed to the constructor. Any other
+		/// NONE (type not known yet) is always accepted, even if it was not passed to the constructor. Any other
 		/// type must be in the supported list.
 		/// </summary>
 		public bool IsSupported(DispenserType type)
 		{
-			if (type == DispenserType.UNSPECIFIED)
+			if (type == DispenserType.NONE)
 			{
 				return true;
 			}

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using WBSD_UI;
 
 namespace EVVOVIA
 {
@@ -70,7 +71,7 @@ namespace EVVOVIA
 			return true;
 		}
 
-		public static ErrorLogEntry Find(string[] entryItemArray)
+		public static ErrorLogEntry Find(params string[] entryItemArray)
 		{
 			if(errorLog == null)
 			{

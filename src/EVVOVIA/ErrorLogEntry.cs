@@ -3,6 +3,7 @@ using System.Globalization;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
+using WBSD_UI;
 
 namespace EVVOVIA
 {

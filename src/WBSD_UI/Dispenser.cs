@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Diagnostics;
+using EVVOVIA;
 
 namespace WBSD_UI
 {
@@ -653,7 +654,7 @@ namespace WBSD_UI
 
         private void MessageHeader(ushort messageId, ref byte[] buffer, int bufferOffset)
         {
-            buffer[bufferOffset + 0] = Constants.STX;
+            buffer[bufferOffset + 0] = Constants.STX_CHARACTER;
             buffer[bufferOffset + 1] = Constants.PROTOCOL_ID;
             buffer[bufferOffset + 2] = (byte)(messageId >> 8);
             buffer[bufferOffset + 3] = (byte)(messageId);
@@ -1047,7 +1048,7 @@ namespace WBSD_UI
                switch (rxMessage.Length)
                {
                    case 0: // First char received
-                       if (data[i] == Constants.STX)
+                       if (data[i] == Constants.STX_CHARACTER)
                        {
                            rxMessage.Flush();
                            rxMessage.StartByte = data[i];
@@ -1061,7 +1062,7 @@ namespace WBSD_UI
                            rxMessage.Length += 1;
                        }
                        // If some wrong byte is received, interpretation is interrupted
-                       else if (data[i] == Constants.STX)
+                       else if (data[i] == Constants.STX_CHARACTER)
                        {
                            // hello there we are again
                        }

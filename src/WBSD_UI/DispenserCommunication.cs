@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Threading;
 using System.IO;
 using System.Windows.Forms;
+using EVVOVIA;
 
-using WBSD_UI.Properties;
 
 namespace WBSD_UI
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Threading;
 
-using WBSD_UI.Properties;
 using static WBSD_UI.Utils;
 
 namespace WBSD_UI

@@ -1,5 +1,4 @@
 using System;
-using WBSD_UI.Properties;
 using static WBSD_UI.Utils;
 
 namespace WBSD_UI

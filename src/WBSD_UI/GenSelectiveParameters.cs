@@ -1,6 +1,7 @@
 namespace WBSD_UI
 {
 	using WBSD_UI.Elements;
+	using EVVOVIA;
 
 	/// <summary>
 	/// Builds the full list of adjustable settings in one fixed sequence. Each entry ties a

@@ -104,7 +104,7 @@ namespace WBSD_UI
 		}
 
 
-		public String GetText(String label, Boolean isControl)
+		public String GetText(String label, Boolean isControl = false)
 		{
 			String text;
 			// A missing label is logged and shown as placeholder text instead of throwing, so the

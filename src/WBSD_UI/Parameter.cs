@@ -1,4 +1,5 @@
 using System;
+using EVVOVIA;
 
 namespace WBSD_UI
 {

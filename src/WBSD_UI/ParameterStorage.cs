@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Threading;
 using System.Collections.Generic;
+using EVVOVIA;
 namespace WBSD_UI
 {
 	public class ParameterStorage

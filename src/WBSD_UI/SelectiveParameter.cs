@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using WBSD_UI.Elements;
+using EVVOVIA;
 
 namespace WBSD_UI
 {

@@ -3,8 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
 using System.Collections.Generic;
-using WBSD_NET;
 using Timer = System.Threading.Timer;
+using EVVOVIA;
 
 namespace WBSD_UI
 {

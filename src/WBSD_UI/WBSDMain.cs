@@ -9,6 +9,8 @@ using WBSD_UI.Elements.Navigation;
 using WBSD_UI.Screens;
 using WBSD_UI.Screens.Custom;
 using WBSD_UI.Screens.Generated;
+using EVVOVIA.Screens.Custom;
+using EVVOVIA.Screens.Generated;
 
 /// <summary>
 /// The WBSD root level WinForm

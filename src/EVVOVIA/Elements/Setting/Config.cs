@@ -1,7 +1,9 @@
-using PRIRETOR_Configuration;
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
+using WBSD_UI;
+using WBSD_UI.Elements;
+using WBSD_UI.Elements.Setting;
 
 namespace EVVOVIA.Elements.Setting
 {

@@ -1,6 +1,8 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
+using WBSD_UI;
+using WBSD_UI.Screens;
 namespace EVVOVIA.Screens.Custom
 {
   /// <summary>

@@ -6,6 +6,10 @@ using System.Windows.Forms;
 using EVVOVIA.Screens.Generated;
 using EVVOVIA;
 using EVVOVIA.Elements;
+using WBSD_UI;
+using WBSD_UI.Elements;
+using WBSD_UI.Screens;
+using WBSD_UI.Screens.Generated;
 
 namespace EVVOVIA.Screens.Custom
 {
@@ -154,7 +158,7 @@ namespace EVVOVIA.Screens.Custom
 			
 			// PlatformInit contains code more related to the platform to run so this 
 			// PlatformInit code is only exectued on the clients GUI platform
-			MultiLanguage.Language lang = MultiLanguage.Language.GetLanguage();
+			WBSD_UI.Language lang = WBSD_UI.Language.GetLanguage();
 			this.parameterStorage = ParameterStorage.GetParameterStorage();
 			if (Utils.GetDispenserType() == DispenserType.C600)
 			{
@@ -193,7 +197,7 @@ namespace EVVOVIA.Screens.Custom
 				}
 			}
 
-			if (this.SubScreenId != ScreenId.DRINK)
+			if (this.SubScreenId != ScreenId.UIB_BUTTONS)
 			{
 				this.buttonStop.Enabled = false;
 				this.buttonLockMode.Enabled = false;
@@ -337,7 +341,7 @@ namespace EVVOVIA.Screens.Custom
 		{
 			// Live button states are only shown when this screen is opened for drinks; other uses
 			// only pick a button.
-			if (!this.platformInitialized || this.SubScreenId != ScreenId.DRINK)
+			if (!this.platformInitialized || this.SubScreenId != ScreenId.UIB_BUTTONS)
 			{
 				return;
 			}
@@ -509,16 +513,16 @@ namespace EVVOVIA.Screens.Custom
 								nextScreen.DrinkButton = new DrinkButton(j + 1, i + 1);
 								if (nextScreen.PlatformInit())
 								{
-									PRIRETORForm.GetPRIRETORForm().AddScreenToList(nextScreen);
+									WBSDForm.GetWBSDForm().AddScreenToList(nextScreen);
 									nextScreen.ShowDialog();
 									// The screen is removed from the list only on a normal return;
 									// if ShowDialog throws, the removal is skipped.
-									PRIRETORForm.GetPRIRETORForm().RemoveScreenFromList(nextScreen);
+									WBSDForm.GetWBSDForm().RemoveScreenFromList(nextScreen);
 								}
 							}
 							catch (AppException ex)
 							{
-								MultiLanguage.Language lang = MultiLanguage.Language.GetLanguage();
+								WBSD_UI.Language lang = WBSD_UI.Language.GetLanguage();
 								MessageBox.Show(ex.Message, lang.GetText("TXT_UI_MESSAGE_01", false));
 							}
 						}

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using EVVOVIA.Screens.Generated;
+using WBSD_UI.Screens;
 
 namespace EVVOVIA.Screens.Custom
 {
@@ -38,7 +39,7 @@ namespace EVVOVIA.Screens.Custom
 
 			// PlatformInit contains code more related to the platform to run so this 
 			// PlatformInit code is only exectued on the clients GUI platform
-			MultiLanguage.Language lang = MultiLanguage.Language.GetLanguage();
+			WBSD_UI.Language lang = WBSD_UI.Language.GetLanguage();
 
 			this.Text = lang.GetText("TXT_SCR_NAME_102", false);	// Screen title
 			this.menuBack.Text = lang.GetText("TXT_MENU_BACK",true); // Label for back menu item

@@ -2,8 +2,11 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using EVVOVIA.Elements;
-using EVVOVIA.Elements.Action;
-using EVVOVIA.Elements.State;
+using WBSD_UI.Elements.Action;
+using WBSD_UI.Elements.State;
+using WBSD_UI;
+using WBSD_UI.Elements;
+using WBSD_UI.Screens;
 
 namespace EVVOVIA.Screens.Generated
 {

@@ -7,8 +7,9 @@ namespace EVVOVIA.Screens.Generated
 
   using log4net;
 
-  using EVVOVIA.Elements.State;
-  using EVVOVIA.Elements.Actions;
+  using WBSD_UI.Elements.State;
+  using WBSD_UI;
+  using WBSD_UI.Screens;
 
   public class CCAuditScreen : ActionScreen
   {

@@ -4,21 +4,22 @@ namespace EVVOVIA.Screens.Generated
     using System;
     using System.Drawing;
     using System.Windows.Forms;
+    using WBSD_UI;
     #endregion
 
     /// <summary>
     /// Operator screen showing the changer's current credit, the four tube counts, and a button
     /// that records a manual coin filling.
     /// </summary>
-    public class CCManualCoinsScreen : EVVOVIA.ActionScreen
+    public class CCManualCoinsScreen : WBSD_UI.Screens.ActionScreen
     {
         #region Screen element declarations
-        private EVVOVIA.Elements.State.Unitless unitless0;
-        private EVVOVIA.Elements.Action.Push push1;
-        private EVVOVIA.Elements.State.Unitless unitless2;
-        private EVVOVIA.Elements.State.Unitless unitless3;
-        private EVVOVIA.Elements.State.Unitless unitless4;
-        private EVVOVIA.Elements.State.Unitless unitless5;
+        private WBSD_UI.Elements.State.Unitless unitless0;
+        private WBSD_UI.Elements.Action.Push push1;
+        private WBSD_UI.Elements.State.Unitless unitless2;
+        private WBSD_UI.Elements.State.Unitless unitless3;
+        private WBSD_UI.Elements.State.Unitless unitless4;
+        private WBSD_UI.Elements.State.Unitless unitless5;
         #endregion
 
         #region Generated code
@@ -109,7 +110,7 @@ ResizeElement(this.label5b, (elem1Width + 20), (elem1Width - 13), 1);
 
         	// Screen element initializations
 // Initialize unitless0 (State Unitless without name)
-			this.unitless0 = new EVVOVIA.Elements.State.Unitless(this.label0a, this.label0b);
+			this.unitless0 = new WBSD_UI.Elements.State.Unitless(this.label0a, this.label0b);
 			// Displayed values are limited to zero and above.
 			this.unitless0.SetDomain(0, int.MaxValue);
 			this.unitless0.ListenTo(new Parameter("PAR_CC_CURRENT_CREDIT", Modules.PIB, 2000));
@@ -123,10 +124,10 @@ this.unitless0.AddDispenserType(DispenserType.C600);
 this.unitless0.AddDispenserType(DispenserType.C700);
 			this.unitless0.Update();
 // Initialize push1 (Trigger Push Button without name)
-			this.push1 = new EVVOVIA.Elements.Action.Push(this.label1, this.pushButton1);
+			this.push1 = new WBSD_UI.Elements.Action.Push(this.label1, this.pushButton1);
 			// The trigger starts inactive with 0 as its resting value and 1 as the value sent when
 			// pressed.
-			this.push1.State = EVVOVIA.Elements.TriggerState.INACTIVE;
+			this.push1.State = WBSD_UI.Elements.TriggerState.INACTIVE;
 			this.push1.SafeValue = 0;
 			this.push1.EnableValue = 1;
 			this.push1.ListenTo(new Parameter("PAR_CC_ADD_MANUAL_FILLING", Modules.PIB, 202008));
@@ -139,7 +140,7 @@ this.push1.AddDispenserType(DispenserType.C700);
 			// Triggers are preset rather than updated, unlike the state rows.
 			this.push1.Preset();
 // Initialize unitless2 (State Unitless without name)
-			this.unitless2 = new EVVOVIA.Elements.State.Unitless(this.label2a, this.label2b);
+			this.unitless2 = new WBSD_UI.Elements.State.Unitless(this.label2a, this.label2b);
 			this.unitless2.SetDomain(0, int.MaxValue);
 			this.unitless2.ListenTo(new Parameter("PAR_CC_MONEY_TUBE1", Modules.PIB, 2011));
 			this.stateElements.Add(this.unitless2);
@@ -150,7 +151,7 @@ this.unitless2.AddDispenserType(DispenserType.C600);
 this.unitless2.AddDispenserType(DispenserType.C700);
 			this.unitless2.Update();
 // Initialize unitless3 (State Unitless without name)
-			this.unitless3 = new EVVOVIA.Elements.State.Unitless(this.label3a, this.label3b);
+			this.unitless3 = new WBSD_UI.Elements.State.Unitless(this.label3a, this.label3b);
 			this.unitless3.SetDomain(0, int.MaxValue);
 			this.unitless3.ListenTo(new Parameter("PAR_CC_MONEY_TUBE2", Modules.PIB, 2012));
 			this.stateElements.Add(this.unitless3);
@@ -161,7 +162,7 @@ this.unitless3.AddDispenserType(DispenserType.C600);
 this.unitless3.AddDispenserType(DispenserType.C700);
 			this.unitless3.Update();
 // Initialize unitless4 (State Unitless without name)
-			this.unitless4 = new EVVOVIA.Elements.State.Unitless(this.label4a, this.label4b);
+			this.unitless4 = new WBSD_UI.Elements.State.Unitless(this.label4a, this.label4b);
 			this.unitless4.SetDomain(0, int.MaxValue);
 			this.unitless4.ListenTo(new Parameter("PAR_CC_MONEY_TUBE3", Modules.PIB, 2013));
 			this.stateElements.Add(this.unitless4);
@@ -172,7 +173,7 @@ this.unitless4.AddDispenserType(DispenserType.C600);
 this.unitless4.AddDispenserType(DispenserType.C700);
 			this.unitless4.Update();
 // Initialize unitless5 (State Unitless without name)
-			this.unitless5 = new EVVOVIA.Elements.State.Unitless(this.label5a, this.label5b);
+			this.unitless5 = new WBSD_UI.Elements.State.Unitless(this.label5a, this.label5b);
 			this.unitless5.SetDomain(0, int.MaxValue);
 			this.unitless5.ListenTo(new Parameter("PAR_CC_MONEY_TUBE4", Modules.PIB, 2014));
 			this.stateElements.Add(this.unitless5);

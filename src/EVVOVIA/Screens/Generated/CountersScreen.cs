@@ -4,10 +4,14 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using EVVOVIA.Elements.Setting;
-using EVVOVIA.Elements.State;
-using EVVOVIA.Elements.Navigation;
+using WBSD_UI.Elements.State;
+using WBSD_UI.Elements.Navigation;
 using EVVOVIA.Elements;
 using EVVOVIA.Screens.Custom;
+using WBSD_UI;
+using WBSD_UI.Elements;
+using WBSD_UI.Screens;
+using WBSD_UI.Screens.Generated;
 
 namespace EVVOVIA.Screens.Generated
 {
@@ -24,12 +28,12 @@ namespace EVVOVIA.Screens.Generated
         private Unitless unitless9;
         private RecipeVolume recipeVolume10;
         private RecipeVolume recipeVolume11;
-        private EVVOVIA.Elements.State.Volume volume12;
-        private EVVOVIA.Elements.State.Volume volume13;
-        private EVVOVIA.Elements.State.Volume volume14;
-        private EVVOVIA.Elements.State.Volume volume15;
+        private WBSD_UI.Elements.State.Volume volume12;
+        private WBSD_UI.Elements.State.Volume volume13;
+        private WBSD_UI.Elements.State.Volume volume14;
+        private WBSD_UI.Elements.State.Volume volume15;
         private NavigationElement navigation16;
-        private EVVOVIA.Elements.Setting.Volume volume17;
+        private WBSD_UI.Elements.Setting.Volume volume17;
 
         private IContainer components = null;
         private Label label1a;
@@ -92,16 +96,16 @@ namespace EVVOVIA.Screens.Generated
                     customscreen.PlatformInit();
                     // Screens are added to the main form's list while their modal dialog is open
                     // and removed once ShowDialog returns.
-                    PRIRETORForm.GetPRIRETORForm().AddScreenToList(customscreen);
+                    WBSDForm.GetWBSDForm().AddScreenToList(customscreen);
                     customscreen.ShowDialog();
-                    PRIRETORForm.GetPRIRETORForm().RemoveScreenFromList(customscreen);
+                    WBSDForm.GetWBSDForm().RemoveScreenFromList(customscreen);
                 }
                 else
                 {
                     screen.PlatformInit();
-                    PRIRETORForm.GetPRIRETORForm().AddScreenToList(screen);
+                    WBSDForm.GetWBSDForm().AddScreenToList(screen);
                     screen.ShowDialog();
-                    PRIRETORForm.GetPRIRETORForm().RemoveScreenFromList(screen);
+                    WBSDForm.GetWBSDForm().RemoveScreenFromList(screen);
                 }
             }
             catch (AppException ae)
@@ -318,7 +322,7 @@ namespace EVVOVIA.Screens.Generated
             this.recipeVolume11.AddDispenserType(DispenserType.C600);
             this.recipeVolume11.AddDispenserType(DispenserType.C700);
             this.recipeVolume11.Update();
-            this.volume12 = new EVVOVIA.Elements.State.Volume(this.label12a, this.label12b);
+            this.volume12 = new WBSD_UI.Elements.State.Volume(this.label12a, this.label12b);
             this.volume12.SetDomain(0, int.MaxValue);
             this.volume12.ListenTo(new Parameter[] { new Parameter("PAR_RTD_TOTAL", Modules.MCB, 5000) });
             this.stateElements.Add(this.volume12);
@@ -328,7 +332,7 @@ namespace EVVOVIA.Screens.Generated
             this.volume12.AddDispenserType(DispenserType.C600);
             this.volume12.AddDispenserType(DispenserType.C700);
             this.volume12.Update();
-            this.volume13 = new EVVOVIA.Elements.State.Volume(this.label13a, this.label13b);
+            this.volume13 = new WBSD_UI.Elements.State.Volume(this.label13a, this.label13b);
             this.volume13.SetDomain(0, int.MaxValue);
             this.volume13.ListenTo(new Parameter[] { new Parameter("PAR_CONCENTRATE_COUNTER_BIBL_VOLUME", Modules.MCB, 4000) });
             this.stateElements.Add(this.volume13);
@@ -338,7 +342,7 @@ namespace EVVOVIA.Screens.Generated
             this.volume13.AddDispenserType(DispenserType.C600);
             this.volume13.AddDispenserType(DispenserType.C700);
             this.volume13.Update();
-            this.volume14 = new EVVOVIA.Elements.State.Volume(this.label14a, this.label14b);
+            this.volume14 = new WBSD_UI.Elements.State.Volume(this.label14a, this.label14b);
             this.volume14.SetDomain(0, int.MaxValue);
             this.volume14.ListenTo(new Parameter[] { new Parameter("PAR_CONCENTRATE_COUNTER_BIBR_VOLUME", Modules.MCB, 4002) });
             this.stateElements.Add(this.volume14);
@@ -348,7 +352,7 @@ namespace EVVOVIA.Screens.Generated
             this.volume14.AddDispenserType(DispenserType.C600);
             this.volume14.AddDispenserType(DispenserType.C700);
             this.volume14.Update();
-            this.volume15 = new EVVOVIA.Elements.State.Volume(this.label15a, this.label15b);
+            this.volume15 = new WBSD_UI.Elements.State.Volume(this.label15a, this.label15b);
             this.volume15.SetDomain(0, int.MaxValue);
             this.volume15.ListenTo(new Parameter[] { new Parameter("PAR_WATER_FILTER_THROUGHPUT_COUNTER", Modules.MCB, 4013) });
             this.stateElements.Add(this.volume15);
@@ -361,7 +365,7 @@ namespace EVVOVIA.Screens.Generated
             this.navigation16 = new NavigationElement(this.button16);
             this.navigationElements.Add(this.navigation16);
             this.navigation16.Update();
-            this.volume17 = new EVVOVIA.Elements.Setting.Volume(this.label17, this.numericUpDown17);
+            this.volume17 = new WBSD_UI.Elements.Setting.Volume(this.label17, this.numericUpDown17);
             // The element domain and the NumericUpDown limits below must stay equal, otherwise the
             // control could accept a value the element rejects, or the reverse.
             this.volume17.SetDomain(0, 100000);

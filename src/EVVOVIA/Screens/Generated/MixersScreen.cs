@@ -1,9 +1,11 @@
 using System;
 using System.Windows.Forms;
 using EVVOVIA.Elements;
-using EVVOVIA.Elements.Action;
-using EVVOVIA.Elements.Config;
-using EVVOVIA.Elements.State;
+using WBSD_UI.Elements.Action;
+using WBSD_UI.Elements.State;
+using WBSD_UI;
+using WBSD_UI.Elements;
+using WBSD_UI.Screens;
 
 namespace EVVOVIA.Screens.Generated
 {
@@ -333,11 +335,11 @@ namespace EVVOVIA.Screens.Generated
             this.label0a = new System.Windows.Forms.Label();
             this.label0b = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this.pushButton1 = new xmt.PushButton();
+            this.pushButton1 = new WBSD_UI.PushButton();
             this.label2a = new System.Windows.Forms.Label();
             this.label2b = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
-            this.pushButton3 = new xmt.PushButton();
+            this.pushButton3 = new WBSD_UI.PushButton();
             this.label4a = new System.Windows.Forms.Label();
             this.comboBox4 = new System.Windows.Forms.ComboBox();
             this.label4b = new System.Windows.Forms.Label();
@@ -375,7 +377,7 @@ namespace EVVOVIA.Screens.Generated
             this.pushButton1.Name = "push1";
             this.pushButton1.Size = new System.Drawing.Size(75, 22);
             this.pushButton1.Text = "push";
-            this.pushButton1.MouseEvent += new xmt.PushButton.MouseEventCb(this.pushButton1_MouseEvent);
+            this.pushButton1.MouseEvent += new WBSD_UI.PushButton.MouseEventCb(this.pushButton1_MouseEvent);
             this.pushButton1.TabStop = false;
             // 
             // label2a
@@ -405,7 +407,7 @@ namespace EVVOVIA.Screens.Generated
             this.pushButton3.Name = "push3";
             this.pushButton3.Size = new System.Drawing.Size(75, 22);
             this.pushButton3.Text = "push";
-            this.pushButton3.MouseEvent += new xmt.PushButton.MouseEventCb(this.pushButton3_MouseEvent);
+            this.pushButton3.MouseEvent += new WBSD_UI.PushButton.MouseEventCb(this.pushButton3_MouseEvent);
             this.pushButton3.TabStop = false;
             // 
             // label4a
@@ -501,11 +503,11 @@ namespace EVVOVIA.Screens.Generated
 		private System.Windows.Forms.Label label0a;
 		private System.Windows.Forms.Label label0b;
 		private System.Windows.Forms.Label label1;
-		private xmt.PushButton pushButton1;
+		private WBSD_UI.PushButton pushButton1;
 		private System.Windows.Forms.Label label2a;
 		private System.Windows.Forms.Label label2b;
 		private System.Windows.Forms.Label label3;
-		private xmt.PushButton pushButton3;
+		private WBSD_UI.PushButton pushButton3;
 		private System.Windows.Forms.Label label4a;
 		private System.Windows.Forms.Label label4b;
 		private System.Windows.Forms.ComboBox comboBox4;

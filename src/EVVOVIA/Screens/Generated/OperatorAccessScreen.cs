@@ -1,8 +1,11 @@
 namespace EVVOVIA.Screens.Generated {
   using System;
-  using EVVOVIA.Controls;
   using EVVOVIA.Elements;
   using EVVOVIA.Elements.Setting;
+  using WBSD_UI;
+  using WBSD_UI.Elements;
+  using WBSD_UI.Elements.Setting;
+  using WBSD_UI.Screens;
   
   /// <summary>
   /// Screen OperatorAccessScreen.

@@ -1,17 +1,20 @@
 using System;
 using EVVOVIA.Elements;
-using EVVOVIA.Elements.State;
-using EVVOVIA.Elements.Action;
+using WBSD_UI.Elements.State;
+using WBSD_UI.Elements.Action;
 using EVVOVIA.Screens;
+using WBSD_UI;
+using WBSD_UI.Elements;
+using WBSD_UI.Screens;
 
 namespace EVVOVIA.Screens.Generated
 {
     public class PaymentTestScreen : ActionScreen
     {
-        private EVVOVIA.Elements.State.Unitless unitless0;
-        private EVVOVIA.Elements.State.Unitless unitless1;
-        private EVVOVIA.Elements.Navigation.NavigationElement navigation2;
-        private EVVOVIA.Elements.Action.Push push3;
+        private WBSD_UI.Elements.State.Unitless unitless0;
+        private WBSD_UI.Elements.State.Unitless unitless1;
+        private WBSD_UI.Elements.Navigation.NavigationElement navigation2;
+        private WBSD_UI.Elements.Action.Push push3;
 
         public PaymentTestScreen()
         {
@@ -23,7 +26,7 @@ namespace EVVOVIA.Screens.Generated
         {
             try
             {
-                Screens.Custom.PibButtonStateScreen testScreen = new EVVOVIA.Screens.Custom.PibButtonStateScreen();
+                WBSD_UI.Screens.Custom.PibButtonStateScreen testScreen = new WBSD_UI.Screens.Custom.PibButtonStateScreen();
 
                 // When SelectDrinkButton is true, the UIB button screen is shown instead, and
                 // testScreen is never initialised or shown.
@@ -34,16 +37,16 @@ namespace EVVOVIA.Screens.Generated
                     // The screen is registered only while its dialog is open and is removed once
                     // it closes.
                     btnScreen.PlatformInit();
-                    PRIRETORForm.GetPRIRETORForm().AddScreenToList(btnScreen);
+                    WBSDForm.GetWBSDForm().AddScreenToList(btnScreen);
                     btnScreen.ShowDialog();
-                    PRIRETORForm.GetPRIRETORForm().RemoveScreenFromList(btnScreen);                    
+                    WBSDForm.GetWBSDForm().RemoveScreenFromList(btnScreen);                    
                 }
                 else
                 {
                     testScreen.PlatformInit();
-                    PRIRETORForm.GetPRIRETORForm().AddScreenToList(testScreen);
+                    WBSDForm.GetWBSDForm().AddScreenToList(testScreen);
                     testScreen.ShowDialog();
-                    PRIRETORForm.GetPRIRETORForm().RemoveScreenFromList(testScreen);
+                    WBSDForm.GetWBSDForm().RemoveScreenFromList(testScreen);
                 }
             }
             catch (AppException appEx)
@@ -107,7 +110,7 @@ namespace EVVOVIA.Screens.Generated
             unitless0 = new Unitless(label0a, label0b);
             // Accepts any value from -1 upward.
             unitless0.SetDomain(-1, int.MaxValue);
-            unitless0.ListenTo(new EVVOVIA.Parameter[]{new Parameter("PAR_TEST_COIN_VALIDATION",Modules.PIB,200100)});
+            unitless0.ListenTo(new WBSD_UI.Parameter[]{new Parameter("PAR_TEST_COIN_VALIDATION",Modules.PIB,200100)});
             this.stateElements.Add(unitless0);
             unitless0.AddDispenserType(DispenserType.C100);
             unitless0.AddDispenserType(DispenserType.C160);
@@ -120,7 +123,7 @@ namespace EVVOVIA.Screens.Generated
             unitless1.SetDomain(0,1);
             unitless1.AddDomainItem(new DomainItem(0, "TXT_OFF"));
             unitless1.AddDomainItem(new DomainItem(1, "TXT_ON"));
-            unitless1.ListenTo(new EVVOVIA.Parameter[]{new Parameter("PAR_TEST_FREE_VEND_SWITCH",Modules.PIB,200101)});
+            unitless1.ListenTo(new WBSD_UI.Parameter[]{new Parameter("PAR_TEST_FREE_VEND_SWITCH",Modules.PIB,200101)});
             this.stateElements.Add(unitless1);
             unitless1.AddDispenserType(DispenserType.C100);
             unitless1.AddDispenserType(DispenserType.C160);
@@ -128,13 +131,13 @@ namespace EVVOVIA.Screens.Generated
             unitless1.AddDispenserType(DispenserType.C600);
             unitless1.AddDispenserType(DispenserType.C700);
             unitless1.Update();
-            navigation2 = new EVVOVIA.Elements.Navigation.NavigationElement(button2);
+            navigation2 = new WBSD_UI.Elements.Navigation.NavigationElement(button2);
             navigation2.Update();
             push3 = new Push(label3, pushButton3);
-            push3.State = EVVOVIA.Elements.TriggerState.INACTIVE;
+            push3.State = WBSD_UI.Elements.TriggerState.INACTIVE;
             push3.SafeValue = 0;
             push3.EnableValue = 1;
-            push3.ListenTo(new EVVOVIA.Parameter[]{new Parameter("PAR_TEST_LCD",Modules.PIB,200104)});
+            push3.ListenTo(new WBSD_UI.Parameter[]{new Parameter("PAR_TEST_LCD",Modules.PIB,200104)});
             this.triggerElements.Add(push3);
             push3.AddDispenserType(DispenserType.C100);
             push3.AddDispenserType(DispenserType.C160);

@@ -5,9 +5,13 @@ using System.Drawing;
 using EVVOVIA;
 using EVVOVIA.Elements;
 using EVVOVIA.Elements.Setting;
-using EVVOVIA.Elements.Navigation;
-using EVVOVIA.Elements.Information;
+using WBSD_UI.Elements.Navigation;
 using EVVOVIA.Screens.Custom;
+using WBSD_UI;
+using WBSD_UI.Elements;
+using WBSD_UI.Elements.Setting;
+using WBSD_UI.Screens;
+using WBSD_UI.Screens.Generated;
 
 // This code is automatically generated
 // Do not change anything here!!
@@ -692,16 +696,16 @@ namespace EVVOVIA.Screens.Generated
                     // The screen is added to the main form's list before ShowDialog and removed
                     // after it. ShowDialog blocks until the dialog closes, so removal happens on
                     // close.
-                    PRIRETORForm.GetPRIRETORForm().AddScreenToList(screen1);
+                    WBSDForm.GetWBSDForm().AddScreenToList(screen1);
                     screen1.ShowDialog();
-                    PRIRETORForm.GetPRIRETORForm().RemoveScreenFromList(screen1);
+                    WBSDForm.GetWBSDForm().RemoveScreenFromList(screen1);
                 }
                 else
                 {
                     screen.PlatformInit();
-                    PRIRETORForm.GetPRIRETORForm().AddScreenToList(screen);
+                    WBSDForm.GetWBSDForm().AddScreenToList(screen);
                     screen.ShowDialog();
-                    PRIRETORForm.GetPRIRETORForm().RemoveScreenFromList(screen);
+                    WBSDForm.GetWBSDForm().RemoveScreenFromList(screen);
                 }
             }
             catch (AppException exception)
@@ -724,16 +728,16 @@ namespace EVVOVIA.Screens.Generated
                 {
                     UibButtonScreen screen1 = new UibButtonScreen(ScreenId.ECO_MOMENT);
                     screen1.PlatformInit();
-                    PRIRETORForm.GetPRIRETORForm().AddScreenToList(screen1);
+                    WBSDForm.GetWBSDForm().AddScreenToList(screen1);
                     screen1.ShowDialog();
-                    PRIRETORForm.GetPRIRETORForm().RemoveScreenFromList(screen1);
+                    WBSDForm.GetWBSDForm().RemoveScreenFromList(screen1);
                 }
                 else
                 {
                     screen.PlatformInit();
-                    PRIRETORForm.GetPRIRETORForm().AddScreenToList(screen);
+                    WBSDForm.GetWBSDForm().AddScreenToList(screen);
                     screen.ShowDialog();
-                    PRIRETORForm.GetPRIRETORForm().RemoveScreenFromList(screen);
+                    WBSDForm.GetWBSDForm().RemoveScreenFromList(screen);
                 }
             }
             catch (AppException exception)

@@ -19,7 +19,7 @@ namespace WBSD_UI.Elements.Action
         /// <param name="triggerLabel">Action label.</param>
         /// <param name="triggerControl">Action control.</param>
         /// <param name="dependencies">Action'control dependencies.</param>
-        public Calib(Label settingLabel, NumericUpDown settingControl, Label triggerLabel, Button triggerControl, Parameter[] dependencies)
+        public Calib(Label settingLabel, NumericUpDown settingControl, Label triggerLabel, Button triggerControl, params Parameter[] dependencies)
             : base(triggerLabel, triggerControl, dependencies)
         {
             this.settingLabel = settingLabel;

@@ -12,7 +12,7 @@ namespace WBSD_UI.Elements.Action
         /// Constructs action elements of type on-display state.
         /// </summary>
         /// <param name="dependencies">Action'control dependencies.</param>
-        public OnDisplay(Parameter[] dependencies)
+        public OnDisplay(params Parameter[] dependencies)
             : base(null, null, dependencies)
         {
         }

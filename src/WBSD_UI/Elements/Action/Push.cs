@@ -14,7 +14,7 @@ namespace WBSD_UI.Elements.Action
         /// <param name="label">Action label.</param>
         /// <param name="control">Action control.</param>
         /// <param name="dependencies">Action'control dependencies.</param>
-        public Push(Label label, PushButton control, Parameter[] dependencies)
+        public Push(Label label, PushButton control, params Parameter[] dependencies)
             : base(label, control, dependencies)
         {
         }

@@ -15,7 +15,7 @@ namespace WBSD_UI.Elements.Action
         /// <param name="label">Action label.</param>
         /// <param name="control">Action control.</param>
         /// <param name="dependencies">Action'control dependencies.</param>
-        public Reset(Label label, Button control, Parameter[] dependencies)
+        public Reset(Label label, Button control, params Parameter[] dependencies)
             : base(label, control, dependencies)
         {
         }

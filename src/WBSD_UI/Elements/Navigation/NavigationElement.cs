@@ -13,7 +13,7 @@ namespace WBSD_UI.Elements.Navigation
         /// </summary>
         /// <param name="control">Navigation control.</param>
         /// <param name="dependencies">Navigation'control dependencies.</param>
-        public NavigationElement(Button control, Parameter[] dependencies)
+        public NavigationElement(Button control, params Parameter[] dependencies)
             : base(null, control, dependencies)
         {
         }

@@ -18,7 +18,7 @@ namespace WBSD_UI.Elements.Setting
         private Int32 minimumDay;
         private Int32 maximumDay;
 
-        public Date(Label label, DateTimePicker control, Parameter[] dependencies) :
+        public Date(Label label, DateTimePicker control, params Parameter[] dependencies) :
             base(label, control, dependencies)
         { 
         }

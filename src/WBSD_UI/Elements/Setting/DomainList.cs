@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
-using WBSD_UI.NameSpace.Elements.Sub;
+using EVVOVIA;
 
 namespace WBSD_UI.Elements.Setting
 {
@@ -13,7 +13,7 @@ namespace WBSD_UI.Elements.Setting
     public class DomainList : SettingElement
     {
 
-        public DomainList(Label label, ComboBox control, Parameter[] dependencies) :
+        public DomainList(Label label, ComboBox control, params Parameter[] dependencies) :
             base(label, control, dependencies)
         {
 
@@ -660,7 +660,7 @@ namespace WBSD_UI.Elements.Setting
 
     public class Range : SettingElement
     {
-        public Range(Label label, NumericUpDown control, Parameter[] dependencies) :
+        public Range(Label label, NumericUpDown control, params Parameter[] dependencies) :
             base(label, control, dependencies)
         {
 

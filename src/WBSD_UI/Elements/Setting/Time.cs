@@ -47,7 +47,7 @@ namespace WBSD_UI.Elements.Setting
         /// <param name="label">Setting label.</param>
         /// <param name="control">Setting control.</param>
         /// <param name="dependencies">Setting'control dependencies.</param>
-        public Time(Label label, DateTimePicker control, Parameter[] dependencies)
+        public Time(Label label, DateTimePicker control, params Parameter[] dependencies)
             : base(label, control, dependencies)
         {
             // PAR_TIME_FORMAT equal to 1 selects 12-hour display; any other value uses 24-hour.

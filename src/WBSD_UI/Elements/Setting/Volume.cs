@@ -28,7 +28,7 @@ namespace WBSD_UI.Elements.Setting
         /// <param name="label">Setting label.</param>
         /// <param name="control">Setting control.</param>
         /// <param name="dependencies">Setting'control dependencies.</param>
-        public Volume(Label label, NumericUpDown control, Parameter[] dependencies)
+        public Volume(Label label, NumericUpDown control, params Parameter[] dependencies)
             : base(label, control, dependencies)
         {
             // PAR_PLATFORM_IDENTIFICATION equal to 2 selects the US defaults; any other value uses

@@ -11,7 +11,7 @@ namespace WBSD_UI.Elements.State
 	/// </summary>
 	public class Version : StateElement
 	{
-		public Version(Label label, Label control, Parameter[] dependencies)
+		public Version(Label label, Label control, params Parameter[] dependencies)
 			: base (label, control, dependencies)
 		{
 		}

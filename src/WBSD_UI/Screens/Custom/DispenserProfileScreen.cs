@@ -162,7 +162,7 @@ namespace WBSD_UI.Screens.Custom
             {
                 // Open settings screens are marked saved and closed before loading, so they cannot
                 // show or write back values from before the profile was loaded.
-                List<StandardScreen> screens = WBSDForm.GetWBSDForm().GetOpenScreens();
+                List<StandardScreen> screens = new List<StandardScreen>(WBSDForm.GetWBSDForm().GetOpenScreens());
 
                 // Close second level settings screens without asking the user about saving
                 foreach (StandardScreen screen in screens)

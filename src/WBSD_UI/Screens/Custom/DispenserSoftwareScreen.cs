@@ -7,8 +7,10 @@ using WBSD_UI;
 using WBSD_UI.Screens;
 using WBSD_UI.Elements;
 using WBSD_UI.Elements.Setting;
+using EVVOVIA;
+using EVVOVIA.Elements.Setting;
+using EVVOVIA.Screens.Custom;
 
-using WBSD_UI.Elements.LongOp;
 
 namespace WBSD_UI.Screens.Custom {
     public class DispenserSoftwareScreen : NavigationScreen {

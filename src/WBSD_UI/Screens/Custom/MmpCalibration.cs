@@ -106,7 +106,7 @@ namespace WBSD_UI.Screens.Custom
                                    0);
 
             WbdCom.PostRequest(Req);
-            Result Result = Req.MmpResult;
+            uint Result = Req.MmpResult;
         }
 
         private void ButtonsEnable(bool Enabled)
@@ -230,7 +230,7 @@ namespace WBSD_UI.Screens.Custom
                                (ushort)Value);           /* measured value in mL */
 
             WbdCom.PostRequest(Req);
-            Result Result = Req.MmpResult;
+            uint Result = Req.MmpResult;
         }
 
         private void buttonOffset_Click(object sender, System.EventArgs e)

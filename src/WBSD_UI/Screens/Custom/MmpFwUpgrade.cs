@@ -8,6 +8,7 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using log4net;
 using System.Collections.Generic;
+using EVVOVIA.Screens.Custom;
 
 
 namespace WBSD_UI.Screens.Custom

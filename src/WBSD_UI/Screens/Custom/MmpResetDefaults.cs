@@ -39,7 +39,7 @@ namespace WBSD_UI.Screens.Custom
             // il tempo ad attesa della risposta vale TestingTimeoutValue quale direttamente funzione dell'intervallo del timer
             Req = new Request(RequestType.CAN, Mmp, 52565, 0, 0, 0);
             Dc.PostRequest(Req);
-            Boolean Risp = (Req.MmpResult);
+            Boolean Risp = (Req.MmpResult != 0);
         }
 
         private void ButtonsEnable(bool Enabled)

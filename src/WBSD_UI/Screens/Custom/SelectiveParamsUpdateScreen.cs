@@ -228,7 +228,7 @@ namespace WBSD_UI.Screens.Custom
             
             ResizeElement(exportLabel, 10, halfWidth, 1);
             ResizeElement(exportButton, halfWidth + 20, halfWidth - 13, 1);
-            ResizeElement(paramsListView, 10, 32, halfWidth*2 + 10 - 13, ClientSize.Height - 57);
+            paramsListView.SetBounds(10, 32, halfWidth*2 + 10 - 13, ClientSize.Height - 57);
 
             // Resume to enable the display to be redrawn
             this.ResumeLayout(false);

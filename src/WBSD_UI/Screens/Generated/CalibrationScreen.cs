@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using WBSD_UI.Elements;
 using WBSD_UI.Elements.Action;
-using WBSD_UI.Elements.Monitor;
 
 namespace WBSD_UI.Screens.Generated
 {

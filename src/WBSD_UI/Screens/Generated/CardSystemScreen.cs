@@ -7,6 +7,7 @@ using WBSD_UI.Elements;
 using WBSD_UI.Elements.Setting;
 using WBSD_UI.Elements.Navigation;
 using WBSD_UI.Screens.Custom;
+using EVVOVIA.Screens.Custom;
 
 namespace WBSD_UI.Screens.Generated
 {

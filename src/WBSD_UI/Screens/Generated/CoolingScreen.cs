@@ -2,21 +2,11 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using WBSD_Common;
 using WBSD_UI;
-using WBSD_UI.Dialogs;
 using WBSD_UI.Elements;
 using WBSD_UI.Elements.Action;
 using WBSD_UI.Elements.State;
-using WBSD_UI.Region0;
-using WBSD_UI.Screens.Help;
-using WBSD_UI.Screens.Home;
-using WBSD_UI.Screens.Utilities;
-using WBSD_UI.Screens.Voyager;
-using WBSD_UI.Screens.Themes;
 using WBSD_UI.Screens.Generated;
-using WBSD_UI_Common;
-using OpenWBSD.Region;
 // Generated methods Screen file
 namespace WBSD_UI.Screens.Generated
 {

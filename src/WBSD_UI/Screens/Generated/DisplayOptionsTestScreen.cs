@@ -3,12 +3,10 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using WBSD_UI.Screens;
-using WBSD_UI.Screens.FormUI;
 using WBSD_UI.Screens.Custom;
 using WBSD_UI.Elements.Action;
-using WBSD_UI.Elements.Action.Pump;
 using WBSD_UI.Elements.Navigation;
-using WBSD_UI.Elements.ErrorWarning.ErrorIndicator;
+using EVVOVIA.Screens.Custom;
 
 namespace WBSD_UI.Screens.Generated
 {
@@ -31,21 +29,21 @@ namespace WBSD_UI.Screens.Generated
         private System.ComponentModel.Container components = null;
         private System.Windows.Forms.Button button0;
         private System.Windows.Forms.Label label1;
-        private WBSD_UI.Screens.Generated.PushButton pushButton1;
+        private WBSD_UI.PushButton pushButton1;
         private System.Windows.Forms.Label label2;
-        private WBSD_UI.Screens.Generated.PushButton pushButton2;
+        private WBSD_UI.PushButton pushButton2;
         private System.Windows.Forms.Label label3;
-        private WBSD_UI.Screens.Generated.PushButton pushButton3;
+        private WBSD_UI.PushButton pushButton3;
         private System.Windows.Forms.Label label4;
-        private WBSD_UI.Screens.Generated.PushButton pushButton4;
+        private WBSD_UI.PushButton pushButton4;
         private System.Windows.Forms.Label label5;
-        private WBSD_UI.Screens.Generated.PushButton pushButton5;
+        private WBSD_UI.PushButton pushButton5;
         private System.Windows.Forms.Label label6;
-        private WBSD_UI.Screens.Generated.PushButton pushButton6;
+        private WBSD_UI.PushButton pushButton6;
         private System.Windows.Forms.Label label7;
-        private WBSD_UI.Screens.Generated.PushButton pushButton7;
+        private WBSD_UI.PushButton pushButton7;
         private System.Windows.Forms.Label label8;
-        private WBSD_UI.Screens.Generated.PushButton pushButton8;
+        private WBSD_UI.PushButton pushButton8;
         private System.Windows.Forms.Button button9;
 
         public DisplayOptionsTestScreen()
@@ -420,21 +418,21 @@ namespace WBSD_UI.Screens.Generated
         {
             this.button0 = new System.Windows.Forms.Button();
             this.label1 = new System.Windows.Forms.Label();
-            this.pushButton1 = new WBSD_UI.Screens.Generated.PushButton();
+            this.pushButton1 = new WBSD_UI.PushButton();
             this.label2 = new System.Windows.Forms.Label();
-            this.pushButton2 = new WBSD_UI.Screens.Generated.PushButton();
+            this.pushButton2 = new WBSD_UI.PushButton();
             this.label3 = new System.Windows.Forms.Label();
-            this.pushButton3 = new WBSD_UI.Screens.Generated.PushButton();
+            this.pushButton3 = new WBSD_UI.PushButton();
             this.label4 = new System.Windows.Forms.Label();
-            this.pushButton4 = new WBSD_UI.Screens.Generated.PushButton();
+            this.pushButton4 = new WBSD_UI.PushButton();
             this.label5 = new System.Windows.Forms.Label();
-            this.pushButton5 = new WBSD_UI.Screens.Generated.PushButton();
+            this.pushButton5 = new WBSD_UI.PushButton();
             this.label6 = new System.Windows.Forms.Label();
-            this.pushButton6 = new WBSD_UI.Screens.Generated.PushButton();
+            this.pushButton6 = new WBSD_UI.PushButton();
             this.label7 = new System.Windows.Forms.Label();
-            this.pushButton7 = new WBSD_UI.Screens.Generated.PushButton();
+            this.pushButton7 = new WBSD_UI.PushButton();
             this.label8 = new System.Windows.Forms.Label();
-            this.pushButton8 = new WBSD_UI.Screens.Generated.PushButton();
+            this.pushButton8 = new WBSD_UI.PushButton();
             this.button9 = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
@@ -459,7 +457,7 @@ namespace WBSD_UI.Screens.Generated
             this.pushButton1.Name = "push1";
             this.pushButton1.Size = new System.Drawing.Size(75, 22);
             this.pushButton1.Text = "push";
-            this.pushButton1.MouseEvent += new WBSD_UI.Screens.Generated.PushButton.MouseEventCb(this.pushButton1_MouseEvent);
+            this.pushButton1.MouseEvent += new WBSD_UI.PushButton.MouseEventCb(this.pushButton1_MouseEvent);
             this.pushButton1.TabStop = false;
             // 
             // label2
@@ -475,7 +473,7 @@ namespace WBSD_UI.Screens.Generated
             this.pushButton2.Name = "push2";
             this.pushButton2.Size = new System.Drawing.Size(75, 22);
             this.pushButton2.Text = "push";
-            this.pushButton2.MouseEvent += new WBSD_UI.Screens.Generated.PushButton.MouseEventCb(this.pushButton2_MouseEvent);
+            this.pushButton2.MouseEvent += new WBSD_UI.PushButton.MouseEventCb(this.pushButton2_MouseEvent);
             this.pushButton2.TabStop = false;
             // 
             // label3
@@ -491,7 +489,7 @@ namespace WBSD_UI.Screens.Generated
             this.pushButton3.Name = "push3";
             this.pushButton3.Size = new System.Drawing.Size(75, 22);
             this.pushButton3.Text = "push";
-            this.pushButton3.MouseEvent += new WBSD_UI.Screens.Generated.PushButton.MouseEventCb(this.pushButton3_MouseEvent);
+            this.pushButton3.MouseEvent += new WBSD_UI.PushButton.MouseEventCb(this.pushButton3_MouseEvent);
             this.pushButton3.TabStop = false;
             // 
             // label4
@@ -507,7 +505,7 @@ namespace WBSD_UI.Screens.Generated
             this.pushButton4.Name = "push4";
             this.pushButton4.Size = new System.Drawing.Size(75, 22);
             this.pushButton4.Text = "push";
-            this.pushButton4.MouseEvent += new WBSD_UI.Screens.Generated.PushButton.MouseEventCb(this.pushButton4_MouseEvent);
+            this.pushButton4.MouseEvent += new WBSD_UI.PushButton.MouseEventCb(this.pushButton4_MouseEvent);
             this.pushButton4.TabStop = false;
             // 
             // label5
@@ -523,7 +521,7 @@ namespace WBSD_UI.Screens.Generated
             this.pushButton5.Name = "push5";
             this.pushButton5.Size = new System.Drawing.Size(75, 22);
             this.pushButton5.Text = "push";
-            this.pushButton5.MouseEvent += new WBSD_UI.Screens.Generated.PushButton.MouseEventCb(this.pushButton5_MouseEvent);
+            this.pushButton5.MouseEvent += new WBSD_UI.PushButton.MouseEventCb(this.pushButton5_MouseEvent);
             this.pushButton5.TabStop = false;
             // 
             // label6
@@ -539,7 +537,7 @@ namespace WBSD_UI.Screens.Generated
             this.pushButton6.Name = "push6";
             this.pushButton6.Size = new System.Drawing.Size(75, 22);
             this.pushButton6.Text = "push";
-            this.pushButton6.MouseEvent += new WBSD_UI.Screens.Generated.PushButton.MouseEventCb(this.pushButton6_MouseEvent);
+            this.pushButton6.MouseEvent += new WBSD_UI.PushButton.MouseEventCb(this.pushButton6_MouseEvent);
             this.pushButton6.TabStop = false;
             // 
             // label7
@@ -555,7 +553,7 @@ namespace WBSD_UI.Screens.Generated
             this.pushButton7.Name = "push7";
             this.pushButton7.Size = new System.Drawing.Size(75, 22);
             this.pushButton7.Text = "push";
-            this.pushButton7.MouseEvent += new WBSD_UI.Screens.Generated.PushButton.MouseEventCb(this.pushButton7_MouseEvent);
+            this.pushButton7.MouseEvent += new WBSD_UI.PushButton.MouseEventCb(this.pushButton7_MouseEvent);
             this.pushButton7.TabStop = false;
             // 
             // label8
@@ -571,7 +569,7 @@ namespace WBSD_UI.Screens.Generated
             this.pushButton8.Name = "push8";
             this.pushButton8.Size = new System.Drawing.Size(75, 22);
             this.pushButton8.Text = "push";
-            this.pushButton8.MouseEvent += new WBSD_UI.Screens.Generated.PushButton.MouseEventCb(this.pushButton8_MouseEvent);
+            this.pushButton8.MouseEvent += new WBSD_UI.PushButton.MouseEventCb(this.pushButton8_MouseEvent);
             this.pushButton8.TabStop = false;
             // 
             // button9

@@ -79,7 +79,7 @@ namespace WBSD_UI.Screens.Generated
 
                 if (calibScreen.SelectDrinkButton)
                 {
-                    Custom.UibButtonScreen newScreen = new Custom.UibButtonScreen(ScreenId.CALIBRATION);
+                    EVVOVIA.Screens.Custom.UibButtonScreen newScreen = new EVVOVIA.Screens.Custom.UibButtonScreen(ScreenId.CALIBRATION);
                     // NEW SCREEN MUST BE INITIALIZED BEFORE ADDING IT TO THE LIST
                     newScreen.PlatformInit();
                     // MUST ADD TO THE LIST IMMEDIATELLY AFTER INIT
@@ -190,17 +190,17 @@ namespace WBSD_UI.Screens.Generated
             // Each switch follows the same order: write parameter, State INACTIVE, SafeValue 0,
             // EnableValue 1, live-state parameter through ListenTo, add to triggerElements,
             // dispenser types, then Preset last, once it is fully configured.
-            push0 = new WBSD_UI.Elements.Action.Push(label0, pushButton0, new WBSD_UI.Elements.Parameter[]
+            push0 = new WBSD_UI.Elements.Action.Push(label0, pushButton0, new WBSD_UI.Parameter[]
             {
-                new WBSD_UI.Elements.Parameter("PAR_BIBW_ENABLED_HOT", CommEnum.Modules.MCB, 120, 1)
+                new WBSD_UI.Parameter("PAR_BIBW_ENABLED_HOT", Modules.MCB, 120, 1)
             });
 
             push0.State = WBSD_UI.Elements.TriggerState.INACTIVE;
             push0.SafeValue = 0;
             push0.EnableValue = 1;
-            push0.ListenTo(new WBSD_UI.Elements.Parameter[]
+            push0.ListenTo(new WBSD_UI.Parameter[]
             {
-                new WBSD_UI.Elements.Parameter("PAR_STATE_WATERV_WATER_HOT", CommEnum.Modules.MCB, 200600)
+                new WBSD_UI.Parameter("PAR_STATE_WATERV_WATER_HOT", Modules.MCB, 200600)
             });
 
             triggerElements.Add(push0);
@@ -212,17 +212,17 @@ namespace WBSD_UI.Screens.Generated
             push0.AddDispenserType(DispenserType.C700);
             push0.Preset();
 
-            push1 = new WBSD_UI.Elements.Action.Push(label1, pushButton1, new WBSD_UI.Elements.Parameter[]
+            push1 = new WBSD_UI.Elements.Action.Push(label1, pushButton1, new WBSD_UI.Parameter[]
             {
-                new WBSD_UI.Elements.Parameter("PAR_BIBL_ENABLED_HOT", CommEnum.Modules.MCB, 220, 1)
+                new WBSD_UI.Parameter("PAR_BIBL_ENABLED_HOT", Modules.MCB, 220, 1)
             });
 
             push1.State = WBSD_UI.Elements.TriggerState.INACTIVE;
             push1.SafeValue = 0;
             push1.EnableValue = 1;
-            push1.ListenTo(new WBSD_UI.Elements.Parameter[]
+            push1.ListenTo(new WBSD_UI.Parameter[]
             {
-                new WBSD_UI.Elements.Parameter("PAR_STATE_WATERV_LEFT_HOT", CommEnum.Modules.MCB, 200610)
+                new WBSD_UI.Parameter("PAR_STATE_WATERV_LEFT_HOT", Modules.MCB, 200610)
             });
 
             triggerElements.Add(push1);
@@ -233,17 +233,17 @@ namespace WBSD_UI.Screens.Generated
             push1.AddDispenserType(DispenserType.C700);
             push1.Preset();
 
-            push2 = new WBSD_UI.Elements.Action.Push(label2, pushButton2, new WBSD_UI.Elements.Parameter[]
+            push2 = new WBSD_UI.Elements.Action.Push(label2, pushButton2, new WBSD_UI.Parameter[]
             {
-                new WBSD_UI.Elements.Parameter("PAR_BIBR_ENABLED_HOT", CommEnum.Modules.MCB, 420, 1)
+                new WBSD_UI.Parameter("PAR_BIBR_ENABLED_HOT", Modules.MCB, 420, 1)
             });
 
             push2.State = WBSD_UI.Elements.TriggerState.INACTIVE;
             push2.SafeValue = 0;
             push2.EnableValue = 1;
-            push2.ListenTo(new WBSD_UI.Elements.Parameter[]
+            push2.ListenTo(new WBSD_UI.Parameter[]
             {
-                new WBSD_UI.Elements.Parameter("PAR_STATE_WATERV_RIGHT_HOT", CommEnum.Modules.MCB, 200630)
+                new WBSD_UI.Parameter("PAR_STATE_WATERV_RIGHT_HOT", Modules.MCB, 200630)
             });
 
             triggerElements.Add(push2);
@@ -254,17 +254,17 @@ namespace WBSD_UI.Screens.Generated
             push2.AddDispenserType(DispenserType.C700);
             push2.Preset();
 
-            push3 = new WBSD_UI.Elements.Action.Push(label3, pushButton3, new WBSD_UI.Elements.Parameter[]
+            push3 = new WBSD_UI.Elements.Action.Push(label3, pushButton3, new WBSD_UI.Parameter[]
             {
-                new WBSD_UI.Elements.Parameter("PAR_BIBW_ENABLED_COLD", CommEnum.Modules.MCB, 140, 1)
+                new WBSD_UI.Parameter("PAR_BIBW_ENABLED_COLD", Modules.MCB, 140, 1)
             });
 
             push3.State = WBSD_UI.Elements.TriggerState.INACTIVE;
             push3.SafeValue = 0;
             push3.EnableValue = 1;
-            push3.ListenTo(new WBSD_UI.Elements.Parameter[]
+            push3.ListenTo(new WBSD_UI.Parameter[]
             {
-                new WBSD_UI.Elements.Parameter("PAR_STATE_WATERV_WATER_COLD", CommEnum.Modules.MCB, 200700)
+                new WBSD_UI.Parameter("PAR_STATE_WATERV_WATER_COLD", Modules.MCB, 200700)
             });
 
             triggerElements.Add(push3);
@@ -275,17 +275,17 @@ namespace WBSD_UI.Screens.Generated
             push3.AddDispenserType(DispenserType.C700);
             push3.Preset();
 
-            push4 = new WBSD_UI.Elements.Action.Push(label4, pushButton4, new WBSD_UI.Elements.Parameter[]
+            push4 = new WBSD_UI.Elements.Action.Push(label4, pushButton4, new WBSD_UI.Parameter[]
             {
-                new WBSD_UI.Elements.Parameter("PAR_BIBL_ENABLED_COLD", CommEnum.Modules.MCB, 240, 1)
+                new WBSD_UI.Parameter("PAR_BIBL_ENABLED_COLD", Modules.MCB, 240, 1)
             });
 
             push4.State = WBSD_UI.Elements.TriggerState.INACTIVE;
             push4.SafeValue = 0;
             push4.EnableValue = 1;
-            push4.ListenTo(new WBSD_UI.Elements.Parameter[]
+            push4.ListenTo(new WBSD_UI.Parameter[]
             {
-                new WBSD_UI.Elements.Parameter("PAR_STATE_WATERV_LEFT_COLD", CommEnum.Modules.MCB, 200710)
+                new WBSD_UI.Parameter("PAR_STATE_WATERV_LEFT_COLD", Modules.MCB, 200710)
             });
 
             triggerElements.Add(push4);
@@ -296,17 +296,17 @@ namespace WBSD_UI.Screens.Generated
             push4.AddDispenserType(DispenserType.C700);
             push4.Preset();
 
-            push5 = new WBSD_UI.Elements.Action.Push(label5, pushButton5, new WBSD_UI.Elements.Parameter[]
+            push5 = new WBSD_UI.Elements.Action.Push(label5, pushButton5, new WBSD_UI.Parameter[]
             {
-                new WBSD_UI.Elements.Parameter("PAR_BIBR_ENABLED_COLD", CommEnum.Modules.MCB, 440, 1)
+                new WBSD_UI.Parameter("PAR_BIBR_ENABLED_COLD", Modules.MCB, 440, 1)
             });
 
             push5.State = WBSD_UI.Elements.TriggerState.INACTIVE;
             push5.SafeValue = 0;
             push5.EnableValue = 1;
-            push5.ListenTo(new WBSD_UI.Elements.Parameter[]
+            push5.ListenTo(new WBSD_UI.Parameter[]
             {
-                new WBSD_UI.Elements.Parameter("PAR_STATE_WATERV_RIGHT_COLD", CommEnum.Modules.MCB, 200730)
+                new WBSD_UI.Parameter("PAR_STATE_WATERV_RIGHT_COLD", Modules.MCB, 200730)
             });
 
             triggerElements.Add(push5);
@@ -318,9 +318,9 @@ namespace WBSD_UI.Screens.Generated
 
             // button6 is tied to its own parameter through NavigationElement, and Update is called
             // once here during setup.
-            navigation6 = new WBSD_UI.Elements.Navigation.NavigationElement(button6, new WBSD_UI.Elements.Parameter[]
+            navigation6 = new WBSD_UI.Elements.Navigation.NavigationElement(button6, new WBSD_UI.Parameter[]
             {
-                new WBSD_UI.Elements.Parameter("PAR_BIBL_VALVE_TYPE_HOT", CommEnum.Modules.MCB, 221, 2)
+                new WBSD_UI.Parameter("PAR_BIBL_VALVE_TYPE_HOT", Modules.MCB, 221, 2)
             });
 
             navigation6.Update();

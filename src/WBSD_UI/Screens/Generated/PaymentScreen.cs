@@ -153,7 +153,7 @@ namespace WBSD_UI.Screens.Generated
 				CoinAcceptorScreen scr = new CoinAcceptorScreen();
 				if(scr.SelectDrinkButton)
 				{
-					WBSD_UI.Screens.Custom.UibButtonScreen screen = new WBSD_UI.Screens.Custom.UibButtonScreen(ScreenId.COIN_ACCEPTOR);
+					EVVOVIA.Screens.Custom.UibButtonScreen screen = new EVVOVIA.Screens.Custom.UibButtonScreen(ScreenId.COIN_ACCEPTOR);
 					screen.PlatformInit();
 					// The screen stays registered with the main form only while its modal dialog
 					// is open. If ShowDialog throws, the remove call is skipped and the screen
@@ -187,7 +187,7 @@ namespace WBSD_UI.Screens.Generated
 				CoinChangerScreen scr = new CoinChangerScreen();
 				if(scr.SelectDrinkButton)
 				{
-					WBSD_UI.Screens.Custom.UibButtonScreen screen = new WBSD_UI.Screens.Custom.UibButtonScreen(ScreenId.COIN_CHANGER);
+					EVVOVIA.Screens.Custom.UibButtonScreen screen = new EVVOVIA.Screens.Custom.UibButtonScreen(ScreenId.COIN_CHANGER);
 					screen.PlatformInit();
 					WBSDForm.GetWBSDForm().AddScreenToList(screen);
 					screen.ShowDialog();
@@ -218,7 +218,7 @@ namespace WBSD_UI.Screens.Generated
 				CardSystemScreen scr = new CardSystemScreen();
 				if(scr.SelectDrinkButton)
 				{
-					WBSD_UI.Screens.Custom.UibButtonScreen screen = new WBSD_UI.Screens.Custom.UibButtonScreen(ScreenId.CARD_SYSTEM);
+					EVVOVIA.Screens.Custom.UibButtonScreen screen = new EVVOVIA.Screens.Custom.UibButtonScreen(ScreenId.CARD_SYSTEM);
 					screen.PlatformInit();
 					WBSDForm.GetWBSDForm().AddScreenToList(screen);
 					screen.ShowDialog();
@@ -249,7 +249,7 @@ namespace WBSD_UI.Screens.Generated
 				WaiterSystemScreen scr = new WaiterSystemScreen();
 				if(scr.SelectDrinkButton)
 				{
-					WBSD_UI.Screens.Custom.UibButtonScreen screen = new WBSD_UI.Screens.Custom.UibButtonScreen(ScreenId.WAITER_SYSTEM);
+					EVVOVIA.Screens.Custom.UibButtonScreen screen = new EVVOVIA.Screens.Custom.UibButtonScreen(ScreenId.WAITER_SYSTEM);
 					screen.PlatformInit();
 					WBSDForm.GetWBSDForm().AddScreenToList(screen);
 					screen.ShowDialog();

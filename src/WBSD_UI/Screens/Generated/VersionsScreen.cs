@@ -3,9 +3,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using WBSD_UI;
-using WBSD_UI.Printing;
 using WBSD_UI.Screens;
-using WBSD_UI.Screens.BaseControls;
 
 namespace WBSD_UI.Screens.Generated
 {
@@ -13,7 +11,7 @@ namespace WBSD_UI.Screens.Generated
 	/// Service screen listing one version row per board or module, each a caption label ("a") and a
 	/// value label ("b"). Rows are built in PlatformInit, not in the constructor.
 	/// </summary>
-	public class VersionsScreen : WBSD_UI.ActionScreen
+	public class VersionsScreen : WBSD_UI.Screens.ActionScreen
 	{
         private WBSD_UI.Elements.State.Version version0;
         private WBSD_UI.Elements.State.Version version1;
@@ -159,7 +157,7 @@ namespace WBSD_UI.Screens.Generated
 
             stateElements.Add(version0 = new WBSD_UI.Elements.State.Version(label0a, label0b));
             version0.SetDomain(0, int.MaxValue);
-            version0.ListenTo(new Parameter("PAR_WBSD_APPLICATION_VERSION", Modules.WBSD, (uint)ParameterOperations.VERSIONS.PAR_WBSD_APPLICATION_VERSION));
+            version0.ListenTo(new Parameter("PAR_WBSD_APPLICATION_VERSION", Modules.WBSD, (int)ParameterOperations.VERSIONS.PAR_WBSD_APPLICATION_VERSION));
             version0.AddDispenserType(DispenserType.C100);
             version0.AddDispenserType(DispenserType.C160);
             version0.AddDispenserType(DispenserType.C300);
@@ -169,7 +167,7 @@ namespace WBSD_UI.Screens.Generated
 
             stateElements.Add(version1 = new WBSD_UI.Elements.State.Version(label1a, label1b));
             version1.SetDomain(0, int.MaxValue);
-            version1.ListenTo(new Parameter("PAR_WBSD_ADAPTER_VERSION", Modules.WBSD, (uint)ParameterOperations.VERSIONS.PAR_WBSD_ADAPTER_VERSION));
+            version1.ListenTo(new Parameter("PAR_WBSD_ADAPTER_VERSION", Modules.WBSD, (int)ParameterOperations.VERSIONS.PAR_WBSD_ADAPTER_VERSION));
             version1.AddDispenserType(DispenserType.C100);
             version1.AddDispenserType(DispenserType.C160);
             version1.AddDispenserType(DispenserType.C300);
@@ -181,7 +179,7 @@ namespace WBSD_UI.Screens.Generated
             // The platform version has a narrower domain than the other rows, which accept 0 to
             // int.MaxValue.
             version2.SetDomain(0x41000000, 0x5A01869F);
-            version2.ListenTo(new Parameter("PAR_PLATFORM_VERSION", Modules.MCB, (uint)ParameterOperations.VERSIONS.PAR_PLATFORM_VERSION));
+            version2.ListenTo(new Parameter("PAR_PLATFORM_VERSION", Modules.MCB, (int)ParameterOperations.VERSIONS.PAR_PLATFORM_VERSION));
             version2.AddDispenserType(DispenserType.C100);
             version2.AddDispenserType(DispenserType.C160);
             version2.AddDispenserType(DispenserType.C300);
@@ -191,9 +189,9 @@ namespace WBSD_UI.Screens.Generated
 
             stateElements.Add(version3 = new WBSD_UI.Elements.State.Version(label3a, label3b));
             version3.SetDomain(0, int.MaxValue);
-            version3.ListenTo(new Parameter("PAR_MCB_VERSION", Modules.MCB, (uint)ParameterOperations.VERSIONS.PAR_MCB_VERSION));
+            version3.ListenTo(new Parameter("PAR_MCB_VERSION", Modules.MCB, (int)ParameterOperations.VERSIONS.PAR_MCB_VERSION));
             // This row listens to both the main board version and the firmware type.
-            version3.ListenTo(new Parameter("PAR_DISPENSER_FW_TYPE", Modules.MCB, (uint)ParameterOperations.VERSIONS.PAR_DISPENSER_FW_TYPE));
+            version3.ListenTo(new Parameter("PAR_DISPENSER_FW_TYPE", Modules.MCB, (int)ParameterOperations.VERSIONS.PAR_DISPENSER_FW_TYPE));
             version3.AddDispenserType(DispenserType.C100);
             version3.AddDispenserType(DispenserType.C160);
             version3.AddDispenserType(DispenserType.C300);
@@ -209,51 +207,51 @@ namespace WBSD_UI.Screens.Generated
             int fwType = set.Get(Modules.MCB, "PAR_DISPENSER_FW_TYPE");
             switch (dispType)
             {
-                case (int)DispenserType.Type.C100:
+                case (int)DispenserType.C100:
                     switch (fwType)
                     {
                         // FW_UNECE_NO and FW_Low_Flow both show "INT" on a C100.
-                        case (int)DispenserType.FW_Type.FW_UNECE_NO:
+                        case (int)FW_Type.FW_UNECE_NO:
                             label3c.Text = "INT";
                             break;
-                        case (int)DispenserType.FW_Type.FW_US_NO:
+                        case (int)FW_Type.FW_US_NO:
                             label3c.Text = "US";
                             break;
-                        case (int)DispenserType.FW_Type.FW_Low_Flow:
+                        case (int)FW_Type.FW_Low_Flow:
                             label3c.Text = "INT";
                             break;
                     }
                     break;
 
-                case (int)DispenserType.Type.C300:
+                case (int)DispenserType.C300:
                     switch (fwType)
                     {
-                        case (int)DispenserType.FW_Type.FW_300_INT_STD:
+                        case (int)FW_Type.FW_300_INT_STD:
                             label3c.Text = "INT_STD";
                             break;
-                        case (int)DispenserType.FW_Type.FW_300_US_STD:
+                        case (int)FW_Type.FW_300_US_STD:
                             label3c.Text = "US_STD";
                             break;
-                        case (int)DispenserType.FW_Type.FW_300_US_CL:
+                        case (int)FW_Type.FW_300_US_CL:
                             label3c.Text = "US_CL";
                             break;
                     }
                     break;
                    
-                case (int)DispenserType.Type.C600:
+                case (int)DispenserType.C600:
 
                     switch (fwType)
                     {
-                        case (int)DispenserType.FW_Type.FW_NO_MC:
+                        case (int)FW_Type.FW_NO_MC:
                             label3c.Text = "MC";
                             break;
-                        case (int)DispenserType.FW_Type.FW_CC:
+                        case (int)FW_Type.FW_CC:
                             label3c.Text = "CC";
                             break;
-                        case (int)DispenserType.FW_Type.FW_NO_MC_LUX:
+                        case (int)FW_Type.FW_NO_MC_LUX:
                             label3c.Text = "MC LUX";
                             break;
-                        case (int)DispenserType.FW_Type.FW_CC_LUX:
+                        case (int)FW_Type.FW_CC_LUX:
                             label3c.Text = "CC LUX";
                             break;
                     }
@@ -264,7 +262,7 @@ namespace WBSD_UI.Screens.Generated
      
             stateElements.Add(version4 = new WBSD_UI.Elements.State.Version(label4a, label4b));
             version4.SetDomain(0, int.MaxValue);
-            version4.ListenTo(new Parameter("PAR_UIB_VERSION", Modules.MCB, (uint)ParameterOperations.VERSIONS.PAR_UIB_VERSION));
+            version4.ListenTo(new Parameter("PAR_UIB_VERSION", Modules.MCB, (int)ParameterOperations.VERSIONS.PAR_UIB_VERSION));
             version4.AddDispenserType(DispenserType.C100);
             version4.AddDispenserType(DispenserType.C160);
             version4.AddDispenserType(DispenserType.C300);
@@ -277,7 +275,7 @@ namespace WBSD_UI.Screens.Generated
                 new WBSD_UI.Elements.State.Version(label5a, label5b));
             version5.SetDomain(0, int.MaxValue);
             version5.ListenTo(new Parameter("PAR_CIB_VERSION", Modules.MCB,
-                (uint)ParameterOperations.VERSIONS.PAR_CIB_VERSION));
+                (int)ParameterOperations.VERSIONS.PAR_CIB_VERSION));
             // The CIB row applies only to the C600.
             version5.AddDispenserType(DispenserType.C600);
             version5.Update();
@@ -288,9 +286,9 @@ namespace WBSD_UI.Screens.Generated
                 version6 =
 		        new WBSD_UI.Elements.State.Version(label6a, label6b,
 		        new Parameter("PAR_PAYMENT_AVAILABLE", Modules.MCB,
-                (uint)ParameterOperations.VERSIONS.PAR_PAYMENT_AVAILABLE, 1)));
+                (int)ParameterOperations.VERSIONS.PAR_PAYMENT_AVAILABLE, 1)));
             version6.SetDomain(0, int.MaxValue);
-            version6.ListenTo(new Parameter("PAR_PIB_VERSION", Modules.MCB, (uint)ParameterOperations.VERSIONS.PAR_PIB_VERSION));
+            version6.ListenTo(new Parameter("PAR_PIB_VERSION", Modules.MCB, (int)ParameterOperations.VERSIONS.PAR_PIB_VERSION));
             version6.AddDispenserType(DispenserType.C100);
             version6.AddDispenserType(DispenserType.C160);
             version6.AddDispenserType(DispenserType.C300);
