@@ -85,10 +85,9 @@ namespace WBSD_UI
             this.packageIdFile = packageIdFile;
             packagePath = new FileInfo(packageIdFile).DirectoryName;
 
-            // extract version
-            strVersion = packageIdFile.Substring(0, packageIdFile.LastIndexOf("\\"));
-            strVersion = strVersion.Substring(strVersion.LastIndexOf("\\"));
-            strVersion = strVersion.TrimStart('\\');
+            // extract version: the name of the folder that holds Package.id ('\' or '/' separators)
+            strVersion = packageIdFile.Substring(0, packageIdFile.LastIndexOfAny(new char[] { '\\', '/' }));
+            strVersion = strVersion.Substring(strVersion.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
             strVersion = strVersion.Replace('_', '.');  // version 1.5.1
 
             // calculate version

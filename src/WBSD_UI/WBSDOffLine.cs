@@ -96,7 +96,7 @@ namespace WBSD_UI
             imgOffLine.SizeMode = PictureBoxSizeMode.CenterImage;
             // The image is loaded from a file next to the executable and replaces the designer's
             // resource image. A missing file throws here, before platformInitialized is set.
-            Bitmap bitmap = new Bitmap(Application.StartupPath + "\\WBSD_OffLine.JPG");
+            Bitmap bitmap = new Bitmap(System.IO.Path.Combine(Application.StartupPath, "WBSD_OffLine.JPG"));
             imgOffLine.ClientSize = new Size(640, 480);
             imgOffLine.Image = bitmap;
 

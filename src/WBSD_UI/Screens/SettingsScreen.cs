@@ -91,22 +91,18 @@ namespace WBSD_UI.Screens
             SaveSettings();
         }
 
+        /// <summary>
+        /// Unsaved changes are only dropped when the user agrees.
+        /// </summary>
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
             if (!allSettingsSaved && !e.Cancel)
             {
                 Language language = Language.GetLanguage();
-                switch (MessageBox.Show(language.GetText("TXT_UI_MESSAGE_26", false),
-                                        language.GetText("TXT_UI_MESSAGE_01", false),
-                                        MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question))
-                {
-                    case DialogResult.Yes:
-                        e.Cancel = !SaveSettings();
-                        break;
-                    case DialogResult.Cancel:
-                        e.Cancel = true;
-                        break;
-                }
+                e.Cancel = MessageBox.Show(this, language.GetText("TXT_UI_MESSAGE_41", false),
+                                           language.GetText("TXT_UI_MESSAGE_01", false),
+                                           MessageBoxButtons.YesNo, MessageBoxIcon.Question,
+                                           MessageBoxDefaultButton.Button2) == DialogResult.No;
             }
             base.OnFormClosing(e);
         }
