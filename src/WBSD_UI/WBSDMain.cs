@@ -570,8 +570,9 @@ namespace WBSD_UI
         private void WBSDMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Closing with the window's close button gives the same Abort result as the Quit menu.
-            // Other close reasons keep the DialogResult already set.
-            if (e.CloseReason == CloseReason.UserClosing)
+            // Other close reasons, and a dispose for a mode change (which Mono reports as
+            // UserClosing), keep the DialogResult already set.
+            if (e.CloseReason == CloseReason.UserClosing && !IsDisposed)
             {
                 DialogResult = DialogResult.Abort;
             }

@@ -183,7 +183,7 @@ namespace WBSD_UI
             // The close reason is written to the console to help trace how the offline screen was
             // closed.
             System.Console.WriteLine("WBSD OFfline close reason: " + e.CloseReason);
-            if (e.CloseReason == CloseReason.UserClosing)
+            if (e.CloseReason == CloseReason.UserClosing && !IsDisposed)
             {
                 DialogResult = DialogResult.Abort;
             }
