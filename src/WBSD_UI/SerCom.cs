@@ -13,6 +13,7 @@ namespace WBSD_UI
 
 	private const int MAGIC_BAUDRATE_CMDMODE = 0xCCCC;
 	private const int MAGIC_BAUDRATE_WBSD = 0xCAFE;
+	private static readonly bool isMono = Type.GetType("Mono.Runtime") != null;
         private SerialPort serialPort;
         private string portId;
         private bool isInitialized = false;
@@ -50,8 +51,9 @@ namespace WBSD_UI
 			serialPort.Close();
 		}
 		serialPort.WriteTimeout = 500;
-		// A threshold of 1 raises DataReceived as soon as any single byte arrives.
-		serialPort.ReceivedBytesThreshold = 1;
+		// A threshold of 1 raises DataReceived as soon as any single byte arrives. Mono does not
+		// implement the setter; there StartMonoReader passes on every byte.
+		if (!isMono) serialPort.ReceivedBytesThreshold = 1;
         serialPort.WriteBufferSize = 1088;
         serialPort.ReadBufferSize = 1088;
         serialPort.Open();
@@ -62,6 +64,7 @@ namespace WBSD_UI
 
 		//subscribe for the event
 		serialPort.DataReceived += new SerialDataReceivedEventHandler(DataReceiveHandler);
+		StartMonoReader(serialPort);
 
 		isInitialized = true;
 	}
@@ -125,6 +128,7 @@ namespace WBSD_UI
 		dataReceivedCb = myDataReceivedCb;
 		//subscribe for the event
 		serialPort.DataReceived += new SerialDataReceivedEventHandler(DataReceiveHandler);
+		StartMonoReader(serialPort);
 
 		WbsdAdapterInfo info = new WbsdAdapterInfo(InformationData);
 
@@ -236,6 +240,29 @@ namespace WBSD_UI
 	}
 
         #region Serial com port handling
+
+	/// <summary>
+	/// Mono never raises DataReceived, so there a background thread waits for bytes on this port
+	/// and passes them to DataReceiveHandler until the port is closed.
+	/// </summary>
+	private void StartMonoReader(SerialPort port)
+	{
+		if (!isMono) return;
+		System.Threading.Thread reader = new System.Threading.Thread(delegate()
+		{
+			try
+			{
+				while (port.IsOpen)
+				{
+					if (port.BytesToRead > 0) DataReceiveHandler(port, null);
+					else System.Threading.Thread.Sleep(5);
+				}
+			}
+			catch (Exception) { }
+		});
+		reader.IsBackground = true;
+		reader.Start();
+	}
 
         /// <summary>
         /// Runs on a thread-pool thread, so the callback is invoked off the UI thread. Reads in
