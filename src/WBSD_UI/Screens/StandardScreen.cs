@@ -42,8 +42,7 @@ namespace WBSD_UI.Screens
         }
 
         /// <summary>
-        /// Stops handing parameter changes to the screen, also when it is disposed without
-        /// being closed.
+        /// Stops handing parameter changes to the screen.
         /// </summary>
         public virtual void PlatformDeInit()
         {
@@ -73,10 +72,20 @@ namespace WBSD_UI.Screens
             ParameterStorage.GetParameterStorage().OnParameterChangeHandler += ParameterChanged;
         }
 
+        /// <summary>
+        /// A closed or disposed screen gets no more parameter changes, also when a subclass's
+        /// PlatformDeInit does not call this one's.
+        /// </summary>
         protected override void OnClosed(EventArgs e)
         {
-            PlatformDeInit();
+            ParameterStorage.GetParameterStorage().OnParameterChangeHandler -= ParameterChanged;
             base.OnClosed(e);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            ParameterStorage.GetParameterStorage().OnParameterChangeHandler -= ParameterChanged;
+            base.Dispose(disposing);
         }
 
         /// <summary>
