@@ -40,15 +40,18 @@ namespace WBSD.Tests
                 { UseShellExecute = false });
             Until(() => File.Exists(Path.Combine(Dir, "COM5")) && File.Exists(Path.Combine(Dir, "standin")));
 
+            ManualResetEvent made = new ManualResetEvent(false);
             ui = new Thread(delegate()
             {
                 // The form singleton is made on the thread that runs it, as Program.Main does.
                 WBSDForm.GetWBSDForm();
+                made.Set();
                 typeof(WBSDForm).Assembly.EntryPoint.Invoke(null, null);
             });
             ui.SetApartmentState(ApartmentState.STA);
             ui.IsBackground = true;
             ui.Start();
+            made.WaitOne();
             Until(() => WBSDForm.GetWBSDForm().IsHandleCreated);
         }
 
