@@ -213,6 +213,9 @@ namespace Stubs
         /// </summary>
         public void QueueUibButtons(int read1, int read2)
         {
+            // A read of the button parameters gives what the report says.
+            SetParameter(Modules.UIB, "PAR_UIB_BUTTONS_READ1", read1);
+            SetParameter(Modules.UIB, "PAR_UIB_BUTTONS_READ2", read2 & ~0xFF);
             QueueEvent(Constants.UIB_SERVICE_RESPONSE_ID, Constants.BUTTON_REPORT,
                 (byte)(read1 >> 24), (byte)(read1 >> 16), (byte)(read1 >> 8), (byte)read1,
                 (byte)(read2 >> 24), (byte)(read2 >> 16), (byte)(read2 >> 8));
@@ -223,6 +226,8 @@ namespace Stubs
         /// </summary>
         public void QueuePibButtons(byte buttons)
         {
+            SetParameter(Modules.PIB, "PAR_TEST_BUTTONS", buttons & 0x0F);
+            SetParameter(Modules.PIB, "PAR_TEST_FREE_VEND_SWITCH", (buttons >> 4) & 1);
             QueueEvent(Constants.PIB_SERVICE_RESPONSE_ID, Constants.BUTTON_REPORT, buttons, 0, 0, 0, 0, 0, 0);
         }
 

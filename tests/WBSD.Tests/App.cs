@@ -81,14 +81,15 @@ namespace WBSD.Tests
             socat.Kill();
         }
 
-        public static void Until(Func<bool> condition, int seconds = 30)
+        public static void Until(Func<bool> condition, int seconds = 30,
+            [System.Runtime.CompilerServices.CallerFilePath] string file = "", [System.Runtime.CompilerServices.CallerLineNumber] int line = 0)
         {
             Stopwatch watch = Stopwatch.StartNew();
             while (!condition())
             {
                 if (watch.Elapsed.TotalSeconds > seconds)
                 {
-                    throw new TimeoutException("condition not met in " + seconds + " s");
+                    throw new TimeoutException("condition at " + Path.GetFileName(file) + ":" + line + " not met in " + seconds + " s");
                 }
                 Thread.Sleep(100);
             }
