@@ -66,10 +66,14 @@ namespace WBSD_UI.Screens
             set { drinkButton = value; }
         }
 
+        /// <summary>
+        /// The screen is laid out for the size it is shown with, through its Resize handler.
+        /// </summary>
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
             ParameterStorage.GetParameterStorage().OnParameterChangeHandler += ParameterChanged;
+            OnResize(EventArgs.Empty);
         }
 
         /// <summary>
