@@ -71,14 +71,20 @@ namespace WBSD.Tests
         /// </summary>
         public void Dispose()
         {
-            Form window = Ui(() => Application.OpenForms.Cast<Form>().LastOrDefault());
-            Menu(window, "TXT_MENU_QUIT", false);
-            ui.Join(10000);
-            if (StandIn != null)
+            try
             {
-                StopStandIn();
+                Form window = Ui(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f is WBSDMain || f is WBSDOffLine || f is WBSDEmulator));
+                Menu(window, "TXT_MENU_QUIT", false);
+                ui.Join(10000);
             }
-            socat.Kill();
+            finally
+            {
+                if (StandIn != null)
+                {
+                    StopStandIn();
+                }
+                socat.Kill();
+            }
         }
 
         public static void Until(Func<bool> condition, int seconds = 30,
