@@ -270,6 +270,14 @@ namespace WBSD_UI.Elements
             if (control != null)
             {
                 control.Text = value;
+                // .NET takes a NumericUpDown's value from the text set here; Mono does not, so it
+                // is set as .NET does it, within the control's limits.
+                NumericUpDown upDown = control as NumericUpDown;
+                decimal number;
+                if (upDown != null && decimal.TryParse(value, out number))
+                {
+                    upDown.Value = System.Math.Max(upDown.Minimum, System.Math.Min(upDown.Maximum, number));
+                }
             }
         }
         ///////////////////////////////////////////////////////////////////////
