@@ -272,6 +272,10 @@ namespace WBSD_UI.Elements.Setting
                 {
                     elementParameters[0].Value = CurrentRecipeIngredient.MaxPercentage;
                 }
+                else if (elementParameters[0].Value < CurrentRecipeIngredient.MinPercentage)
+                {
+                    elementParameters[0].Value = CurrentRecipeIngredient.MinPercentage;
+                }
                 ((NumericUpDown)control).Value = elementParameters[0].Value;
             }
             else if (control.Enabled)
