@@ -476,18 +476,33 @@ namespace WBSD_UI
             // openScreens[i].Dispose may be called later which will fail
             if (wbsdMain != null)
             {
-                // Walks from the end because each screen may remove itself from openScreens while
-                // it is disposed. A forward index would then skip screens or run past the end.
-                for (int i = openScreens.Count; i > 0; i--)
+                foreach (Screens.StandardScreen screen in openScreens)
                 {
-                    openScreens[i - 1].PlatformDeInit();
-                    openScreens[i - 1].Dispose();
+                    screen.PlatformDeInit();
                 }
-                wbsdMain.Dispose();
+                wbsdMain.PlatformDeInit();
+                DisposeWindows();
             }
 
             // try reconnecting
             DispenserCommunication.Reconnect(0);
+        }
+        ///
+        /// Disposes the innermost open screen, or WBSDMain when no screen is left, and posts
+        /// itself for the next one. Under Mono the modal loop of a window disposed while another
+        /// modal loop runs above it never ends, so each window goes only after the loop above it.
+        ///
+        private void DisposeWindows()
+        {
+            if (openScreens.Count == 0)
+            {
+                wbsdMain.Dispose();
+                return;
+            }
+            Screens.StandardScreen screen = openScreens[openScreens.Count - 1];
+            openScreens.Remove(screen);
+            screen.Dispose();
+            BeginInvoke(new MethodInvoker(DisposeWindows));
         }
         ///
         /// Start the emulator GUI
