@@ -1,0 +1,138 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using EVVOVIA.Screens.Custom;
+using EVVOVIA.Screens.Generated;
+using WBSD_UI;
+using WBSD_UI.Screens.Custom;
+using WBSD_UI.Screens.Generated;
+using Xunit;
+
+namespace WBSD.Tests
+{
+    /// <summary>
+    /// The last jobs: testing, fresh milk, the lost connection and the old dispenser.
+    /// </summary>
+    public partial class JobTests
+    {
+        [Fact]
+        public void T13_Testing_OpensEachTestAndSwitchesOutputsOnlyWhileItsScreenIsOpen()
+        {
+            TestingScreen testing = FromMain<TestingScreen>("TESTING");
+            App.Close(App.Open<InletOutletValvesScreen>(TestingButton(testing, 22)));
+            App.Close(App.Open<CoolingScreen>(TestingButton(testing, 24)));
+            App.Close(App.Open<MixersScreen>(TestingButton(testing, 25)));
+            App.Close(App.Open<B2DoserSystemScreen>(TestingButton(testing, 26)));
+            App.Close(App.Open<DisplayOptionsTestScreen>(TestingButton(testing, 27)));
+            App.Close(App.Open<PaymentTestScreen>(TestingButton(testing, 28)));
+
+            // Opening the boiler test switches the boiler test mode on; the relay follows the
+            // push button while it is held; closing switches both off again.
+            BoilerScreen boiler = App.Open<BoilerScreen>(TestingButton(testing, 23));
+            App.Until(() => app.StandIn.GetParameter(Modules.MCB, "PAR_BOILER_TEST_MODE") == 1);
+            PushButton relay = App.Find<PushButton>(boiler, b => true);
+            App.Until(() => App.Ui(() => relay.Enabled));
+            PressPushButton(relay, "OnMouseDown");
+            Assert.Equal(1, app.StandIn.GetParameter(Modules.MCB, "PAR_BOILER_RELAY_STATE"));
+            PressPushButton(relay, "OnMouseUp");
+            Assert.Equal(0, app.StandIn.GetParameter(Modules.MCB, "PAR_BOILER_RELAY_STATE"));
+            App.Close(boiler);
+            App.Until(() => app.StandIn.GetParameter(Modules.MCB, "PAR_BOILER_TEST_MODE") == 0);
+
+            // The versions seeded in the stand-in: major.minor.fix, the platform with its letter.
+            VersionsScreen versions = App.Open<VersionsScreen>(TestingButton(testing, 29));
+            Assert.NotNull(App.Find<Label>(versions, l => l.Text == " 1.02.03"));
+            Assert.NotNull(App.Find<Label>(versions, l => l.Text == "B2.03.05"));
+            App.Close(versions);
+            App.Close(testing);
+        }
+
+        [Fact]
+        public void T14_FreshMilk_OpensEachMmpScreenRunsATestAndRefusesWithoutMmp()
+        {
+            FreshMilkScreen milk = FromMain<FreshMilkScreen>("FRESH_MILK");
+            App.Close(App.Open<MmpSystemParameters>(FreshMilkButton(milk, "SYSTEM_PARAMETERS_SCREEN")));
+            App.Close(App.Open<MmpRecipeParameters>(FreshMilkButton(milk, "RECIPE_PARAMETERS_SCREEN")));
+            App.Close(App.Open<MmpErrorsScreen>(FreshMilkButton(milk, "ERRORS_SCREEN")));
+            App.Close(App.Open<MmpCalibration>(FreshMilkButton(milk, "CALIBRATION_SCREEN")));
+            App.Close(App.Open<MmpSaveRestore>(FreshMilkButton(milk, "SAVE_RESTORE_SCREEN")));
+            App.Close(App.Open<MmpFwUpgrade>(FreshMilkButton(milk, "FW_UPGRADE")));
+            App.Close(App.Open<MmpResetDefaults>(FreshMilkButton(milk, "RESET_DEFAULTS_SCREEN")));
+            App.Close(App.Open<MmpDescaling>(FreshMilkButton(milk, "DESCALING_SCREEN")));
+
+            // The flow meter test: the stand-in's MMP counts 250 pulses.
+            MmpTesting tests = App.Open<MmpTesting>(FreshMilkButton(milk, "TEST_FUNC_SCREEN"));
+            Button flowMeter = App.Find<Button>(tests, b => b.Text == "Activate flow meter");
+            App.Ui(() => { flowMeter.PerformClick(); return 0; });
+            App.Until(() => Sent(0x02, 0xB7, 0xCD, 0x63, 9));
+            App.Until(() => App.Find<Label>(tests, l => l.Text == "250") != null);
+            App.Close(tests);
+            App.Close(milk);
+
+            // An MCB without MMP firmware: the main window says the MMP does not answer.
+            ParameterStorage ps = ParameterStorage.GetParameterStorage();
+            app.StandIn.SetParameter(Modules.MCB, "PAR_MMP_FW_UC_VERSION", -1);
+            ps.Get(Modules.MCB, "PAR_MMP_FW_UC_VERSION", true, true);
+            Button button = App.Control<Button>(App.Window<WBSDMain>(), "TXT_SCR_100_FRESH_MILK_BTN");
+            App.Post(delegate { button.PerformClick(); });
+            Language language = Language.GetLanguage();
+            Assert.Equal(string.Format(language.GetText("TXT_UI_MESSAGE_29", false), language.GetModuleName(Modules.MMP)), App.MessageBox());
+            app.StandIn.SetParameter(Modules.MCB, "PAR_MMP_FW_UC_VERSION", 10000);
+            ps.Get(Modules.MCB, "PAR_MMP_FW_UC_VERSION", true, true);
+            App.Window<WBSDMain>();
+        }
+
+        [Fact]
+        public void T15_ConnectionLost_ClosesTheScreensGoesOfflineAndReconnects()
+        {
+            WBSDMain main = App.Window<WBSDMain>();
+            TestingScreen testing = FromMain<TestingScreen>("TESTING");
+            VersionsScreen versions = App.Open<VersionsScreen>(TestingButton(testing, 29));
+            app.StopStandIn();
+            Assert.Equal(Language.GetLanguage().GetText("TXT_UI_MESSAGE_21", false), App.MessageBox());
+            App.Window<WBSDOffLine>();
+            Assert.True(App.Ui(() => versions.IsDisposed && testing.IsDisposed && main.IsDisposed));
+
+            app.StartStandIn();
+            App.Window<WBSDMain>();
+        }
+
+        [Fact]
+        public void T16_Emulator_ShowsTheOldDispensersDisplayAndSendsItsKeys()
+        {
+            App.Window<WBSDMain>();
+            app.StopStandIn();
+            App.MessageBox();
+            App.Window<WBSDOffLine>();
+
+            app.StartStandIn(oldDispenser: true);
+            WBSDEmulator emulator = App.Window<WBSDEmulator>();
+            app.StandIn.ClearFrames();
+            Button down = App.Control<Button>(emulator, "TXT_SCR_100_DOWN_BTN");
+            App.Ui(() => { down.PerformClick(); return 0; });
+            App.Until(() => Sent((byte)'D'));
+            // The stand-in shows its next seeded parameter: name on line 1, value on line 2.
+            App.Until(() => App.Ui(() => emulator.Controls.OfType<Label>().Select(l => l.Text.TrimEnd()).ToArray())
+                                 .SequenceEqual(new[] { "PAYMENT_AVAILABL", "1" }));
+        }
+
+        private static Button TestingButton(TestingScreen testing, int screen)
+        {
+            return App.Control<Button>(testing, "TXT_SCR_NAME_" + screen);
+        }
+
+        private static Button FreshMilkButton(FreshMilkScreen milk, string screen)
+        {
+            return App.Control<Button>(milk, "TXT_SCR_114_MMP_" + screen);
+        }
+
+        /// <summary>
+        /// What the mouse does to a push button: the press or the release of the left button.
+        /// </summary>
+        private static void PressPushButton(PushButton button, string handler)
+        {
+            MethodInfo method = typeof(PushButton).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance);
+            App.Ui(() => method.Invoke(button, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) }));
+        }
+    }
+}
