@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -23,8 +24,27 @@ namespace WBSD.Tests
             App.Close(App.Open<CoolingScreen>(TestingButton(testing, 24)));
             App.Close(App.Open<MixersScreen>(TestingButton(testing, 25)));
             App.Close(App.Open<B2DoserSystemScreen>(TestingButton(testing, 26)));
-            App.Close(App.Open<DisplayOptionsTestScreen>(TestingButton(testing, 27)));
-            App.Close(App.Open<PaymentTestScreen>(TestingButton(testing, 28)));
+
+            // The dispenser's key reports show on the field tests: a UIB key on the drink-button
+            // screen of the display test, a PIB key on the button screen of the payment test.
+            DisplayOptionsTestScreen display = App.Open<DisplayOptionsTestScreen>(TestingButton(testing, 27));
+            UibButtonScreen uib = App.Open<UibButtonScreen>(App.Control<Button>(display, "TXT_SCR_NAME_103"));
+            Button stop = App.Control<Button>(uib, "TXT_BTN_STOP_STATE");
+            app.StandIn.QueueUibButtons(0, 0);
+            App.Until(() => App.Ui(() => stop.BackColor) != Color.Green);
+            app.StandIn.QueueUibButtons(unchecked((int)0x80000000), 0);
+            App.Until(() => App.Ui(() => stop.BackColor) == Color.Green);
+            Back(uib);
+            App.Close(display);
+            PaymentTestScreen paymentTest = App.Open<PaymentTestScreen>(TestingButton(testing, 28));
+            PibButtonStateScreen pib = App.Open<PibButtonStateScreen>(App.Control<Button>(paymentTest, "TXT_SCR_NAME_108"));
+            Button enter = App.Find<Button>(pib, b => b.Text == Language.GetLanguage().GetText("TXT_PIB_BTN_ENTER", false));
+            app.StandIn.QueuePibButtons(0x00);
+            App.Until(() => App.Ui(() => enter.BackColor) != Color.Green);
+            app.StandIn.QueuePibButtons(0x01);
+            App.Until(() => App.Ui(() => enter.BackColor) == Color.Green);
+            Back(pib);
+            App.Close(paymentTest);
 
             // Opening the boiler test switches the boiler test mode on; the relay follows the
             // push button while it is held; closing switches both off again.
@@ -114,6 +134,15 @@ namespace WBSD.Tests
             // The stand-in shows its next seeded parameter: name on line 1, value on line 2.
             App.Until(() => App.Ui(() => emulator.Controls.OfType<Label>().Select(l => l.Text.TrimEnd()).ToArray())
                                  .SequenceEqual(new[] { "PAYMENT_AVAILABL", "1" }));
+        }
+
+        /// <summary>
+        /// Leaves a field test with its Back menu.
+        /// </summary>
+        private static void Back(Form screen)
+        {
+            App.Menu(screen, "TXT_MENU_BACK", false);
+            App.Until(() => App.Ui(() => !Application.OpenForms.Cast<Form>().Contains(screen)));
         }
 
         private static Button TestingButton(TestingScreen testing, int screen)

@@ -69,6 +69,9 @@ namespace EVVOVIA.Screens.Custom
 			// before touching a button.
 			buttons[0, 2] = null; buttons[1, 2] = null; buttons[2, 2] = null; buttons[3, 2] = null;
 			buttons[0, 3] = button41; buttons[1, 3] = button42; buttons[2, 3] = button43; buttons[3, 3] = null;
+			// A caller that opens this screen as a child opens it for the drink buttons
+			// (DisplayOptionsTestScreen: the field test, ScreenId.UIB_BUTTONS).
+			selectDrinkButton = true;
 		}
 
 		public UibButtonScreen(ScreenId SubScreenId) : this()
