@@ -58,9 +58,6 @@ namespace Stubs
         /// <summary>Where received frames and warnings are written; null writes nothing.</summary>
         public TextWriter Log;
 
-        /// <summary>Sum of the data bytes of the last firmware, language or template download.</summary>
-        public int DownloadedBytes;
-
         // Numbers the program writes literally: the adapter info request (SerCom.GetInfoData),
         // the cup sensor calibration parameters (CupSensorCalibrationScreen) and the MMP descale
         // interval in litres, category 0 id 124 (MmpDescaling).
@@ -432,13 +429,9 @@ namespace Stubs
                 case DefMessageId.MSG_FW_DOWNLOAD_ST:
                 case DefMessageId.MSG_LANGUAGE_START:
                 case DefMessageId.MSG_TEMPLATE_START:
-                    DownloadedBytes = 0;
-                    SendResult(id);
-                    return;
                 case DefMessageId.MSG_FW_DATA_DOWNLOAD:
                 case DefMessageId.MSG_LANGUAGE_DATA:
                 case DefMessageId.MSG_TEMPLATE_DATA:
-                    DownloadedBytes += f.Length - 6;
                     SendResult(id);
                     return;
                 case DefMessageId.MSG_APPLICATION_START:
