@@ -19,6 +19,9 @@ namespace WBSD.Tests
         [Fact]
         public void T13_Testing_OpensEachTestAndSwitchesOutputsOnlyWhileItsScreenIsOpen()
         {
+            // The payment test opens whether or not the dispenser has payment.
+            app.StandIn.SetParameter(Modules.MCB, "PAR_PAYMENT_AVAILABLE", 0);
+            ParameterStorage.GetParameterStorage().Get(Modules.MCB, "PAR_PAYMENT_AVAILABLE", true, true);
             TestingScreen testing = FromMain<TestingScreen>("TESTING");
             App.Close(App.Open<InletOutletValvesScreen>(TestingButton(testing, 22)));
             App.Close(App.Open<CoolingScreen>(TestingButton(testing, 24)));
@@ -45,6 +48,8 @@ namespace WBSD.Tests
             App.Until(() => App.Ui(() => enter.BackColor) == Color.Green);
             Back(pib);
             App.Close(paymentTest);
+            app.StandIn.SetParameter(Modules.MCB, "PAR_PAYMENT_AVAILABLE", 1);
+            ParameterStorage.GetParameterStorage().Get(Modules.MCB, "PAR_PAYMENT_AVAILABLE", true, true);
 
             // Opening the boiler test switches the boiler test mode on; the relay follows the
             // push button while it is held; closing switches both off again.

@@ -8,14 +8,10 @@ using EVVOVIA.Screens.Generated;
 namespace WBSD_UI.Screens.Generated
 {
 	/// <summary>
-	/// Testing menu: one button per test screen, each opening it as a modal dialog. The payment
-	/// test reads the PIB, so its button follows PAR_PAYMENT_AVAILABLE like the main menu's
-	/// payment button.
+	/// Testing menu: one button per test screen, each opening it as a modal dialog.
 	/// </summary>
 	public class TestingScreen : StandardScreen
 	{
-		private WBSD_UI.Elements.Navigation.NavigationElement navigation6;
-
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.Button button0;
 		private System.Windows.Forms.Button button1;
@@ -313,11 +309,6 @@ namespace WBSD_UI.Screens.Generated
 				return true;
 
 			base.PlatformInit();
-
-			// Initialize navigation elements.
-			this.navigation6 = new WBSD_UI.Elements.Navigation.NavigationElement(button6, new Parameter[] { new Parameter("PAR_PAYMENT_AVAILABLE", Modules.MCB, 20, 1) });
-			this.navigationElements.Add(this.navigation6);
-			this.navigation6.Update();
 
 			Size = new System.Drawing.Size(640, 480);
 			Language language = Language.GetLanguage();
