@@ -79,7 +79,25 @@ namespace WBSD.Tests
             App.Close(App.Open<MmpSystemParameters>(FreshMilkButton(milk, "SYSTEM_PARAMETERS_SCREEN")));
             App.Close(App.Open<MmpRecipeParameters>(FreshMilkButton(milk, "RECIPE_PARAMETERS_SCREEN")));
             App.Close(App.Open<MmpErrorsScreen>(FreshMilkButton(milk, "ERRORS_SCREEN")));
-            App.Close(App.Open<MmpCalibration>(FreshMilkButton(milk, "CALIBRATION_SCREEN")));
+
+            // Calibration: a point is set, then its measured volume is saved; the dispenser's
+            // answer decides the message.
+            MmpCalibration calibration = App.Open<MmpCalibration>(FreshMilkButton(milk, "CALIBRATION_SCREEN"));
+            Language language = Language.GetLanguage();
+            App.Post(App.Find<Button>(calibration, b => b.Name == "buttonSetPoint1").PerformClick);
+            Assert.Equal(language.GetText("TXT_UI_MESSAGE_47", false), App.MessageBox());
+            App.Ui(() => App.Find<TextBox>(calibration, t => t.Name == "textBoxCurrentValue1").Text = "87");
+            Button save = App.Find<Button>(calibration, b => b.Name == "buttonSaveSetPoint1");
+            App.Post(save.PerformClick);
+            Assert.Equal(language.GetText("TXT_UI_MESSAGE_47", false), App.MessageBox());
+            app.StandIn.MmpCalibrationResult = ResultCode.MAV_COMMAND_FAILURE;
+            App.Post(save.PerformClick);
+            Assert.Equal(language.GetText("TXT_UI_MESSAGE_46", false), App.MessageBox());
+            app.StandIn.MmpCalibrationResult = ResultCode.MAV_COMMAND_ACCEPTED;
+            App.Close(calibration);
+            // Mono keeps the message boxes as owned forms of the window; left to the finalizer it
+            // would lay out its text boxes with fonts already finalized.
+            App.Ui(() => { calibration.Dispose(); return 0; });
             App.Close(App.Open<MmpSaveRestore>(FreshMilkButton(milk, "SAVE_RESTORE_SCREEN")));
             App.Close(App.Open<MmpFwUpgrade>(FreshMilkButton(milk, "FW_UPGRADE")));
             App.Close(App.Open<MmpResetDefaults>(FreshMilkButton(milk, "RESET_DEFAULTS_SCREEN")));
@@ -100,7 +118,6 @@ namespace WBSD.Tests
             ps.Get(Modules.MCB, "PAR_MMP_FW_UC_VERSION", true, true);
             Button button = App.Control<Button>(App.Window<WBSDMain>(), "TXT_SCR_100_FRESH_MILK_BTN");
             App.Post(delegate { button.PerformClick(); });
-            Language language = Language.GetLanguage();
             Assert.Equal(string.Format(language.GetText("TXT_UI_MESSAGE_29", false), language.GetModuleName(Modules.MMP)), App.MessageBox());
             app.StandIn.SetParameter(Modules.MCB, "PAR_MMP_FW_UC_VERSION", 10000);
             ps.Get(Modules.MCB, "PAR_MMP_FW_UC_VERSION", true, true);

@@ -311,11 +311,24 @@ namespace WBSD_UI.Screens.Custom
                         if (LanciatoSalva == true)
                         {
                             // For a save, MAV_NONE keeps waiting and every other code unlocks the
-                            // screen. No code here reports success. MAV_CALIBRATION_FAILED has its
-                            // own message and the rest share the save-failure text.
+                            // screen. MAV_COMMAND_ACCEPTED reports success as for a set point,
+                            // MAV_CALIBRATION_FAILED has its own message and the rest share the
+                            // save-failure text.
                             switch (Code)
                             {
                                 case (uint)ResultCode.MAV_NONE:
+                                    break;
+                                case (uint)ResultCode.MAV_COMMAND_ACCEPTED:
+                                    WbdCom.ReadParametersSuspended = false;
+
+                                    ButtonsEnable(true);
+
+                                    Language Lang8 = Language.GetLanguage();
+                                    String Msg8 = Lang8.GetText("TXT_UI_MESSAGE_47", false);
+                                    if (Msg8.Length > 0)
+                                    {
+                                        MessageBox.Show(Msg8, Lang8.GetText("TXT_UI_MESSAGE_01", false));
+                                    }
                                     break;
                                 case (uint)ResultCode.MAV_CALIBRATION_FAILED:
                                     WbdCom.ReadParametersSuspended = false;
