@@ -121,7 +121,8 @@ namespace WBSD.Tests
         {
             foreach (var seed in new[] { Tuple.Create("PAR_YEAR", 2023), Tuple.Create("PAR_MONTH", 5), Tuple.Create("PAR_DAY", 17),
                                          Tuple.Create("PAR_HOUR", 9), Tuple.Create("PAR_MINUTE", 41), Tuple.Create("PAR_TIME_FORMAT", 1),
-                                         Tuple.Create("PAR_CLEANING_MODE", 1), Tuple.Create("PAR_CLEANING_MONDAY", 1), Tuple.Create("PAR_ECO_ENABLE", 1),
+                                         Tuple.Create("PAR_CLEANING_MODE", 1), Tuple.Create("PAR_CLEANING_MONDAY", 1), Tuple.Create("PAR_CLEANING_WEDNESDAY", 1),
+                                         Tuple.Create("PAR_CLEANING_DAYS", 10), Tuple.Create("PAR_ECO_ENABLE", 1),
                                          Tuple.Create("PAR_ECO_START_HOUR", 22), Tuple.Create("PAR_ECO_START_MINUTE", 30) })
             {
                 app.StandIn.SetParameter(Modules.MCB, seed.Item1, seed.Item2);
@@ -136,17 +137,25 @@ namespace WBSD.Tests
             Save(time);
             Assert.Equal(2, app.StandIn.GetParameter(Modules.MCB, "PAR_TIME_FORMAT"));
 
-            // Cleaning moment: the mode, and Monday off for cleaning.
+            // Cleaning moment: the mode, cleaning on Thursday instead of Monday, flushing on
+            // Saturday alone. The day masks are written on Save, from the days on the screen.
             CleaningMomentScreen cleaning = App.Open<CleaningMomentScreen>(App.Control<Button>(time, "TXT_SCR_NAME_3"));
             ComboBox mode = App.Find<ComboBox>(cleaning, c => c.Name == "comboBox0");
             ComboBox monday = App.Find<ComboBox>(cleaning, c => c.Name == "comboBox2");
             Assert.Equal(App.Text("TXT_CLEAN_WARNING"), App.Ui(() => mode.Text));
             Assert.Equal(App.Text("TXT_ENABLE"), App.Ui(() => monday.Text));
+            int flushingDays = app.StandIn.GetParameter(Modules.MCB, "PAR_FLUSHING_DAYS");
             App.Ui(() => mode.SelectedIndex = 2);
             App.Ui(() => monday.SelectedIndex = 0);
+            App.Ui(() => App.Find<ComboBox>(cleaning, c => c.Name == "comboBox5").SelectedIndex = 1);
+            App.Ui(() => App.Find<ComboBox>(cleaning, c => c.Name == "comboBox14").SelectedIndex = 1);
+            Assert.Equal(10, app.StandIn.GetParameter(Modules.MCB, "PAR_CLEANING_DAYS"));
+            Assert.Equal(flushingDays, app.StandIn.GetParameter(Modules.MCB, "PAR_FLUSHING_DAYS"));
             Save(cleaning);
             Assert.Equal(2, app.StandIn.GetParameter(Modules.MCB, "PAR_CLEANING_MODE"));
             Assert.Equal(0, app.StandIn.GetParameter(Modules.MCB, "PAR_CLEANING_MONDAY"));
+            Assert.Equal(24, app.StandIn.GetParameter(Modules.MCB, "PAR_CLEANING_DAYS"));
+            Assert.Equal(64, app.StandIn.GetParameter(Modules.MCB, "PAR_FLUSHING_DAYS"));
             App.Close(cleaning);
 
             ECOMomentScreen eco = App.Open<ECOMomentScreen>(App.Control<Button>(time, "TXT_SCR_NAME_4"));

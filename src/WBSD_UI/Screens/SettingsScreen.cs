@@ -69,7 +69,7 @@ namespace WBSD_UI.Screens
         /// <summary>
         /// Writes every changed setting. Returns false, after telling the user, when one fails.
         /// </summary>
-        private bool SaveSettings()
+        protected virtual bool SaveSettings()
         {
             foreach (SettingElement setting in settingElements)
             {

@@ -218,6 +218,24 @@ namespace WBSD_UI.Screens.Generated
 		#endregion
 
 		#region Methods
+		/// <summary>
+		/// After the settings, the WBSD day flags are written from Sunday to Saturday, as
+		/// WaterSystemScreen writes them with the MCB days: the Saturday flag sends the whole
+		/// cleaning or flushing day mask to the MCB.
+		/// </summary>
+		protected override bool SaveSettings()
+		{
+			bool saved = base.SaveSettings();
+			DomainList[] cleaning = { domainList1, domainList2, domainList3, domainList4, domainList5, domainList6, domainList7 };
+			DomainList[] flushing = { domainList8, domainList9, domainList10, domainList11, domainList12, domainList13, domainList14 };
+			for (int day = 0; saved && day < 7; day++)
+			{
+				parameterStorage.Set(Modules.WBSD, Constants.PAR_CLEANING_DAYS_SUN + day, cleaning[day].ElementParameters[0].Value);
+				parameterStorage.Set(Modules.WBSD, Constants.PAR_FLUSHING_DAYS_SUN + day, flushing[day].ElementParameters[0].Value);
+			}
+			return saved;
+		}
+
 		public override bool PlatformInit()
 		{
 			// A second call would add the elements and handlers again; OnClosed clears the flag.
@@ -225,10 +243,9 @@ namespace WBSD_UI.Screens.Generated
 
 			base.PlatformInit();
 
-			// Each MCB setting is paired with its PC-side mirror, as WaterSystemScreen writes them
-			// in pairs: DomainList writes the second, WBSD parameter as soon as a value is picked
-			// (ParameterStorage keeps the cleaning flag and the day bits, and maps the days onto
-			// the MCB day masks), and the MCB setting when the screen is saved.
+			// The cleaning mode is paired with the PC-side cleaning flag, which DomainList writes as
+			// soon as a mode is picked. The days are MCB settings alone; SaveSettings maps them onto
+			// the MCB day masks.
 			domainList0 = new DomainList(label0, comboBox0);
 			domainList0.SetDomain(0, 2);
 			domainList0.AddDomainItem(new DomainItem(0, "TXT_NO_CLEANING_CHECKS"));
@@ -246,7 +263,7 @@ namespace WBSD_UI.Screens.Generated
 			domainList1.SetDomain(0, 1);
 			domainList1.AddDomainItem(new DomainItem(0, "TXT_DISABLE"));
 			domainList1.AddDomainItem(new DomainItem(1, "TXT_ENABLE"));
-			domainList1.ListenTo(new Parameter("PAR_CLEANING_SUNDAY", Modules.MCB, 2800), new Parameter("PAR_CLEANING_DAYS_SUN", Modules.WBSD, Constants.PAR_CLEANING_DAYS_SUN));
+			domainList1.ListenTo(new Parameter("PAR_CLEANING_SUNDAY", Modules.MCB, 2800));
 			settingElements.Add(domainList1);
 			domainList1.AddDispenserType(DispenserType.C100);
 			domainList1.AddDispenserType(DispenserType.C160);
@@ -258,7 +275,7 @@ namespace WBSD_UI.Screens.Generated
 			domainList2.SetDomain(0, 1);
 			domainList2.AddDomainItem(new DomainItem(0, "TXT_DISABLE"));
 			domainList2.AddDomainItem(new DomainItem(1, "TXT_ENABLE"));
-			domainList2.ListenTo(new Parameter("PAR_CLEANING_MONDAY", Modules.MCB, 2801), new Parameter("PAR_CLEANING_DAYS_MON", Modules.WBSD, Constants.PAR_CLEANING_DAYS_MON));
+			domainList2.ListenTo(new Parameter("PAR_CLEANING_MONDAY", Modules.MCB, 2801));
 			settingElements.Add(domainList2);
 			domainList2.AddDispenserType(DispenserType.C100);
 			domainList2.AddDispenserType(DispenserType.C160);
@@ -270,7 +287,7 @@ namespace WBSD_UI.Screens.Generated
 			domainList3.SetDomain(0, 1);
 			domainList3.AddDomainItem(new DomainItem(0, "TXT_DISABLE"));
 			domainList3.AddDomainItem(new DomainItem(1, "TXT_ENABLE"));
-			domainList3.ListenTo(new Parameter("PAR_CLEANING_TUESDAY", Modules.MCB, 2802), new Parameter("PAR_CLEANING_DAYS_TUE", Modules.WBSD, Constants.PAR_CLEANING_DAYS_TUE));
+			domainList3.ListenTo(new Parameter("PAR_CLEANING_TUESDAY", Modules.MCB, 2802));
 			settingElements.Add(domainList3);
 			domainList3.AddDispenserType(DispenserType.C100);
 			domainList3.AddDispenserType(DispenserType.C160);
@@ -282,7 +299,7 @@ namespace WBSD_UI.Screens.Generated
 			domainList4.SetDomain(0, 1);
 			domainList4.AddDomainItem(new DomainItem(0, "TXT_DISABLE"));
 			domainList4.AddDomainItem(new DomainItem(1, "TXT_ENABLE"));
-			domainList4.ListenTo(new Parameter("PAR_CLEANING_WEDNESDAY", Modules.MCB, 2803), new Parameter("PAR_CLEANING_DAYS_WED", Modules.WBSD, Constants.PAR_CLEANING_DAYS_WED));
+			domainList4.ListenTo(new Parameter("PAR_CLEANING_WEDNESDAY", Modules.MCB, 2803));
 			settingElements.Add(domainList4);
 			domainList4.AddDispenserType(DispenserType.C100);
 			domainList4.AddDispenserType(DispenserType.C160);
@@ -294,7 +311,7 @@ namespace WBSD_UI.Screens.Generated
 			domainList5.SetDomain(0, 1);
 			domainList5.AddDomainItem(new DomainItem(0, "TXT_DISABLE"));
 			domainList5.AddDomainItem(new DomainItem(1, "TXT_ENABLE"));
-			domainList5.ListenTo(new Parameter("PAR_CLEANING_THURSDAY", Modules.MCB, 2804), new Parameter("PAR_CLEANING_DAYS_THU", Modules.WBSD, Constants.PAR_CLEANING_DAYS_THU));
+			domainList5.ListenTo(new Parameter("PAR_CLEANING_THURSDAY", Modules.MCB, 2804));
 			settingElements.Add(domainList5);
 			domainList5.AddDispenserType(DispenserType.C100);
 			domainList5.AddDispenserType(DispenserType.C160);
@@ -306,7 +323,7 @@ namespace WBSD_UI.Screens.Generated
 			domainList6.SetDomain(0, 1);
 			domainList6.AddDomainItem(new DomainItem(0, "TXT_DISABLE"));
 			domainList6.AddDomainItem(new DomainItem(1, "TXT_ENABLE"));
-			domainList6.ListenTo(new Parameter("PAR_CLEANING_FRIDAY", Modules.MCB, 2805), new Parameter("PAR_CLEANING_DAYS_FRI", Modules.WBSD, Constants.PAR_CLEANING_DAYS_FRI));
+			domainList6.ListenTo(new Parameter("PAR_CLEANING_FRIDAY", Modules.MCB, 2805));
 			settingElements.Add(domainList6);
 			domainList6.AddDispenserType(DispenserType.C100);
 			domainList6.AddDispenserType(DispenserType.C160);
@@ -318,7 +335,7 @@ namespace WBSD_UI.Screens.Generated
 			domainList7.SetDomain(0, 1);
 			domainList7.AddDomainItem(new DomainItem(0, "TXT_DISABLE"));
 			domainList7.AddDomainItem(new DomainItem(1, "TXT_ENABLE"));
-			domainList7.ListenTo(new Parameter("PAR_CLEANING_SATURDAY", Modules.MCB, 2806), new Parameter("PAR_CLEANING_DAYS_SAT", Modules.WBSD, Constants.PAR_CLEANING_DAYS_SAT));
+			domainList7.ListenTo(new Parameter("PAR_CLEANING_SATURDAY", Modules.MCB, 2806));
 			settingElements.Add(domainList7);
 			domainList7.AddDispenserType(DispenserType.C100);
 			domainList7.AddDispenserType(DispenserType.C160);
@@ -330,7 +347,7 @@ namespace WBSD_UI.Screens.Generated
 			domainList8.SetDomain(0, 1);
 			domainList8.AddDomainItem(new DomainItem(0, "TXT_DISABLE"));
 			domainList8.AddDomainItem(new DomainItem(1, "TXT_ENABLE"));
-			domainList8.ListenTo(new Parameter("PAR_FLUSHING_SUNDAY", Modules.MCB, 2810), new Parameter("PAR_FLUSHING_DAYS_SUN", Modules.WBSD, Constants.PAR_FLUSHING_DAYS_SUN));
+			domainList8.ListenTo(new Parameter("PAR_FLUSHING_SUNDAY", Modules.MCB, 2810));
 			settingElements.Add(domainList8);
 			domainList8.AddDispenserType(DispenserType.C100);
 			domainList8.AddDispenserType(DispenserType.C160);
@@ -342,7 +359,7 @@ namespace WBSD_UI.Screens.Generated
 			domainList9.SetDomain(0, 1);
 			domainList9.AddDomainItem(new DomainItem(0, "TXT_DISABLE"));
 			domainList9.AddDomainItem(new DomainItem(1, "TXT_ENABLE"));
-			domainList9.ListenTo(new Parameter("PAR_FLUSHING_MONDAY", Modules.MCB, 2811), new Parameter("PAR_FLUSHING_DAYS_MON", Modules.WBSD, Constants.PAR_FLUSHING_DAYS_MON));
+			domainList9.ListenTo(new Parameter("PAR_FLUSHING_MONDAY", Modules.MCB, 2811));
 			settingElements.Add(domainList9);
 			domainList9.AddDispenserType(DispenserType.C100);
 			domainList9.AddDispenserType(DispenserType.C160);
@@ -354,7 +371,7 @@ namespace WBSD_UI.Screens.Generated
 			domainList10.SetDomain(0, 1);
 			domainList10.AddDomainItem(new DomainItem(0, "TXT_DISABLE"));
 			domainList10.AddDomainItem(new DomainItem(1, "TXT_ENABLE"));
-			domainList10.ListenTo(new Parameter("PAR_FLUSHING_TUESDAY", Modules.MCB, 2812), new Parameter("PAR_FLUSHING_DAYS_TUE", Modules.WBSD, Constants.PAR_FLUSHING_DAYS_TUE));
+			domainList10.ListenTo(new Parameter("PAR_FLUSHING_TUESDAY", Modules.MCB, 2812));
 			settingElements.Add(domainList10);
 			domainList10.AddDispenserType(DispenserType.C100);
 			domainList10.AddDispenserType(DispenserType.C160);
@@ -366,7 +383,7 @@ namespace WBSD_UI.Screens.Generated
 			domainList11.SetDomain(0, 1);
 			domainList11.AddDomainItem(new DomainItem(0, "TXT_DISABLE"));
 			domainList11.AddDomainItem(new DomainItem(1, "TXT_ENABLE"));
-			domainList11.ListenTo(new Parameter("PAR_FLUSHING_WEDNESDAY", Modules.MCB, 2813), new Parameter("PAR_FLUSHING_DAYS_WED", Modules.WBSD, Constants.PAR_FLUSHING_DAYS_WED));
+			domainList11.ListenTo(new Parameter("PAR_FLUSHING_WEDNESDAY", Modules.MCB, 2813));
 			settingElements.Add(domainList11);
 			domainList11.AddDispenserType(DispenserType.C100);
 			domainList11.AddDispenserType(DispenserType.C160);
@@ -378,7 +395,7 @@ namespace WBSD_UI.Screens.Generated
 			domainList12.SetDomain(0, 1);
 			domainList12.AddDomainItem(new DomainItem(0, "TXT_DISABLE"));
 			domainList12.AddDomainItem(new DomainItem(1, "TXT_ENABLE"));
-			domainList12.ListenTo(new Parameter("PAR_FLUSHING_THURSDAY", Modules.MCB, 2814), new Parameter("PAR_FLUSHING_DAYS_THU", Modules.WBSD, Constants.PAR_FLUSHING_DAYS_THU));
+			domainList12.ListenTo(new Parameter("PAR_FLUSHING_THURSDAY", Modules.MCB, 2814));
 			settingElements.Add(domainList12);
 			domainList12.AddDispenserType(DispenserType.C100);
 			domainList12.AddDispenserType(DispenserType.C160);
@@ -390,7 +407,7 @@ namespace WBSD_UI.Screens.Generated
 			domainList13.SetDomain(0, 1);
 			domainList13.AddDomainItem(new DomainItem(0, "TXT_DISABLE"));
 			domainList13.AddDomainItem(new DomainItem(1, "TXT_ENABLE"));
-			domainList13.ListenTo(new Parameter("PAR_FLUSHING_FRIDAY", Modules.MCB, 2815), new Parameter("PAR_FLUSHING_DAYS_FRI", Modules.WBSD, Constants.PAR_FLUSHING_DAYS_FRI));
+			domainList13.ListenTo(new Parameter("PAR_FLUSHING_FRIDAY", Modules.MCB, 2815));
 			settingElements.Add(domainList13);
 			domainList13.AddDispenserType(DispenserType.C100);
 			domainList13.AddDispenserType(DispenserType.C160);
@@ -402,7 +419,7 @@ namespace WBSD_UI.Screens.Generated
 			domainList14.SetDomain(0, 1);
 			domainList14.AddDomainItem(new DomainItem(0, "TXT_DISABLE"));
 			domainList14.AddDomainItem(new DomainItem(1, "TXT_ENABLE"));
-			domainList14.ListenTo(new Parameter("PAR_FLUSHING_SATURDAY", Modules.MCB, 2816), new Parameter("PAR_FLUSHING_DAYS_SAT", Modules.WBSD, Constants.PAR_FLUSHING_DAYS_SAT));
+			domainList14.ListenTo(new Parameter("PAR_FLUSHING_SATURDAY", Modules.MCB, 2816));
 			settingElements.Add(domainList14);
 			domainList14.AddDispenserType(DispenserType.C100);
 			domainList14.AddDispenserType(DispenserType.C160);
