@@ -1,4 +1,5 @@
 using EVVOVIA;
+using WBSD_UI.Elements;
 
 namespace WBSD_UI
 {
@@ -28,6 +29,18 @@ namespace WBSD_UI
 		static readonly DispenserTypes C700 = new DispenserTypes(DispenserType.C700);
 
 		static readonly string[] DAYS = { "SUNDAY", "MONDAY", "TUESDAY", "WEDNESDAY", "THURSDAY", "FRIDAY", "SATURDAY" };
+
+		/// <summary>
+		/// The recipes of the per-recipe counters PAR_RTD_&lt;recipe&gt; of ParameterStorage's counter list,
+		/// in its order from HOT_WATER (RecipeName 1) to FASTHOTMILK (30): the names RecipeName has no
+		/// member for fill its free values 21 and 24 to 29. Their ICED_ counters follow RecipeName's rule
+		/// of the hot value plus 30 (the last ones fill 51 to 59).
+		/// </summary>
+		static readonly string[] RECIPES = { "HOT_WATER", "HOTMILK", "CAPPUCCINO_FAST", "DECAF_CAPPUCCINO_FAST", "COFFEE",
+			"DECAF_COFFEE", "TEA", "ESPRESSO", "DECAF_ESPRESSO", "CAFECREME", "DECAF_CAFECREME", "CHOCOLATE", "CAPPUCCINO",
+			"DECAF_CAPPUCCINO", "CAFEAULAIT", "DECAF_CAFEAULAIT", "LATTEMACCHIATO", "DECAF_LATTEMACCHIATO", "CORTADO",
+			"DECAF_CORTADO", "TEA_MILK", "CAFE_MILK", "DECAF_CAFE_MILK", "ESPRESCHOC", "DECAFESPRESCHOC", "COFFEECHOC",
+			"DECAFECHOC", "CAFE_CREME_FAST", "DECAF_CAFE_CREME_FAST", "FASTHOTMILK" };
 
 		/// <summary>
 		/// Adds the parameters module by module, so each module's entries stay together in the storage
@@ -209,6 +222,21 @@ namespace WBSD_UI
 					Mcb("PAR_CLEANING_" + DAYS[day], Constants.PAR_CLEANING_SUNDAY + day),
 					Mcb("PAR_FLUSHING_" + DAYS[day], Constants.PAR_FLUSHING_SUNDAY + day));
 			}
+			// The volume dispensed per recipe, at PAR_RTD_TOTAL's id plus the recipe (RecipeVolume).
+			for (int recipe = 1; recipe <= RECIPES.Length; recipe++)
+			{
+				storage.Add(Mcb("PAR_RTD_" + RECIPES[recipe - 1], 5000 + recipe));
+				if (recipe >= (int)RecipeName.CAPPUCCINO_FAST && recipe < RECIPES.Length)
+				{
+					storage.Add(Mcb("PAR_RTD_ICED_" + RECIPES[recipe - 1], 5030 + recipe));
+				}
+			}
+			storage.Add(
+				Mcb("PAR_RTD_FASTCAFEAULAIT", 5000 + (int)RecipeName.FAST_CAFEAULAIT),
+				Mcb("PAR_RTD_COFFEE_FRAPPE", 5000 + (int)RecipeName.COFFEE_FRAPPE),
+				Mcb("PAR_RTD_DECAF_COFFEE_FRAPPE", 5000 + (int)RecipeName.DECAF_COFFEE_FRAPPE),
+				Mcb("PAR_RTD_CHOCOLATE_FRAPPE", 5000 + (int)RecipeName.CHOCOLATE_FRAPPE),
+				Mcb("PAR_RTD_TEA_FRAPPE", 5000 + (int)RecipeName.TEA_FRAPPE));
 			// Enable and volumes carry GenSelectiveParameters' per-button types.
 			AddButtons(storage, Modules.MCB, true,
 				new string[] { "ENABLE", "DRINK_VOLUME_SMALL", "DRINK_VOLUME_MEDIUM", "DRINK_VOLUME_LARGE",

@@ -72,12 +72,23 @@ namespace WBSD.Tests
             // Volumes are in tenths of a millilitre; without PAR_UNIT_VOLUME = 1 they show in ounces:
             // 295.7 ml is 10 oz, and 12 oz is 354.9 ml.
             app.StandIn.SetParameter(Modules.MCB, "PAR_BTN12_DRINK_VOLUME_FREE_FLOW", 2957);
+            // Coffee and iced coffee (RecipeName ids) and the volume dispensed of each recipe, which
+            // the program reads with all parameters when it comes online.
+            app.StandIn.SetParameter(Modules.MCB, "PAR_BTN12_RECIPE_HOT", 5);
+            app.StandIn.SetParameter(Modules.MCB, "PAR_BTN12_RECIPE_COLD", 35);
+            foreach (var rtd in new[] { Tuple.Create("PAR_RTD_COFFEE", 29570), Tuple.Create("PAR_RTD_ICED_COFFEE", 59140) })
+            {
+                app.StandIn.SetParameter(Modules.MCB, rtd.Item1, rtd.Item2);
+                ParameterStorage.GetParameterStorage().Get(Modules.MCB, rtd.Item1, true, true);
+            }
 
             UibButtonScreen picker = FromMain<UibButtonScreen>("COUNTERS");
             CountersScreen counters = Pick<CountersScreen>(1, 2);
             Assert.Equal(App.Text("TXT_SCR_NAME_0") + " 1 - 2", App.Ui(() => counters.Text));
             Assert.Equal("123", Shown(counters, "label4b"));
             Assert.Equal("45", Shown(counters, "label9b"));
+            Assert.Equal("100 oz", Shown(counters, "label10b"));
+            Assert.Equal("200 oz", Shown(counters, "label11b"));
             NumericUpDown freeFlow = App.Find<NumericUpDown>(counters, n => true);
             Assert.Equal("10", App.Ui(() => freeFlow.Text));
 
@@ -96,7 +107,7 @@ namespace WBSD.Tests
         public void T07_DrinkSettings_OffersTheButtonsRecipesAndSavesTheChosenOne()
         {
             app.StandIn.SetParameter(Modules.MCB, "PAR_BTN11_ENABLE", 1);
-            app.StandIn.SetParameter(Modules.MCB, "PAR_BTN11_RECIPE_HOT", 1);
+            app.StandIn.SetParameter(Modules.MCB, "PAR_BTN11_RECIPE_HOT", 5);
             // A main ingredient share outside the range of the recipe chosen below.
             app.StandIn.SetParameter(Modules.MCB, "PAR_BTN11_PERC_MAIN_INGR", 0);
 
@@ -111,7 +122,7 @@ namespace WBSD.Tests
 
             App.Ui(() => recipes.SelectedIndex = 3);
             Save(drink);
-            Assert.Equal(4, app.StandIn.GetParameter(Modules.MCB, "PAR_BTN11_RECIPE_HOT"));
+            Assert.Equal(17, app.StandIn.GetParameter(Modules.MCB, "PAR_BTN11_RECIPE_HOT"));
             App.Close(drink);
             App.Close(picker);
         }
