@@ -119,6 +119,8 @@ namespace WBSD.Tests
             Assert.Equal(new[] { "TXT_RCP_HOT_DISABLE", "TXT_RCP_COFFEE", "TXT_RCP_CAPPUCCINO", "TXT_RCP_LATTE_MACCHIATO" }.Select(App.Text),
                          App.Ui(() => recipes.Items.Cast<string>().ToArray()));
             Assert.Equal(App.Text("TXT_RCP_COFFEE"), App.Ui(() => recipes.Text));
+            // The recipe was set on the dispenser after the program read it: its ingredient shows.
+            Assert.Equal(App.Text("TXT_COFFEE"), Shown(drink, "label2Value"));
 
             App.Ui(() => recipes.SelectedIndex = 3);
             Save(drink);

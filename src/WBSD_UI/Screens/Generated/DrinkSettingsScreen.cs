@@ -307,12 +307,12 @@ namespace WBSD_UI.Screens.Generated
 			base.PlatformInit();
 
 			// The elements below read the recipe of the button from the WBSD recipe parameters; they
-			// start from the recipes the button has now. The Recipe elements keep them and their
-			// validity flags up to date as another recipe is picked.
+			// start from the recipes the button has on the dispenser now. The Recipe elements keep
+			// them and their validity flags up to date as another recipe is picked.
 			Parameter recipeHot = GetButtonParameter("PAR_BTN11_RECIPE_HOT", Modules.MCB, 3);
 			Parameter recipeCold = GetButtonParameter("PAR_BTN11_RECIPE_COLD", Modules.MCB, 4);
-			parameterStorage.Set(Modules.WBSD, "PAR_RECIPE_HOT", parameterStorage.Get(Modules.MCB, recipeHot.Name), -1);
-			parameterStorage.Set(Modules.WBSD, "PAR_RECIPE_COLD", parameterStorage.Get(Modules.MCB, recipeCold.Name), -1);
+			parameterStorage.Set(Modules.WBSD, "PAR_RECIPE_HOT", parameterStorage.Get(Modules.MCB, recipeHot.Name, true, true), -1);
+			parameterStorage.Set(Modules.WBSD, "PAR_RECIPE_COLD", parameterStorage.Get(Modules.MCB, recipeCold.Name, true, true), -1);
 			// The recipes are edited while the button is enabled, the iced recipe also only while
 			// iced drinks are available (Recipe swaps that second dependency for PAR_BIBW_ENABLED_COLD
 			// on the iced coffee outlet). Ingredients, strengths and volumes follow the validity of
