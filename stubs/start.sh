@@ -3,7 +3,8 @@
 # stands in for the dispenser and its WBSD adapter on the serial port:
 #   socat makes a pty pair, one end linked as COM5 in the program's folder (COM_PORT = COM5),
 #   the stand-in answers on the other end, and the program runs under Mono with stubs/ptyshim.so
-#   (serial ioctls a pty refuses). Everything stops when the program ends.
+#   (serial ioctls a pty refuses). socat and the stand-in stop when the program ends; a program
+#   that restarts itself (Ports, Language) keeps them until the restarted one ends too.
 # Usage: stubs/start.sh [--old] [--type N]   old dispenser (emulator window) or dispenser type
 #        stubs/start.sh --offline            the program alone, with no dispenser
 # Build first (README): src and stubs/DispenserStandIn.
@@ -39,4 +40,6 @@ if [ "$1" != "--offline" ]; then
 fi
 
 cd "$APP"
-MONO_IOMAP=all LD_PRELOAD=$SHIM mono WBSD.exe
+WBSD_RUN=$RUN MONO_IOMAP=all LD_PRELOAD=$SHIM mono WBSD.exe
+# Application.Restart starts the program anew with this environment: wait for the last one.
+while grep -qsxzF "WBSD_RUN=$RUN" /proc/[0-9]*/environ; do sleep 1; done
