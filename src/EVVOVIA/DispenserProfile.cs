@@ -102,6 +102,16 @@ namespace EVVOVIA
 		/// </summary>
 		public void WriteCrc()
 		{
+			if (!isInitialized)
+			{
+				Init();
+			}
+
+			if (!isHeaderWritten)
+			{
+				WriteHeader();
+			}
+
 			br.BaseStream.Seek(0, SeekOrigin.Begin);
 
 			long bytesLeft = 0;
