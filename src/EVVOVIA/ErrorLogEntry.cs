@@ -93,7 +93,10 @@ namespace EVVOVIA
 								
 								try
 								{
-									UInt32 id2 = UInt32.Parse( items[0], NumberStyles.HexNumber );
+									String hex = items[0].Trim();
+									if( hex.StartsWith("0x", StringComparison.OrdinalIgnoreCase) )
+										hex = hex.Substring(2);
+									UInt32 id2 = UInt32.Parse( hex, NumberStyles.HexNumber );
 									
 									this.MmpErrorId.Add( id2 );
 									this.MmpErrorDescription.Add( items[1] );
