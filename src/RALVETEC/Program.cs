@@ -44,9 +44,11 @@ namespace RALVETEC
 				Application.Exit();
 
 			}
-			catch
+			catch (Exception ex)
 			{
 				// Any exception from form setup or the message loop ends the application here.
+				log.ErrorFormat("Uncaught exception: {0} {1}\n{2}", Norsano.Utils.ExceptionHelper.GetMessages(ex), ex.GetType(), ex.StackTrace);
+				MessageBox.Show(Norsano.Utils.ExceptionHelper.GetMessages(ex), "Unexpected exception");
 				Application.Exit();
 			}
 		}
