@@ -424,6 +424,7 @@ namespace WBSD_UI
                 if (theByte != req.LanguageId)
                 {
                     Utils.GetLog().ErrorFormat("Unable to find language ID {0} in language file {1}", req.LanguageId, req.UpdateFile);
+                    req.UpdateResultOk = false;
                     return;
                 }
 
