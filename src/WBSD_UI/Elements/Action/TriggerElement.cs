@@ -84,11 +84,11 @@ namespace WBSD_UI.Elements.Action
         {
             if (IsDispenserSupported(Utils.GetDispenserType()) && dependencies != null )
             {
-                bool enabled = IsEnabled(p);
+                bool enabled = Utils.AppMode() == AppMode.ONLINE && IsEnabled(p);
 
                 // When called off the UI thread, both updates are posted asynchronously to the
                 // threads that own the control and the label.
-                if (control.InvokeRequired)
+                if (control != null && control.InvokeRequired)
                 {
                     ControlEnableCb cb = new ControlEnableCb(ControlEnable);
                     control.BeginInvoke(cb, new object[] { enabled });
