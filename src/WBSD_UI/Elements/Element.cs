@@ -246,7 +246,9 @@ namespace WBSD_UI.Elements
         {
             if (domainItems.Count == 0)
             {
-                return GetElementParameterValue().ToString();
+                int value = GetElementParameterValue();
+                DomainCheck(ref value);
+                return value.ToString();
             }
             else
             {
