@@ -81,8 +81,14 @@ namespace WBSD_UI.Elements.Navigation
                     break;
             }
 
-            // This call runs on the caller's thread and is not marshalled with BeginInvoke.
-            ControlEnable(enableBtn);
+            // The call is marshalled to the UI thread with BeginInvoke when required.
+            if (control.InvokeRequired == true)
+            {
+                ControlEnableCb ctrl_cb = new ControlEnableCb(ControlEnable);
+                control.BeginInvoke(ctrl_cb, new object[] { enableBtn });
+            }
+            else
+                ControlEnable(enableBtn);
         }
 
         /// <summary>
