@@ -199,13 +199,13 @@ namespace WBSD_UI.Elements.Setting
                 {
                     // Marks the foamino or MMP path so the general correction below is skipped.
                     fFoaminoMmpInfluenceFound = true;
-                    value = GetMmpCorrectedPercentage(parameters, iIngridientCount, elementParameters[0].Value, 2, 3, false);
+                    value = GetMmpCorrectedPercentage(parameters, iIngridientCount, elementParameters[0].Value, 2, 3, fCold);
                 }
                 else if (!fFoaminoMmpInfluenceFound &&
                          elementParameters[0].Name.Contains("PERC_SECOND_INGR"))
                 {
                     fFoaminoMmpInfluenceFound = true;
-                    value = GetMmpCorrectedPercentage(parameters, iIngridientCount, elementParameters[0].Value, 1, 3, false);
+                    value = GetMmpCorrectedPercentage(parameters, iIngridientCount, elementParameters[0].Value, 1, 3, fCold);
                 }
             }
             // On a recipe change the value is reset to the platform default and the sum correction
