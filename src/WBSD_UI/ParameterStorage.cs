@@ -411,7 +411,7 @@ namespace WBSD_UI
 
 			int rawValue = Get(module, p.Id, highPriority);
 
-			return CorrectParameterValue(module, p.Name, rawValue);
+			return rawValue;
 		}
 
 		//invalidate A parameter value using its Id: the ParameterStorage will be used for
@@ -452,6 +452,8 @@ namespace WBSD_UI
 			//suspend everything until communication is done
 			Utils.DisableParameterRefresh();
 
+			try
+			{
 			using (DispenserProfile profile = new DispenserProfile(fileName, false))
 			{
 				List<Parameter> paramList = new List<Parameter>();
@@ -466,7 +468,7 @@ namespace WBSD_UI
 						// Counters go in only when fStoreCounters is set. Every other parameter
 						// must pass CloneParameter and be supported by the current dispenser type.
 						if ((fStoreCounters == true && IsCounter(p)) ||
-							(CloneParameter(p) == true && IsCounter(p) == false && p.Types.IsSupported(Utils.GetDispenserType()) == true))
+							(CloneParameter(p) == true && IsCounter(p) == false && p.Types != null && p.Types.IsSupported(Utils.GetDispenserType()) == true))
 						{
 							paramList.Add(p);
 						}
@@ -479,8 +481,8 @@ namespace WBSD_UI
 					try
 					{
 						// Reads with readThrough so the profile holds the dispenser's current
-						// value rather than a cached one. Like the public reads, it passes through
-						// CorrectParameterValue.
+						// value rather than a cached one. Unlike the public reads, it keeps the
+						// raw value.
 						paramList[i].Value = Get(paramList[i].Module, paramList[i].Id, true, true); //read parameter anyway
 						profile.WriteParameter(paramList[i]);
 					}
@@ -508,9 +510,12 @@ namespace WBSD_UI
 				//wite into file the final crc
 				profile.WriteCrc();
 			}
-			Utils.EnableParameterRefresh();
-
-			b.EndWaiting();
+			}
+			finally
+			{
+				Utils.EnableParameterRefresh();
+				b.EndWaiting();
+			}
 			return true;
 		}
 
@@ -523,6 +528,8 @@ namespace WBSD_UI
 			//suspend everything until communication is done
 			Utils.DisableParameterRefresh();
 
+			try
+			{
 			using (DispenserProfile profile = new DispenserProfile(fileName, true))
 			{
 				// m holds the module whose remaining parameters are being skipped after a failed
@@ -561,8 +568,12 @@ namespace WBSD_UI
 					}
 				}
             }
-			Utils.EnableParameterRefresh();
-			b.EndWaiting();
+			}
+			finally
+			{
+				Utils.EnableParameterRefresh();
+				b.EndWaiting();
+			}
 			return true;
 		}
 
@@ -954,8 +965,7 @@ namespace WBSD_UI
 						bool ok = false;
 						// 0 selects one outlet mapping for nine buttons, and any other value
 						// selects the other. The writes stop at the first failure, which may leave
-						// some buttons changed, and the result is not returned: this case always
-						// returns true.
+						// some buttons changed, and the result of the writes is returned.
 						if (value == 0)
 						{
                             ok = Set(Modules.MCB, "PAR_BTN11_OUTLET_ID", 2, -1);
@@ -982,7 +992,7 @@ namespace WBSD_UI
 							if (ok) ok = Set(Modules.MCB, "PAR_BTN42_OUTLET_ID", 1, -1);
 							if (ok) ok = Set(Modules.MCB, "PAR_BTN43_OUTLET_ID", 4, -1);
 						}
-						break;
+						return ok;
 					}
 
 				case 1000101:
