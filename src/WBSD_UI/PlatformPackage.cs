@@ -583,7 +583,7 @@ namespace WBSD_UI
                         if ((newVersion & 0xFF000000) != (val & 0xFF000000))
                         {
                             // major change, skip settings
-                            curSection = 0;
+                            curSection = Int32.MinValue;
                         }
                         else
                         {
