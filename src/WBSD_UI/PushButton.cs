@@ -65,6 +65,7 @@ namespace WBSD_UI
 
         protected override void OnMouseLeave(EventArgs e)
         {
+            base.OnMouseLeave(e);
             // Dragging off the button counts as a release, so the action can't stay held without
             // the cursor over the button.
             if (gotMouseDown == true)
