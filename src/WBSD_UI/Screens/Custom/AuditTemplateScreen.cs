@@ -143,8 +143,13 @@ namespace WBSD_UI.Screens.Custom
             }
             catch (AppException e)
             {
-                // Only AppException is caught here, so the wait display is closed on that path as
-                // well.
+                // The wait display is closed on the failure paths as well.
+                bl.EndWaiting(this);
+                MessageBox.Show(e.Message, language.GetText("TXT_UI_MESSAGE_01", false));
+            }
+            catch (IOException e)
+            {
+                Utils.GetLog().InfoFormat("Template file {0} could not be prepared: {1}", fileName, e.Message);
                 bl.EndWaiting(this);
                 MessageBox.Show(e.Message, language.GetText("TXT_UI_MESSAGE_01", false));
             }
