@@ -136,20 +136,29 @@ namespace WBSD_UI.Screens.Custom
         #region private void StoreProfile(object fileName)
         /// <summary>
         /// Runs on a worker thread. Navigation is disabled for the whole store so no second store
-        /// or retrieve can start meanwhile. An exception from StoreProfile skips re-enabling
-        /// navigation and the message.
+        /// or retrieve can start meanwhile. An exception from StoreProfile is shown as the message
+        /// and navigation is re-enabled.
         /// </summary>
         private void StoreProfile(object fileName)
         {
             BusyListener bl = new BusyListener();
             bl.StartWaiting(this);
             this.EnableNavigation(false);
-            ParameterStorage.GetParameterStorage().StoreProfile((string) fileName, fIncludeCounters);
+            Language l = Language.GetLanguage();
+            string message;
+            try
+            {
+                ParameterStorage.GetParameterStorage().StoreProfile((string) fileName, fIncludeCounters);
+                message = l.GetText("TXT_UI_MESSAGE_24");
+            }
+            catch (Exception ex)
+            {
+                message = ex.Message;
+            }
             this.EnableNavigation(true);
             bl.EndWaiting(this);
 
-            Language l = Language.GetLanguage();
-            System.Windows.Forms.MessageBox.Show(l.GetText("TXT_UI_MESSAGE_24"), l.GetText("TXT_UI_MESSAGE_01"));
+            System.Windows.Forms.MessageBox.Show(message, l.GetText("TXT_UI_MESSAGE_01"));
         }
         #endregion
 
@@ -182,7 +191,7 @@ namespace WBSD_UI.Screens.Custom
 
         #region private void RetrieveProfile(object fileName)
         /// <summary>
-        /// Runs on a worker thread. Only AppException is caught and shown; after it, navigation is
+        /// Runs on a worker thread. An exception is caught and shown; after it, navigation is
         /// re-enabled as on success.
         /// </summary>
         private void RetrieveProfile(object fileName)
@@ -199,7 +208,7 @@ namespace WBSD_UI.Screens.Custom
                 bl.EndWaiting(this);
                 System.Windows.Forms.MessageBox.Show(l.GetText("TXT_UI_MESSAGE_25"), l.GetText("TXT_UI_MESSAGE_01"));
             }
-            catch (AppException ae)
+            catch (Exception ae)
             {
                 bl.EndWaiting(this);
                 System.Windows.Forms.MessageBox.Show(ae.Message, l.GetText("TXT_UI_MESSAGE_01"));
