@@ -438,7 +438,9 @@ namespace WBSD_UI.Screens.Custom {
             ua.pp = pp;
             // The selected language is passed along even though UpdatePackage itself does not use
             // it.
-            ua.languageId = languageDomainList.DomainItems[languageComboBox.SelectedIndex].ItemValue;
+            ua.languageId = languageComboBox.SelectedIndex >= 0
+                ? languageDomainList.DomainItems[languageComboBox.SelectedIndex].ItemValue
+                : -1;
             // The worker starts before the modal busy screen opens. ShowDialog then blocks this
             // handler until the worker closes that screen through UpgradeReady.
             new System.Threading.Thread(new System.Threading.ParameterizedThreadStart(UpdatePackage)).Start(ua);
@@ -488,7 +490,17 @@ namespace WBSD_UI.Screens.Custom {
             Utils.DisableParameterRefresh();
 
             Log("Update start update");
-            if (pp.UpdatePackage())
+            bool updated;
+            try
+            {
+                updated = pp.UpdatePackage();
+            }
+            catch (Exception ex)
+            {
+                Utils.GetLog().Error("Platform package could not be read", ex);
+                updated = false;
+            }
+            if (updated)
             {
                 // Shows the new version in the label, keeping the old tail, because the firmware
                 // type is not re-read.
