@@ -391,6 +391,7 @@ namespace WBSD_UI.Screens.Custom
             // 
             // comboBoxHardness
             // 
+            this.comboBoxHardness.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBoxHardness.FormattingEnabled = true;
             this.comboBoxHardness.Items.AddRange(new object[] {
             "<8",
