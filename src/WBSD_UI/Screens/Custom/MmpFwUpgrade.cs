@@ -112,6 +112,7 @@ namespace WBSD_UI.Screens.Custom
                 }
                 catch
                 {
+                    this.platformPackageFile = String.Empty;
                     Utils.GetLog().Info("Platform package corrupted");
                     MessageBox.Show(Language.GetLanguage().GetText("TXT_UI_MESSAGE_52", false), 
                                     Language.GetLanguage().GetText("TXT_UI_MESSAGE_01", false));
@@ -171,7 +172,16 @@ namespace WBSD_UI.Screens.Custom
 
             // Returns 1 on success, 2 when the checksums differ (nothing is sent in that case),
             // and 0 when the dispenser request or the update fails.
-            int result = UpdateHex();
+            int result;
+            try
+            {
+                result = UpdateHex();
+            }
+            catch (Exception ex)
+            {
+                Utils.GetLog().Error("Platform package could not be read", ex);
+                result = 2;
+            }
 
             switch (result)
             {
@@ -185,7 +195,8 @@ namespace WBSD_UI.Screens.Custom
                     Thread.Sleep(100);
                     // Re-fetch current software version...
                     int platformSoftwareVersion = this.parameterStorage.Get(Modules.MCB, "PAR_MMP_FW_UC_VERSION");
-                    this.labelCurrentVersionVal.Text = PlatformVersion(platformSoftwareVersion);
+                    string versionText = PlatformVersion(platformSoftwareVersion);
+                    this.BeginInvoke(new MethodInvoker(delegate { this.labelCurrentVersionVal.Text = versionText; }));
                     break;
                 case 2:     // Corrupted
                     Utils.GetLog().Info("Platform package corrupted");
