@@ -420,9 +420,9 @@ namespace WBSD_UI.Screens.Custom
                             SetAllSettingsSaved(true);
                         }
                     }
-                    CategoriaRicetta = CategoriaSelezionata;
                     if (!Modificato)
                     {
+                        CategoriaRicetta = CategoriaSelezionata;
                         // The grid is cleared first because LoadRecipeParameters only appends
                         // rows.
                         dataGridViewParameters.Rows.Clear();
@@ -432,6 +432,11 @@ namespace WBSD_UI.Screens.Custom
                             LoadRecipeParameters(CategoriaRicetta);
                             buttonSave.Enabled = true;
                         }
+                    }
+                    else
+                    {
+                        // The edits are kept, so the combo goes back to the recipe shown in the grid.
+                        comboBoxRecipeId.SelectedIndex = RecipeId.IndexOf(CategoriaRicetta);
                     }
                 }
             }
