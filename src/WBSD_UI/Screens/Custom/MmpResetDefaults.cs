@@ -120,6 +120,11 @@ namespace WBSD_UI.Screens.Custom
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (0 < ResetCountDown))
+            {
+                DispenserCommunication.GetDispenserCommunication().ReadParametersSuspended = false;
+                ResetCountDown = 0;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
