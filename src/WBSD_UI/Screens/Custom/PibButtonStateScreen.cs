@@ -169,7 +169,15 @@ namespace WBSD_UI.Screens.Custom
             if (parameter.Id == ParIdFreeVendSwitch)
             {
                 // A value of 1 means the switch is on. Any other value shows it as off.
-                this.ButtonPressed(buttonFreeVend, (parameter.Value == 1));
+                if (buttonFreeVend.InvokeRequired)
+                {
+                    ButtonPressedCb cb = new ButtonPressedCb(ButtonPressed);
+                    buttonFreeVend.BeginInvoke(cb, new Object[] { buttonFreeVend, (parameter.Value == 1) });
+                }
+                else
+                {
+                    this.ButtonPressed(buttonFreeVend, (parameter.Value == 1));
+                }
             }
             else if (parameter.Id == ParIdButtonState)
             {
