@@ -77,7 +77,10 @@ namespace WBSD_UI.Screens.Generated
 					//<<<translatedstring<<<
 				}
 			}
-			ParBoiledTemp2EnabledFirst = val;
+			else
+			{
+				ParBoiledTemp2EnabledFirst = val;
+			}
 			if (val == 1)
 			{
 				if (temperature1.Unit == TemperatureUnit.FAHRENHEIT)
@@ -888,6 +891,7 @@ namespace WBSD_UI.Screens.Generated
 			// first selection does not trigger a restart warning or the cleaning defaults.
 			base.FillComboBox(comboBox3, domainList3);
 			domainList3.Update();
+			ParBoiledTemp2EnabledFirst = comboBox3.SelectedIndex;
 			this.comboBox3.SelectedIndexChanged +=new System.EventHandler(comboBox3_Changed);
 			this.comboBox3.KeyPress +=new System.Windows.Forms.KeyPressEventHandler(comboBox3_KeyPress);
 			this.numericUpDown4.SelectedIndexChanged +=new System.EventHandler(numericUpDown4_Changed);
