@@ -492,7 +492,7 @@ namespace WBSD_UI
 
                 // Refresh must be enabled again on every path. It is enabled after a successful
                 // init and in the catch block. If PlatformInit returns false without throwing,
-                // refresh stays disabled.
+                // refresh is enabled in the else branch.
                 if (paymentScreen.PlatformInit())
                 {
                     WBSDForm.GetWBSDForm().AddScreenToList(paymentScreen);
@@ -501,6 +501,10 @@ namespace WBSD_UI
                     Utils.EnableParameterRefresh();
                     paymentScreen.ShowDialog();
                     WBSDForm.GetWBSDForm().RemoveScreenFromList(paymentScreen);
+                }
+                else
+                {
+                    Utils.EnableParameterRefresh();
                 }
             }
             catch (AppException ex)
