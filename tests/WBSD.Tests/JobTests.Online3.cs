@@ -76,14 +76,28 @@ namespace WBSD.Tests
         public void T14_FreshMilk_OpensEachMmpScreenRunsATestAndRefusesWithoutMmp()
         {
             FreshMilkScreen milk = FromMain<FreshMilkScreen>("FRESH_MILK");
+            Language language = Language.GetLanguage();
             App.Close(App.Open<MmpSystemParameters>(FreshMilkButton(milk, "SYSTEM_PARAMETERS_SCREEN")));
-            App.Close(App.Open<MmpRecipeParameters>(FreshMilkButton(milk, "RECIPE_PARAMETERS_SCREEN")));
+            // A recipe's edited value is kept when the user declines to discard it for another
+            // recipe, and it is saved to the recipe it was read from.
+            app.StandIn.SetParameter(Modules.MMP, 13 << 16 | 1, 100);
+            app.StandIn.SetParameter(Modules.MMP, 17 << 16 | 1, 150);
+            MmpRecipeParameters recipes = App.Open<MmpRecipeParameters>(FreshMilkButton(milk, "RECIPE_PARAMETERS_SCREEN"));
+            ComboBox recipe = App.Find<ComboBox>(recipes, c => c.Name == "comboBoxRecipeId");
+            DataGridView grid = App.Find<DataGridView>(recipes, g => true);
+            App.Ui(() => recipe.SelectedIndex = 0);
+            App.Ui(() => { grid.CurrentCell = grid.Rows[0].Cells[2]; grid.BeginEdit(true); grid.EditingControl.Text = "120"; return grid.EndEdit(); });
+            App.Post(delegate { recipe.SelectedIndex = 1; });
+            Assert.Equal(language.GetText("TXT_UI_MESSAGE_41"), App.MessageBox(DialogResult.No));
+            App.Post(App.Find<Button>(recipes, b => b.Name == "buttonSave").PerformClick);
+            Assert.Equal(language.GetText("TXT_UI_MESSAGE_25"), App.MessageBox());
+            Assert.Equal(new[] { 120, 150 }, new[] { 13, 17 }.Select(c => app.StandIn.GetParameter(Modules.MMP, c << 16 | 1)));
+            App.Close(recipes);
             App.Close(App.Open<MmpErrorsScreen>(FreshMilkButton(milk, "ERRORS_SCREEN")));
 
             // Calibration: a point is set, then its measured volume is saved; the dispenser's
             // answer decides the message.
             MmpCalibration calibration = App.Open<MmpCalibration>(FreshMilkButton(milk, "CALIBRATION_SCREEN"));
-            Language language = Language.GetLanguage();
             App.Post(App.Find<Button>(calibration, b => b.Name == "buttonSetPoint1").PerformClick);
             Assert.Equal(language.GetText("TXT_UI_MESSAGE_47", false), App.MessageBox());
             App.Ui(() => App.Find<TextBox>(calibration, t => t.Name == "textBoxCurrentValue1").Text = "87");
