@@ -1,4 +1,6 @@
+using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -113,7 +115,21 @@ namespace WBSD.Tests
             // would lay out its text boxes with fonts already finalized.
             App.Ui(() => { calibration.Dispose(); return 0; });
             App.Close(App.Open<MmpSaveRestore>(FreshMilkButton(milk, "SAVE_RESTORE_SCREEN")));
-            App.Close(App.Open<MmpFwUpgrade>(FreshMilkButton(milk, "FW_UPGRADE")));
+            // A firmware file with a blank line is reported as corrupted; the parameters are read
+            // again after it.
+            byte[] lastRead = Read(Modules.MCB, "PAR_BTN44_DRINK_COUNT_LARGE_ICED");
+            Func<int> reads = () => app.StandIn.Frames.Count(f => f.Take(lastRead.Length).SequenceEqual(lastRead));
+            int readsBefore = reads();
+            string hex = Path.Combine(Path.GetTempPath(), "T14_" + Guid.NewGuid().ToString("N") + ".hex");
+            File.WriteAllText(hex, "1.0.0\r\n0000\r\n:00000001FF\r\n\r\n");
+            MmpFwUpgrade upgrade = App.Open<MmpFwUpgrade>(FreshMilkButton(milk, "FW_UPGRADE"));
+            ChooseFile(App.Find<Button>(upgrade, b => b.Name == "buttonSelect"), hex);
+            App.Until(() => App.Find<Label>(upgrade, l => l.Text == "1.0.0") != null);
+            App.Post(App.Find<Button>(upgrade, b => b.Name == "buttonGoFirmware").PerformClick);
+            Assert.Equal(language.GetText("TXT_UI_MESSAGE_52", false), App.MessageBox());
+            File.Delete(hex);
+            App.Until(() => reads() > readsBefore, 120);
+            App.Close(upgrade);
             App.Close(App.Open<MmpResetDefaults>(FreshMilkButton(milk, "RESET_DEFAULTS_SCREEN")));
             App.Close(App.Open<MmpDescaling>(FreshMilkButton(milk, "DESCALING_SCREEN")));
 

@@ -106,6 +106,20 @@ namespace WBSD.Tests
             return App.Open<F>(App.Control<Button>(App.Window<EVVOVIA.Screens.Custom.UibButtonScreen>(), "TXT_BTN" + column + row + "_STATE"));
         }
 
+        /// <summary>
+        /// Clicks a button that opens a file dialog, a form of Mono's, and accepts the file typed
+        /// into it.
+        /// </summary>
+        private static void ChooseFile(Button opener, string file)
+        {
+            App.Post(delegate { opener.PerformClick(); });
+            Form dialog = null;
+            App.Until(() => (dialog = App.Ui(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible))) != null);
+            Button ok = App.Ui(() => (Button)dialog.AcceptButton);
+            ComboBox name = App.Find<ComboBox>(dialog, c => c.GetType() == typeof(ComboBox) && c.Top == ok.Top);
+            App.Ui(() => { name.Text = file; ok.PerformClick(); return 0; });
+        }
+
         private static void Save(Form screen)
         {
             App.Menu(screen, "TXT_MENU_SAVE");
