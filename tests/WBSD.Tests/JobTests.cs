@@ -8,7 +8,7 @@ using Xunit;
 namespace WBSD.Tests
 {
     /// <summary>
-    /// One test a job of shared/JOBS.md, in the order a technician meets them: the program starts
+    /// One test a job of the program, in the order a technician meets them: the program starts
     /// with no dispenser, the stand-in appears, the online screens, the lost connection and an
     /// old dispenser.
     /// </summary>

@@ -13,8 +13,8 @@ using Xunit;
 namespace WBSD.Tests
 {
     /// <summary>
-    /// The online screens of shared/JOBS.md 5-9: errors, counters, drink settings, time and
-    /// events, water system.
+    /// The first online screens: errors, counters, drink settings, time and events, water
+    /// system.
     /// </summary>
     public partial class JobTests
     {

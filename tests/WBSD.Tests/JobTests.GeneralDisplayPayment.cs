@@ -14,8 +14,7 @@ using Xunit;
 namespace WBSD.Tests
 {
     /// <summary>
-    /// The online jobs 10 to 12 of shared/JOBS.md: general settings with its administration
-    /// screens, display options and payment.
+    /// General settings with its administration screens, display options and payment.
     /// </summary>
     public partial class JobTests
     {
