@@ -1,5 +1,5 @@
 // Stand-in for the dispenser and its WBSD adapter: the hardware at the far end of the
-// program's serial port. It answers the program's protocol (shared/ref/PROTOCOL.md §8) on one
+// program's serial port. It answers the program's protocol (src/WBSD_UI) on one
 // end of a socat pty pair whose other end the program opens as COM<n>. Message ids, lengths and
 // parameter ids come from the program's own tables (DefMessageId, MessageLength, Constants,
 // ParameterStorage), so the two cannot drift apart.
