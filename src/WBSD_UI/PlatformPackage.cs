@@ -76,7 +76,7 @@ namespace WBSD_UI
         };
 
         /// <summary>
-        /// The folder name is expected in the form M_m_rr_bb, becoming "M.m.rr.bb" after the
+        /// The folder name is expected in the form Mm_rr_bb (B2_03_05), becoming "Mm.rr.bb" after the
         /// underscores are replaced. The fixed offsets below depend on this exact layout, and a
         /// shorter name throws.
         /// </summary>
