@@ -48,8 +48,7 @@ namespace EVVOVIA.Screens.Generated
 			// This passes the combo's position, not the DomainItem value (8, 7, 5, 4). The combo's
 			// item order must therefore match the order of the AddDomainItem calls. SelectedIndex
 			// is -1 when nothing is selected.
-			int i = Convert.ToInt32(comboBox4.SelectedIndex);
-			domainList4.SetValue(i);
+			domainList4.SetValue(comboBox4.SelectedIndex);
 		}
 
 		private void comboBox4_KeyPress(object sender, KeyPressEventArgs e)
@@ -67,8 +66,7 @@ namespace EVVOVIA.Screens.Generated
 
 		private void comboBox5_Changed(object sender, EventArgs e)
 		{
-			int i = Convert.ToInt32(comboBox5.SelectedIndex);
-			domainList5.SetValue(i);
+			domainList5.SetValue(comboBox5.SelectedIndex);
 		}
 
 		private void comboBox5_KeyPress(object sender, KeyPressEventArgs e)

@@ -86,8 +86,7 @@ namespace EVVOVIA.Screens.Generated {
     private void comboBox0_Changed(object sender, System.EventArgs e) {
       // SelectedIndex is -1 when nothing is selected, and that value is passed to SetValue
       // unchanged.
-      int index = Convert.ToInt32(comboBox0.SelectedIndex);
-      this.domainList0.SetValue(index);
+      this.domainList0.SetValue(comboBox0.SelectedIndex);
       this.SettingChanged(this.domainList0);
     }
     
@@ -98,8 +97,7 @@ namespace EVVOVIA.Screens.Generated {
     }
     
     private void comboBox1_Changed(object sender, System.EventArgs e) {
-      int index = Convert.ToInt32(comboBox1.SelectedIndex);
-      this.domainList1.SetValue(index);
+      this.domainList1.SetValue(comboBox1.SelectedIndex);
       this.SettingChanged(this.domainList1);
     }
     
@@ -108,8 +106,7 @@ namespace EVVOVIA.Screens.Generated {
     }
     
     private void comboBox2_Changed(object sender, System.EventArgs e) {
-      int index = Convert.ToInt32(comboBox2.SelectedIndex);
-      this.domainList2.SetValue(index);
+      this.domainList2.SetValue(comboBox2.SelectedIndex);
       this.SettingChanged(this.domainList2);
     }
     
@@ -118,8 +115,7 @@ namespace EVVOVIA.Screens.Generated {
     }
     
     private void comboBox3_Changed(object sender, System.EventArgs e) {
-      int index = Convert.ToInt32(comboBox3.SelectedIndex);
-      this.domainList3.SetValue(index);
+      this.domainList3.SetValue(comboBox3.SelectedIndex);
       this.SettingChanged(this.domainList3);
     }
     
@@ -128,8 +124,7 @@ namespace EVVOVIA.Screens.Generated {
     }
     
     private void comboBox4_Changed(object sender, System.EventArgs e) {
-      int index = Convert.ToInt32(comboBox4.SelectedIndex);
-      this.domainList4.SetValue(index);
+      this.domainList4.SetValue(comboBox4.SelectedIndex);
       this.SettingChanged(this.domainList4);
     }
     
@@ -138,8 +133,7 @@ namespace EVVOVIA.Screens.Generated {
     }
     
     private void comboBox5_Changed(object sender, System.EventArgs e) {
-      int index = Convert.ToInt32(comboBox5.SelectedIndex);
-      this.domainList5.SetValue(index);
+      this.domainList5.SetValue(comboBox5.SelectedIndex);
       this.SettingChanged(this.domainList5);
     }
     
@@ -148,8 +142,7 @@ namespace EVVOVIA.Screens.Generated {
     }
     
     private void comboBox6_Changed(object sender, System.EventArgs e) {
-      int index = Convert.ToInt32(comboBox6.SelectedIndex);
-      this.domainList6.SetValue(index);
+      this.domainList6.SetValue(comboBox6.SelectedIndex);
       this.SettingChanged(this.domainList6);
     }
     

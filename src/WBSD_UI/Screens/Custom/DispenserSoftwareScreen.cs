@@ -536,8 +536,7 @@ namespace WBSD_UI.Screens.Custom {
 
         void languageComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int dix = Convert.ToInt32(languageComboBox.SelectedIndex);
-            languageDomainList.SetValue(dix);
+            languageDomainList.SetValue(languageComboBox.SelectedIndex);
         }
 
         void languageUpdateButton_Click(object sender, EventArgs e)

@@ -149,8 +149,7 @@ namespace WBSD_UI.Screens.Generated
 		private void comboBox9_Changed(object sender, System.EventArgs e)        
 		{
 			// SelectedIndex is -1 when nothing is selected, and this value is passed on unchanged.
-			int value = Convert.ToInt32(comboBox9.SelectedIndex);
-			domainList9.SetValue(value);
+			domainList9.SetValue(comboBox9.SelectedIndex);
 			SettingChanged(domainList9);
 		}
 		private void comboBox9_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
@@ -162,8 +161,7 @@ namespace WBSD_UI.Screens.Generated
 		}
 		private void comboBox10_Changed(object sender, System.EventArgs e)        
 		{
-			int value = Convert.ToInt32(comboBox10.SelectedIndex);
-			domainList10.SetValue(value);
+			domainList10.SetValue(comboBox10.SelectedIndex);
 			SettingChanged(domainList10);
 		}
 		private void comboBox10_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
@@ -172,8 +170,7 @@ namespace WBSD_UI.Screens.Generated
 		}
 		private void comboBox11_Changed(object sender, System.EventArgs e)        
 		{
-			int value = Convert.ToInt32(comboBox11.SelectedIndex);
-			domainList11.SetValue(value);
+			domainList11.SetValue(comboBox11.SelectedIndex);
 			SettingChanged(domainList11);
 		}
 		private void comboBox11_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
@@ -182,8 +179,7 @@ namespace WBSD_UI.Screens.Generated
 		}
 		private void comboBox12_Changed(object sender, System.EventArgs e)        
 		{
-			int value = Convert.ToInt32(comboBox12.SelectedIndex);
-			domainList12.SetValue(value);
+			domainList12.SetValue(comboBox12.SelectedIndex);
 			SettingChanged(domainList12);
 		}
 		private void comboBox12_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
@@ -192,8 +188,7 @@ namespace WBSD_UI.Screens.Generated
 		}
 		private void comboBox13_Changed(object sender, System.EventArgs e)        
 		{
-			int value = Convert.ToInt32(comboBox13.SelectedIndex);
-			domainList13.SetValue(value);
+			domainList13.SetValue(comboBox13.SelectedIndex);
 			SettingChanged(domainList13);
 		}
 		private void comboBox13_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
@@ -202,8 +197,7 @@ namespace WBSD_UI.Screens.Generated
 		}
 		private void comboBox14_Changed(object sender, System.EventArgs e)        
 		{
-			int value = Convert.ToInt32(comboBox14.SelectedIndex);
-			domainList14.SetValue(value);
+			domainList14.SetValue(comboBox14.SelectedIndex);
 			SettingChanged(domainList14);
 		}
 		private void comboBox14_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)

@@ -38,8 +38,7 @@ namespace WBSD_UI.Screens.Generated
     {
       // SelectedIndex is used as the value itself. The item order from FillComboBox must stay 0 =
       // TXT_DISABLE, 1 = TXT_ENABLE, matching the domain items.
-      int d = Convert.ToInt32(((ComboBox)sender).SelectedIndex);
-      domainList0.SetValue(d);
+      domainList0.SetValue(((ComboBox)sender).SelectedIndex);
       SettingChanged(domainList0);
     }
 
@@ -52,8 +51,7 @@ namespace WBSD_UI.Screens.Generated
 
     private void comboBox1_Changed(object sender, EventArgs e)
     {
-      int d = Convert.ToInt32(((ComboBox)sender).SelectedIndex);
-      domainList1.SetValue(d);
+      domainList1.SetValue(((ComboBox)sender).SelectedIndex);
       SettingChanged(domainList1);
     }
 
@@ -87,8 +85,7 @@ namespace WBSD_UI.Screens.Generated
 
     private void comboBox5_Changed(object sender, EventArgs e)
     {
-      int d = Convert.ToInt32(((ComboBox)sender).SelectedIndex);
-      domainList5.SetValue(d);
+      domainList5.SetValue(((ComboBox)sender).SelectedIndex);
       SettingChanged(domainList5);
     }
 

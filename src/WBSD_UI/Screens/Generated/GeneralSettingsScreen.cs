@@ -52,8 +52,7 @@ namespace WBSD_UI.Screens.Generated
 		/// </summary>
 		private void comboBox0_Changed(object sender, System.EventArgs e)
 		{
-			int setVal = Convert.ToInt32((comboBox0.SelectedIndex));
-			this.domainList0.SetValue(setVal);
+			this.domainList0.SetValue(comboBox0.SelectedIndex);
 			this.SettingChanged(this.domainList0);
 		}
 
@@ -64,8 +63,7 @@ namespace WBSD_UI.Screens.Generated
 
 		private void comboBox1_Changed(object sender, System.EventArgs e)
 		{
-			int setVal = Convert.ToInt32((comboBox1.SelectedIndex));
-			this.domainList1.SetValue(setVal);
+			this.domainList1.SetValue(comboBox1.SelectedIndex);
 			this.SettingChanged(this.domainList1);
 		}
 
@@ -76,15 +74,13 @@ namespace WBSD_UI.Screens.Generated
 
 		private void numericUpDown2_Changed(object sender, System.EventArgs e)
 		{
-			int setVal = (int) (numericUpDown2.Value);
-			this.range2.SetValue(setVal);
+			this.range2.SetValue((int)numericUpDown2.Value);
 			this.SettingChanged(this.range2);
 		}
 
 		private void comboBox3_Changed(object sender, System.EventArgs e)
 		{
-			int setVal = Convert.ToInt32((comboBox3.SelectedIndex));
-			this.domainList3.SetValue(setVal);
+			this.domainList3.SetValue(comboBox3.SelectedIndex);
 			this.SettingChanged(this.domainList3);
 		}
 
@@ -95,8 +91,7 @@ namespace WBSD_UI.Screens.Generated
 
 		private void comboBox4_Changed(object sender, System.EventArgs e)
 		{
-			int setVal = Convert.ToInt32((comboBox4.SelectedIndex));
-			this.domainList4.SetValue(setVal);
+			this.domainList4.SetValue(comboBox4.SelectedIndex);
 			this.SettingChanged(this.domainList4);
 		}
 
@@ -107,8 +102,7 @@ namespace WBSD_UI.Screens.Generated
 
 		private void comboBox5_Changed(object sender, System.EventArgs e)
 		{
-			int setVal = Convert.ToInt32((comboBox5.SelectedIndex));
-			this.domainList5.SetValue(setVal);
+			this.domainList5.SetValue(comboBox5.SelectedIndex);
 			this.SettingChanged(this.domainList5);
 		}
 

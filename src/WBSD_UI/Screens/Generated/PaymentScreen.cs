@@ -58,8 +58,7 @@ namespace WBSD_UI.Screens.Generated
 		/// </summary>
 		private void comboBox0_Changed(object sender, System.EventArgs e)
 		{
-			int setVal = Convert.ToInt32((comboBox0.SelectedIndex));
-			this.domainList0.SetValue(setVal);
+			this.domainList0.SetValue(comboBox0.SelectedIndex);
 			this.SettingChanged(this.domainList0);
 		}
 
@@ -72,8 +71,7 @@ namespace WBSD_UI.Screens.Generated
 
 		private void comboBox1_Changed(object sender, System.EventArgs e)
 		{
-			int setVal = Convert.ToInt32((comboBox1.SelectedIndex));
-			this.domainList1.SetValue(setVal);
+			this.domainList1.SetValue(comboBox1.SelectedIndex);
 			this.SettingChanged(this.domainList1);
 		}
 
@@ -84,8 +82,7 @@ namespace WBSD_UI.Screens.Generated
 
 		private void comboBox2_Changed(object sender, System.EventArgs e)
 		{
-			int setVal = Convert.ToInt32((comboBox2.SelectedIndex));
-			this.domainList2.SetValue(setVal);
+			this.domainList2.SetValue(comboBox2.SelectedIndex);
 			this.SettingChanged(this.domainList2);
 		}
 
@@ -96,8 +93,7 @@ namespace WBSD_UI.Screens.Generated
 
 		private void comboBox3_Changed(object sender, System.EventArgs e)
 		{
-			int setVal = Convert.ToInt32((comboBox3.SelectedIndex));
-			this.domainList3.SetValue(setVal);
+			this.domainList3.SetValue(comboBox3.SelectedIndex);
 			this.SettingChanged(this.domainList3);
 		}
 
@@ -108,8 +104,7 @@ namespace WBSD_UI.Screens.Generated
 
 		private void comboBox4_Changed(object sender, System.EventArgs e)
 		{
-			int setVal = Convert.ToInt32((comboBox4.SelectedIndex));
-			this.domainList4.SetValue(setVal);
+			this.domainList4.SetValue(comboBox4.SelectedIndex);
 			this.SettingChanged(this.domainList4);
 		}
 
@@ -120,8 +115,7 @@ namespace WBSD_UI.Screens.Generated
 
 		private void comboBox5_Changed(object sender, System.EventArgs e)
 		{
-			int setVal = Convert.ToInt32((comboBox5.SelectedIndex));
-			this.domainList5.SetValue(setVal);
+			this.domainList5.SetValue(comboBox5.SelectedIndex);
 			this.SettingChanged(this.domainList5);
 		}
 
@@ -136,8 +130,7 @@ namespace WBSD_UI.Screens.Generated
 		/// </summary>
 		private void numericUpDown6_Changed(object sender, System.EventArgs e)
 		{
-			int setVal = (int) (numericUpDown6.Value);
-			this.range6.SetValue(setVal);
+			this.range6.SetValue((int)numericUpDown6.Value);
 			this.SettingChanged(this.range6);
 		}
 

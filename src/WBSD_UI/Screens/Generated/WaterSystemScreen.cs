@@ -63,7 +63,7 @@ namespace WBSD_UI.Screens.Generated
 			{
 				return;
 			}
-			int val = System.Convert.ToInt32(comboBox3.SelectedIndex);
+			int val = comboBox3.SelectedIndex;
 			domainList3.SetValue(val);
 			this.SettingChanged(domainList3);
 			// The first value seen only records the baseline, so no warning appears on load. Only
@@ -518,8 +518,7 @@ namespace WBSD_UI.Screens.Generated
 		private void comboBox10_Changed(object sender, System.EventArgs e)
 		{
 			//>>>domain_list_update>>>
-			int val = System.Convert.ToInt32(comboBox10.SelectedIndex);
-			domainList10.SetValue(val);
+			domainList10.SetValue(comboBox10.SelectedIndex);
 			//<<<domain_list_update<<<
 			this.SettingChanged(domainList10);
 		}
