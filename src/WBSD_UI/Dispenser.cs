@@ -774,8 +774,8 @@ namespace WBSD_UI
                         ParameterStorage.GetParameterStorage().Set(Modules.WBSD, "PAR_WBSD_TEMP2_AVAILABLE", 0, -1);
                         return true;
 
-                    case 1172:
-                    case 1173:
+                    case Constants.PAR_BOILER_TEMP2_SETPOINT_C:
+                    case Constants.PAR_BOILER_TEMP2_QUALITY_SET_C:
                     case 1174:
                     case 1175:
                     case 1176:
@@ -1177,7 +1177,7 @@ namespace WBSD_UI
                     Utils.GetLog().Debug("E-system status update");
                     res = 8;
                     break;
-                case 0x1F00:
+                case Constants.UIB_E_NOTIFICATION_ID:
                     Utils.GetLog().Debug("UIB Event notification");
                     res = 5; // Button data only for both 17022 and 17025
                     break;
@@ -1289,14 +1289,14 @@ namespace WBSD_UI
                 case DefMessageId.MSG_ACTIVE_ERROR_RESP2_MMP:
                     eventQueue.Enqueue(rxMessage);
                     break;
-                case 0x1E11:
-                case 0x2E11:
-                case 0x7E11:
-                case 0x8E11:
+                case Constants.UIB_SERVICE_RESPONSE_ID:
+                case Constants.PIB_SERVICE_RESPONSE_ID:
+                case Constants.CSB_SERVICE_RESPONSE_ID:
+                case Constants.CIB_SERVICE_RESPONSE_ID:
                     eventQueue.Enqueue(rxMessage);
                     break;
 
-                case 0xA010:
+                case Constants.MCB_REQUEST_AUTHORIZATION:
                     // Ignored
                     return false;
 

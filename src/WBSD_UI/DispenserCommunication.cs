@@ -202,22 +202,22 @@ namespace WBSD_UI
 
             switch (req.CanId)
             {
-                case 52434:
+                case DefMessageId.MSG_MMP_REQUEST_DESCALE_COUNTER:
                     result = dispenser.MmpRequestDescaleCounterStart(req.UpdateModule, out mmpResult);
                     break;
-                case 52576:
+                case DefMessageId.MSG_MMP_CALIBRATION_CMD:
                     result = dispenser.MmpCalibrationStart(req.UpdateModule, DispenserCommunication.MmpPumpId, req.MmpSpeedSetPoint, out mmpResult);
                     break;
-                case 52577:
+                case DefMessageId.MSG_MMP_CALIBRATION_SETVALUE:
                     result = dispenser.MmpCalibrationSetvalue(req.UpdateModule, DispenserCommunication.MmpPumpId, req.MmpSpeedSetPoint, req.MmpVolume, out mmpResult);
                     break;
-                case 52579:
+                case DefMessageId.MSG_MMP_TEST_REQUEST:
                     result = dispenser.MmpTestStart(req.UpdateModule, req.MmpTestId, out mmpResult);
                     break;
-                case 52565:
+                case DefMessageId.MSG_MMP_AUTORESET_MODE:
                     result = dispenser.MmpResetToFactoryStart(req.UpdateModule, out mmpResult);
                     break;
-                case 52567:
+                case DefMessageId.MSG_MMP_DESCALE_COUNTER_RESET:
                     result = dispenser.MmpResetDescaleCountersStart(req.UpdateModule, out mmpResult);
                     break;
             }
@@ -305,7 +305,7 @@ namespace WBSD_UI
                 {
                     long toSend = bytesToSend - bytesSent;
                     // Example: 1000 bytes left are sent as 400, 400 and 200.
-                    long read = toSend > 400 ? 400 : toSend;
+                    long read = toSend > Constants.FIRMWARE_BLOCK_SIZE ? Constants.FIRMWARE_BLOCK_SIZE : toSend;
                     byte[] firmwarePart = brFirmware.ReadBytes((int) read);
 
                     // Cleared before each block so a failure leaves it false.
@@ -431,11 +431,11 @@ namespace WBSD_UI
                 while (dataFileCounter < bytesToSend)
                 {
                     // Always 400 bytes; only bytesSendInThisRound of them are sent.
-                    byte[] data = new byte[400]; // Allocate a whole buffer to simplify communication logic
+                    byte[] data = new byte[Constants.LANGUAGE_BLOCK_SIZE]; // Allocate a whole buffer to simplify communication logic
                     Int32 bytesSendInThisRound = 0;
 
                     // Read one data block. Look for 2 consecutive nulls
-                    while(((prevByte!=0) || (theByte!=0)) && (bytesSendInThisRound < 400) && (dataFileCounter < bytesToSend))
+                    while(((prevByte!=0) || (theByte!=0)) && (bytesSendInThisRound < Constants.LANGUAGE_BLOCK_SIZE) && (dataFileCounter < bytesToSend))
                     {
                         prevByte = theByte;
                         theByte = brLanguage.ReadByte();
@@ -459,7 +459,7 @@ namespace WBSD_UI
                     req.UpdateResultOk = true;
 
                     // A block that is not full ends the language section
-                    if (bytesSendInThisRound != 400)
+                    if (bytesSendInThisRound != Constants.LANGUAGE_BLOCK_SIZE)
                     {
                         break;
                     }
@@ -562,7 +562,7 @@ namespace WBSD_UI
                 while (bytesSent < bytesToSend)
                 {
                     long toSend = bytesToSend - bytesSent;
-                    long read = toSend > 264 ? 264 : toSend;
+                    long read = toSend > Constants.TEMPLATE_BLOCK_SIZE ? Constants.TEMPLATE_BLOCK_SIZE : toSend;
                     byte[] templatePart = brTemplate.ReadBytes((int) read);
 
                     req.UpdateResultOk = false;
@@ -701,24 +701,24 @@ namespace WBSD_UI
 
             switch (message.MessageId)
             {
-                case 3841:
-                case 7937:
+                case DefMessageId.MSG_ACTIVE_ERROR_RESP1_MCB:
+                case DefMessageId.MSG_ACTIVE_ERROR_RESP1_MMP:
                 {
                     uint[] errors = { message.GetActiveErrors(true), message.GetActiveErrors(false) };
                     this.StoreActiveErrors(errors, true);
                     break;
                 }
-                case 3842:
-                case 7938:
+                case DefMessageId.MSG_ACTIVE_ERROR_RESP2_MCB:
+                case DefMessageId.MSG_ACTIVE_ERROR_RESP2_MMP:
                 {
                     uint[] errors = { message.GetActiveErrors(true), message.GetActiveErrors(false) };
                     this.StoreActiveErrors(errors, false);
                     break;
                 }
-                case 7697:
+                case Constants.UIB_SERVICE_RESPONSE_ID:
                 {
                     byte[] data = message.GetData();
-                    if (data[0] == 1)  // buttons event
+                    if (data[0] == Constants.BUTTON_REPORT)  // buttons event
                     {
                         ParameterStorage cp = ParameterStorage.GetParameterStorage();
                         int iParameter;
@@ -735,10 +735,10 @@ namespace WBSD_UI
                         cp.Update(Modules.UIB, iParameter, iValue);
                     }
                 } break;
-                case 11793:
+                case Constants.PIB_SERVICE_RESPONSE_ID:
                 {
                     byte[] data = message.GetData();
-                    if (data[0] == 1)  // Push button event
+                    if (data[0] == Constants.BUTTON_REPORT)  // Push button event
                     {
                         int idParameter_Test_Buttons = ParameterStorage.GetParameterStorage().GetParameterId(Modules.PIB, "PAR_TEST_BUTTONS");
                         int idParameter_Test_FreeVendSwitch = ParameterStorage.GetParameterStorage().GetParameterId(Modules.PIB, "PAR_TEST_FREE_VEND_SWITCH");
@@ -750,18 +750,18 @@ namespace WBSD_UI
                         ParameterStorage.GetParameterStorage().Update(Modules.PIB, idParameter_Test_FreeVendSwitch, freeVendSwitchValue);
                     }
                 } break;
-                case 32273:
+                case Constants.CSB_SERVICE_RESPONSE_ID:
                 {
                     byte[] data = message.GetData();
 
                     // Accessory key published events
-                    if (data[3] == 0x65)
+                    if (data[3] == Constants.CSB_CALIB_TRAY_HIGH_RESULT)
                     {
-                        ParameterStorage.GetParameterStorage().Update(Modules.WBSD, 1700005, data[7] & 0x0F);
+                        ParameterStorage.GetParameterStorage().Update(Modules.WBSD, Constants.PAR_CSB_CALIB_HIGH_RESULT, data[7] & 0x0F);
                     }
-                    else if (data[3] == 0x66)
+                    else if (data[3] == Constants.CSB_CALIB_TRAY_LOW_RESULT)
                     {
-                        ParameterStorage.GetParameterStorage().Update(Modules.WBSD, 1700006, data[7] & 0x0F);
+                        ParameterStorage.GetParameterStorage().Update(Modules.WBSD, Constants.PAR_CSB_CALIB_LOW_RESULT, data[7] & 0x0F);
                     }
                 } break;
             }
