@@ -168,7 +168,7 @@ namespace EVVOVIA.Screens.Custom
       // Suspend read parameters from dispenser
       Dispenser.ReadParametersSuspended = true;
 
-      Req = new Request(RequestType.CAN, Destination, 0xCD63, ID, 0, 0);
+      Req = new Request(RequestType.CAN, Destination, DefMessageId.MSG_MMP_TEST_REQUEST, ID, 0, 0);
       Dispenser.PostRequest(Req);
 
       UInt32 Result = Req.MmpResult;
@@ -215,7 +215,7 @@ namespace EVVOVIA.Screens.Custom
       // Suspend read parameters from dispenser
       Dispenser.ReadParametersSuspended = true;
 
-      Req = new Request(RequestType.CAN, Destination, 0xCD55, 0, 0, 0);
+      Req = new Request(RequestType.CAN, Destination, DefMessageId.MSG_MMP_AUTORESET_MODE, 0, 0, 0);
       Dispenser.PostRequest(Req);
 
       UInt32 Result = Req.MmpResult;
@@ -239,7 +239,7 @@ namespace EVVOVIA.Screens.Custom
       // Suspend read parameters from dispenser
       Dispenser.ReadParametersSuspended = true;
 
-      Req = new Request(RequestType.CAN, Destination, 0xCD63, ID, 0, 0);
+      Req = new Request(RequestType.CAN, Destination, DefMessageId.MSG_MMP_TEST_REQUEST, ID, 0, 0);
       Dispenser.PostRequest(Req);
 
       UInt32 Result = Req.MmpResult;

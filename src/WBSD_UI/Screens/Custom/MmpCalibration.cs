@@ -100,7 +100,7 @@ namespace WBSD_UI.Screens.Custom
 
             Req = new Request(RequestType.CAN,           /* type of request */
                                    DestinationModules,     /* destination */
-                                   (ushort)0xCD60,         /* message id */
+                                   DefMessageId.MSG_MMP_CALIBRATION_CMD, /* message id */
                                    0x00,                   /* Pump_Number*/
                                    Percentuale[NumSetPoint], /* percentage */
                                    0);
@@ -224,7 +224,7 @@ namespace WBSD_UI.Screens.Custom
 
             Req = new Request(RequestType.CAN,           /* type of request */
                                DestinationModules,     /* destination */
-                               (ushort)0xCD61,         /* message id */
+                               DefMessageId.MSG_MMP_CALIBRATION_SETVALUE, /* message id */
                                0x00,                   /* Pump_Number */
                                Percentuale[NumSetPoint], /* percentage */
                                (ushort)Value);           /* measured value in mL */

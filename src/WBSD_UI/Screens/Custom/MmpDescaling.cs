@@ -162,7 +162,7 @@ namespace WBSD_UI.Screens.Custom
             DispenserCommunication.GetDispenserCommunication();
             // Reads the remaining-litres counter over CAN with a short 100 ms wait. On failure the
             // label keeps its previous text.
-            Request CounterReq = new Request(RequestType.CAN, Modules.MCB, 0xCCD2, 0x00, 0x00, 0);
+            Request CounterReq = new Request(RequestType.CAN, Modules.MCB, DefMessageId.MSG_MMP_REQUEST_DESCALE_COUNTER, 0x00, 0x00, 0);
             if (Utils.PostRequestAndWaitUntilReady(CounterReq, 100) && CounterReq.ResultOk)
             {
                     Log("---- LoadDescalingCounter success");
@@ -202,7 +202,7 @@ namespace WBSD_UI.Screens.Custom
         {
             DispenserCommunication.GetDispenserCommunication();
 
-            Req = new Request(RequestType.CAN, Modules.MCB, 0xCD57, 0x00, 0x00, 0);
+            Req = new Request(RequestType.CAN, Modules.MCB, DefMessageId.MSG_MMP_DESCALE_COUNTER_RESET, 0x00, 0x00, 0);
 
             if (Utils.PostRequestAndWaitUntilReady(Req, 2500) && Req.ResultOk)
             {

@@ -37,7 +37,7 @@ namespace WBSD_UI.Screens.Custom
             Dc.ReadParametersSuspended = true;
             System.Threading.Thread.Sleep(100);
             // il tempo ad attesa della risposta vale TestingTimeoutValue quale direttamente funzione dell'intervallo del timer
-            Req = new Request(RequestType.CAN, Mmp, 52565, 0, 0, 0);
+            Req = new Request(RequestType.CAN, Mmp, DefMessageId.MSG_MMP_AUTORESET_MODE, 0, 0, 0);
             Dc.PostRequest(Req);
             Boolean Risp = (Req.MmpResult != 0);
         }
@@ -79,7 +79,7 @@ namespace WBSD_UI.Screens.Custom
                         // data bytes.
                         Log("Reset defaults good answer Id " + NewMsg.MessageId.ToString("X4") + " len " + NewMsg.Length.ToString() + " val " + NewMsg.Data[0].ToString("X2") + " " + NewMsg.Data[1].ToString("X2") + " " + NewMsg.Data[2].ToString("X2") + " " + NewMsg.Data[3].ToString("X2") + " " + NewMsg.Data[4].ToString("X2") + " " + NewMsg.Data[5].ToString("X2") + " " + NewMsg.Data[6].ToString("X2") + " " + NewMsg.Data[7].ToString("X2") + " " + NewMsg.Data[8].ToString("X2") + " " + NewMsg.Data[9].ToString("X2") + " " + NewMsg.Data[10].ToString("X2") + " " + NewMsg.Data[11].ToString("X2"));
                         // Answers with any other ID are ignored and polling goes on.
-                        if (52565 == NewMsg.MessageId)
+                        if (DefMessageId.MSG_MMP_AUTORESET_MODE == NewMsg.MessageId)
                         {
                             // The first four bytes are read big-endian, e.g. 00 00 00 02 gives 2,
                             // which confirms the reset. Any other value shows the error message.
