@@ -114,8 +114,7 @@ namespace WBSD_UI.Screens.Custom {
             languageDomainList.AddDomainItem(new DomainItem(14, "TXT_LANG_SWEDISH"));
             languageDomainList.AddDomainItem(new DomainItem(15, "TXT_LANG_JAPANESE"));
 
-            int currentLanguageId = parameterStorage.GetParameterId(Modules.MCB, "PAR_CUR_LANGUAGE");
-            languageDomainList.ListenTo(new Parameter("PAR_CUR_LANGUAGE", Modules.MCB, currentLanguageId));
+            languageDomainList.ListenTo(new Parameter("PAR_CUR_LANGUAGE", Modules.MCB, parameterStorage.GetParameterId(Modules.MCB, "PAR_CUR_LANGUAGE")));
 
             languageDomainList.AddDispenserType(DispenserType.C100);
             languageDomainList.AddDispenserType(DispenserType.C160);
@@ -190,8 +189,7 @@ namespace WBSD_UI.Screens.Custom {
         private void packageButton_Click(object sender, EventArgs e)
         {
             // The dialog only accepts files named Package.id.
-            openFileDialog.Filter = String.Format("Platform packages (Package.id)|Package.id",
-                new object[0]);
+            openFileDialog.Filter = "Platform packages (Package.id)|Package.id";
 
             string initialDir = GetInitialDirectory();
             DirectoryInfo dInfo = new DirectoryInfo(initialDir);
@@ -227,7 +225,7 @@ namespace WBSD_UI.Screens.Custom {
 
             ParameterStorage ps = ParameterStorage.GetParameterStorage();
             int dispenserType = ps.Get(Modules.MCB, "PAR_DISPENSER_TYPE");
-            int language = ps.Get(Modules.MCB, "PAR_DISPENSER_FW_TYPE");
+            int fwType = ps.Get(Modules.MCB, "PAR_DISPENSER_FW_TYPE");
             bool forcedUpgrade = false;
 
             // Both flags come from substring matches on the package description. Since 110 is
@@ -237,8 +235,8 @@ namespace WBSD_UI.Screens.Custom {
             bool which120 = selDescriptionValueLabel.Text.Contains("120");
             // PAR_DISPENSER_FW_TYPE 1 or 2 counts as a C110 installation and 3 as C120. Any other
             // value matches neither, so no cross-variant prompt appears.
-            bool int110 = language == 1 || language == 2; // INT or US
-            bool eur120 = language == 3;
+            bool int110 = fwType == 1 || fwType == 2; // INT or US
+            bool eur120 = fwType == 3;
 
             Language lang = Language.GetLanguage();
             if (which110)
@@ -291,61 +289,61 @@ namespace WBSD_UI.Screens.Custom {
                 // them, leave incompatible false, so no mismatch prompt is shown.
                 switch (dispenserType)
                 {
-                    case 100:
-                        switch (language)
+                    case (int)DispenserType.C100:
+                        switch (fwType)
                         {
-                            case 1:
+                            case (int)FW_Type.FW_UNECE_NO:
                                 if (!selDescriptionValueLabel.Text.Contains("C110NG-INT"))
                                     incompatible = true;
                                 break;
-                            case 2:
+                            case (int)FW_Type.FW_US_NO:
                                 if (!selDescriptionValueLabel.Text.Contains("C110NG-US"))
                                     incompatible = true;
                                 break;
-                            case 3:
+                            case (int)FW_Type.FW_Low_Flow:
                                 if (!selDescriptionValueLabel.Text.Contains("C120NG-INT"))
                                     incompatible = true;
                                 break;
                         }
                         break;
-                    case 300:
-                        switch(language)
+                    case (int)DispenserType.C300:
+                        switch(fwType)
                         {
-                            case 1:
+                            case (int)FW_Type.FW_300_INT_STD:
                                 if(!selDescriptionValueLabel.Text.Contains("C300NG-INT STD"))
                                     incompatible = true;
                                 break;
-                            case 2:
+                            case (int)FW_Type.FW_300_US_STD:
                                 if(!selDescriptionValueLabel.Text.Contains("C300NG-USA STD"))
                                     incompatible = true;
                                 break;
-                            case 3:
+                            case (int)FW_Type.FW_300_US_CL:
                                 if(!selDescriptionValueLabel.Text.Contains("C300NG-USA CL"))
                                     incompatible = true;
                                 break;
                         }
                         break;
-                    case 600:
-                        switch(language)
+                    case (int)DispenserType.C600:
+                        switch(fwType)
                         {
-                            case 1:
+                            case (int)FW_Type.FW_NO_MC:
                                 // The LUX exclusion is required because "MILK COFFEE LUX" also
                                 // contains "MILK COFFEE". Without it, a LUX package would pass as
                                 // the plain variant.
                                 if(!(selDescriptionValueLabel.Text.Contains("MILK COFFEE") && !selDescriptionValueLabel.Text.Contains("LUX")))
                                     incompatible = true;
                                 break;
-                            case 2:
+                            case (int)FW_Type.FW_CC:
                                 // "COFFEE COFFEE LUX" contains "COFFEE COFFEE", so LUX must be
                                 // excluded here too.
                                 if(!(selDescriptionValueLabel.Text.Contains("COFFEE COFFEE") && !selDescriptionValueLabel.Text.Contains("LUX")))
                                     incompatible = true;
                                 break;
-                            case 3:
+                            case (int)FW_Type.FW_NO_MC_LUX:
                                 if(!selDescriptionValueLabel.Text.Contains("MILK COFFEE LUX"))
                                     incompatible = true;
                                 break;
-                            case 4:
+                            case (int)FW_Type.FW_CC_LUX:
                                 if(!selDescriptionValueLabel.Text.Contains("COFFEE COFFEE LUX"))
                                     incompatible = true;
                                 break;
@@ -371,9 +369,8 @@ namespace WBSD_UI.Screens.Custom {
             bListener.StartWaiting();
 
             PlatformPackage pp = new PlatformPackage(platformPackageFile);
-            bool crcValid = pp.VerifyCrc();
 
-            if (!crcValid)
+            if (!pp.VerifyCrc())
             {
                 Utils.GetLog().Error("Corrupt platform package (invalid CRC)");
                 PlatformPackageError();
@@ -510,14 +507,14 @@ namespace WBSD_UI.Screens.Custom {
 
                 // This message box has no owner window because it is raised from the worker
                 // thread.
-                DialogResult dr = MessageBox.Show(Language.GetLanguage().GetText("TXT_UI_MESSAGE_08", false),
+                MessageBox.Show(Language.GetLanguage().GetText("TXT_UI_MESSAGE_08", false),
                     Language.GetLanguage().GetText("TXT_UI_MESSAGE_01", false));
             }
             else
             {
                 Utils.GetLog().Error("Platform package update failed");
 
-                DialogResult dr = MessageBox.Show(Language.GetLanguage().GetText("TXT_UI_MESSAGE_09", false),
+                MessageBox.Show(Language.GetLanguage().GetText("TXT_UI_MESSAGE_09", false),
                     Language.GetLanguage().GetText("TXT_UI_MESSAGE_01", false));
             }
 
@@ -552,8 +549,7 @@ namespace WBSD_UI.Screens.Custom {
             bListener.StartWaiting();
 
             PlatformPackage pp = new PlatformPackage(platformPackageFile);
-            bool crcValid = pp.VerifyCrc();
-            if (!crcValid)
+            if (!pp.VerifyCrc())
             {
                 Utils.GetLog().Error("Corrupt platform package (invalid CRC)");
                 PlatformPackageError();
@@ -575,7 +571,7 @@ namespace WBSD_UI.Screens.Custom {
             // can only be installed from a package matching the installed firmware exactly.
             if (pp.Version != currentVersion)
             {
-                DialogResult dr = MessageBox.Show(Language.GetLanguage().GetText("TXT_UI_MESSAGE_05", false),
+                MessageBox.Show(Language.GetLanguage().GetText("TXT_UI_MESSAGE_05", false),
                     Language.GetLanguage().GetText("TXT_UI_MESSAGE_01", false));
                 return;
             }
@@ -604,12 +600,12 @@ namespace WBSD_UI.Screens.Custom {
             {
                 // PAR_CUR_LANGUAGE is written only after the language install succeeds.
                 parameterStorage.Set(Modules.MCB, "PAR_CUR_LANGUAGE", languageId, -1);
-                DialogResult dr = MessageBox.Show(Language.GetLanguage().GetText("TXT_UI_MESSAGE_06", false),
+                MessageBox.Show(Language.GetLanguage().GetText("TXT_UI_MESSAGE_06", false),
                     Language.GetLanguage().GetText("TXT_UI_MESSAGE_01", false));
             }
             else
             {
-                DialogResult dr = MessageBox.Show(Language.GetLanguage().GetText("TXT_UI_MESSAGE_07", false),
+                MessageBox.Show(Language.GetLanguage().GetText("TXT_UI_MESSAGE_07", false),
                     Language.GetLanguage().GetText("TXT_UI_MESSAGE_01", false));
             }
 
@@ -670,13 +666,13 @@ namespace WBSD_UI.Screens.Custom {
 
         private void PlatformPackageError()
         {
-            DialogResult dr = MessageBox.Show(Language.GetLanguage().GetText("TXT_UI_MESSAGE_02", false),
+            MessageBox.Show(Language.GetLanguage().GetText("TXT_UI_MESSAGE_02", false),
                 Language.GetLanguage().GetText("TXT_UI_MESSAGE_01", false));
         }
 
         private void LanguageFileError()
         {
-            DialogResult dr = MessageBox.Show(Language.GetLanguage().GetText("TXT_UI_MESSAGE_03", false),
+            MessageBox.Show(Language.GetLanguage().GetText("TXT_UI_MESSAGE_03", false),
                 Language.GetLanguage().GetText("TXT_UI_MESSAGE_01", false));
         }
 
@@ -755,51 +751,51 @@ namespace WBSD_UI.Screens.Custom {
         {
             ParameterStorage ps = ParameterStorage.GetParameterStorage();
             int dispenserType = ps.Get(Modules.MCB, "PAR_DISPENSER_TYPE");
-            int language = ps.Get(Modules.MCB, "PAR_DISPENSER_FW_TYPE");
+            int fwType = ps.Get(Modules.MCB, "PAR_DISPENSER_FW_TYPE");
             string tail = " ";
             switch (dispenserType)
             {
-                case 100:
-                    switch (language)
+                case (int)DispenserType.C100:
+                    switch (fwType)
                     {
-                        case 1:
+                        case (int)FW_Type.FW_UNECE_NO:
                             tail += "INT";
                             break;
-                        case 2:
+                        case (int)FW_Type.FW_US_NO:
                             tail += "US";
                             break;
-                        case 3:
+                        case (int)FW_Type.FW_Low_Flow:
                             tail += "INT";
                             break;
                     }
                     break;
-                case 300:
-                    switch (language)
+                case (int)DispenserType.C300:
+                    switch (fwType)
                     {
-                        case 1:
+                        case (int)FW_Type.FW_300_INT_STD:
                             tail += "INT_STD";
                             break;
-                        case 2:
+                        case (int)FW_Type.FW_300_US_STD:
                             tail += "US_STD";
                             break;
-                        case 3:
+                        case (int)FW_Type.FW_300_US_CL:
                             tail += "US_CL";
                             break;
                     }
                     break;
-                case 600:
-                    switch (language)
+                case (int)DispenserType.C600:
+                    switch (fwType)
                     {
-                        case 1:
+                        case (int)FW_Type.FW_NO_MC:
                             tail += "MC";
                             break;
-                        case 2:
+                        case (int)FW_Type.FW_CC:
                             tail += "CC";
                             break;
-                        case 3:
+                        case (int)FW_Type.FW_NO_MC_LUX:
                             tail += "MC LUX";
                             break;
-                        case 4:
+                        case (int)FW_Type.FW_CC_LUX:
                             tail += "CC LUX";
                             break;
                     }
