@@ -55,10 +55,10 @@ namespace WBSD_UI.Screens.Custom
             // The width is split in sevenths, 1 for the number, 2 for the timestamp and 4 for the
             // description. At 640 px each seventh is 91, giving 91, 182 and 351 after the 13 px
             // kept for the scroll bar.
-            int ListViewWidth = ClientSize.Width / 7;
-            errorNumber.Width = ListViewWidth;
-            timeStamp.Width = ListViewWidth * 2;
-            description.Width = ListViewWidth * 4 - 13; /* sottraggo dimensione barra di scorrimento */
+            int columnUnit = ClientSize.Width / 7;
+            errorNumber.Width = columnUnit;
+            timeStamp.Width = columnUnit * 2;
+            description.Width = columnUnit * 4 - 13; /* sottraggo dimensione barra di scorrimento */
             ResumeLayout(false);
         }
 

@@ -112,10 +112,10 @@ namespace WBSD_UI.Screens.Custom
             Log("---- Liters request start");
             // The parameter address puts the page in the upper 16 bits and the id in the lower 16.
             // With page 0 and id 124, the address is (0 << 16) + 124 = 124.
-            Request WrReq = new Request(RequestType.PARAMETER, true, new Parameter(Module, ((int)Page << 16) + ((int)Id), 0), true, true);
-            if (Utils.PostRequestAndWaitUntilReady(WrReq, (Int32)2000) && WrReq.ResultOk)
+            Request readRequest = new Request(RequestType.PARAMETER, true, new Parameter(Module, ((int)Page << 16) + ((int)Id), 0), true, true);
+            if (Utils.PostRequestAndWaitUntilReady(readRequest, (Int32)2000) && readRequest.ResultOk)
             {
-                int DaScrivere = WrReq.Parameter.Value;
+                int DaScrivere = readRequest.Parameter.Value;
 
                 // A stored value of exactly 0 means descaling is off, so the combo shows "<8".
                 if (DaScrivere ==(int) Liters[0])
@@ -271,15 +271,15 @@ namespace WBSD_UI.Screens.Custom
             uint id;
             uint page;
             uint Id = IdLiters;
-            int  ValueRead;
-            Request Req;
+            int  valueToWrite;
+            Request request;
             Language Lang;
             string Mess;
             page = 0x00;
             id = Id;
             // The value sent is taken from the table, not from the combo text. Index 0 writes 0,
             // which disables descaling.
-            ValueRead = (int)Liters[comboBoxHardness.SelectedIndex];
+            valueToWrite = (int)Liters[comboBoxHardness.SelectedIndex];
             // Indexes 6 and above are the shortest descaling intervals (100 litres or fewer). The
             // user gets an extra notice before the value is written.
             if (comboBoxHardness.SelectedIndex >= 6)
@@ -294,8 +294,8 @@ namespace WBSD_UI.Screens.Custom
                     MessageBox.Show(Mess, Lang.GetText("TXT_UI_MESSAGE_01", false));
                 }               
             }
-            Req = new Request(RequestType.PARAMETER, false, new Parameter(Module, ((int)page << 16) + ((int)id), ValueRead), true, true);
-            if (Utils.PostRequestAndWaitUntilReady(Req,AppSettings.GetAppSettings().CommTimeout) && Req.ResultOk)
+            request = new Request(RequestType.PARAMETER, false, new Parameter(Module, ((int)page << 16) + ((int)id), valueToWrite), true, true);
+            if (Utils.PostRequestAndWaitUntilReady(request,AppSettings.GetAppSettings().CommTimeout) && request.ResultOk)
             {
                         buttonSave.Text = "Save";
 
@@ -317,7 +317,7 @@ namespace WBSD_UI.Screens.Custom
                         // After a successful write, the ON/OFF state is refreshed from the value
                         // just sent rather than read back. The counter is reloaded because the new
                         // interval may have changed it.
-                        RefreshButton(ValueRead);
+                        RefreshButton(valueToWrite);
                         LoadDescalingCounter();
             }
             else

@@ -251,7 +251,7 @@ namespace WBSD_UI.Screens.Custom
 
             ushort headerCrc;
             ushort calculatedCrc;
-            int firmwareSizeBytes = GetFirmwareSizeAndCrc(file, out calculatedCrc, out headerCrc);
+            int firmwareSizeBytes = GetFirmwareSizeAndCrc(file, out headerCrc, out calculatedCrc);
 
             if (calculatedCrc != headerCrc)
             {

@@ -79,7 +79,7 @@ namespace WBSD_UI.Screens.Custom
                     bool Primo = true;
 
                     // carica la lista degli attuali ID disponibili
-                    uint OldRange = 0;
+                    uint previousCategory = 0;
                     foreach (String Line in CsvLines)
                     {
                         if (Primo)
@@ -96,27 +96,27 @@ namespace WBSD_UI.Screens.Custom
                             // message.
                             try
                             {
-                                uint Range = uint.Parse(Parti[0]);
+                                uint category = uint.Parse(Parti[0]);
                                 // Category 0 is never listed. Lines of one category are expected
                                 // to be consecutive, so each run of lines adds the recipe only
                                 // once.
-                                if ((Range != 0) && (Range != OldRange))
+                                if ((category != 0) && (category != previousCategory))
                                 {
                                     RecipeConfig Rc = RecipeConfig.GetRecipeConfig();
-                                    RecipeConfig.RecipeDefinition Recipe = Rc.GetRecipe((int)Range);
+                                    RecipeConfig.RecipeDefinition Recipe = Rc.GetRecipe((int)category);
                                     // A name containing TXT_OUT_OF_RANGE means the category is not
                                     // a known recipe, so it is not offered.
                                     if (!Recipe.Name.Contains("TXT_OUT_OF_RANGE"))
                                     {
-                                        int ElementId = Recipe.Ingredients.Count;
+                                        int ingredientCount = Recipe.Ingredients.Count;
                                         // verifica che tutti gli ingredienti della ricetta siano tra quelli caricati nei 3 bib
                                         bool IngredientisPresent;
                                         // A recipe with no ingredients is never listed.
-                                        if (0 == ElementId) IngredientisPresent = false;
+                                        if (0 == ingredientCount) IngredientisPresent = false;
                                         else
                                         {
                                             IngredientisPresent = true;
-                                            for (int i = 0; i < ElementId && IngredientisPresent; i++)
+                                            for (int i = 0; i < ingredientCount && IngredientisPresent; i++)
                                             {
                                                 RecipeConfig.RecipeIngredient Ingr = Recipe.Ingredients[i];
                                                 if (!RecipeIngredientIsPresent(Ingr.Type)) IngredientisPresent = false;
@@ -126,11 +126,11 @@ namespace WBSD_UI.Screens.Custom
                                         {
                                             // The ID and the combo item are added together to keep
                                             // the two lists aligned.
-                                            RecipeId.Add(Range);
+                                            RecipeId.Add(category);
                                             comboBoxRecipeId.Items.Add(language.GetText(Recipe.Name, true));
                                         }
                                     }
-                                    OldRange = Range;
+                                    previousCategory = category;
                                 }
                             }
                             catch
@@ -190,8 +190,8 @@ namespace WBSD_UI.Screens.Custom
                 {
                     try
                     {
-                        uint Range = uint.Parse(Parti[0]);
-                        if (Range == CategoriaAttuale)
+                        uint category = uint.Parse(Parti[0]);
+                        if (category == CategoriaAttuale)
                             NumElements++;
                     }
                     catch

@@ -12,7 +12,7 @@ namespace WBSD_UI.Screens.Custom
     public class MmpResetDefaults : ActionScreen
     {
         // inserisce un tempo massimo per attendere la risposta
-        private const uint TestingTimeoutValue = 40000; // in millisecondi
+        private const uint ResetTimeoutValue = 40000; // in millisecondi
         private uint ResetCountDown; // conteggio delle sicurezze del tempo per la risposta
         private Request Req;
 
@@ -36,7 +36,7 @@ namespace WBSD_UI.Screens.Custom
             // answer and on the timeout, so every exit path must set this back to false.
             Dc.ReadParametersSuspended = true;
             System.Threading.Thread.Sleep(100);
-            // il tempo ad attesa della risposta vale TestingTimeoutValue quale direttamente funzione dell'intervallo del timer
+            // il tempo ad attesa della risposta vale ResetTimeoutValue quale direttamente funzione dell'intervallo del timer
             Req = new Request(RequestType.CAN, Mmp, DefMessageId.MSG_MMP_AUTORESET_MODE, 0, 0, 0);
             Dc.PostRequest(Req);
             Boolean Risp = (Req.MmpResult != 0);
@@ -47,7 +47,7 @@ namespace WBSD_UI.Screens.Custom
             buttonYes.Enabled = Enabled;
             // 40000 / 200 ms = 200 ticks, about 40 s. Changing the timer interval keeps the total
             // near 40000 ms. Re-enabling the button resets the count to 0 and stops the timer.
-            ResetCountDown = (Enabled ? 0 : TestingTimeoutValue / (uint)timerResetDefaults.Interval);
+            ResetCountDown = (Enabled ? 0 : ResetTimeoutValue / (uint)timerResetDefaults.Interval);
             timerResetDefaults.Enabled = !Enabled;
         }
 

@@ -219,11 +219,11 @@ namespace WBSD_UI.Screens.Custom
                                         uint Id = uint.Parse(values[0]);
                                         uint subCode = uint.Parse(values[1]);
 
-                                        var param = new Request(RequestType.PARAMETER, true, new Parameter(module, (int)((Id << 16) | subCode), 0), true, true);
+                                        var request = new Request(RequestType.PARAMETER, true, new Parameter(module, (int)((Id << 16) | subCode), 0), true, true);
 
-                                        if ((Utils.PostRequestAndWaitUntilReady(param, AppSettings.GetAppSettings().CommTimeout)) && param.ResultOk)
+                                        if ((Utils.PostRequestAndWaitUntilReady(request, AppSettings.GetAppSettings().CommTimeout)) && request.ResultOk)
                                         {
-                                            int value = param.Parameter.Value;
+                                            int value = request.Parameter.Value;
 
                                             // This three-field layout without a header is the one
                                             // EseguiLeggi expects, so the two must change
@@ -344,8 +344,8 @@ namespace WBSD_UI.Screens.Custom
                                     int value = int.Parse(values[2]);
 
                                     // Same address packing as the save: (Id << 16) | subCode.
-                                    var param = new Request(RequestType.PARAMETER, false, new Parameter(module, (int)((Id << 16) | subCode), value), true, true);
-                                    if (!(Utils.PostRequestAndWaitUntilReady(param, AppSettings.GetAppSettings().CommTimeout)) || !param.ResultOk)
+                                    var request = new Request(RequestType.PARAMETER, false, new Parameter(module, (int)((Id << 16) | subCode), value), true, true);
+                                    if (!(Utils.PostRequestAndWaitUntilReady(request, AppSettings.GetAppSettings().CommTimeout)) || !request.ResultOk)
                                     {
                                         Result = false;
                                     }
@@ -383,8 +383,8 @@ namespace WBSD_UI.Screens.Custom
 
                         // Sent last, so the device carries a fingerprint only after a complete
                         // restore.
-                        var param = new Request(RequestType.PARAMETER, false, new Parameter(module, (int)((Feature << 16) | FingerPrintId), FingerPrint), true, true);
-                        if ((Utils.PostRequestAndWaitUntilReady(param, AppSettings.GetAppSettings().CommTimeout)) && param.ResultOk)
+                        var request = new Request(RequestType.PARAMETER, false, new Parameter(module, (int)((Feature << 16) | FingerPrintId), FingerPrint), true, true);
+                        if ((Utils.PostRequestAndWaitUntilReady(request, AppSettings.GetAppSettings().CommTimeout)) && request.ResultOk)
                         {
                             System.Threading.Thread.Sleep(400);
 

@@ -104,12 +104,12 @@ namespace WBSD_UI.Screens.Custom
                                 {
                                     try
                                     {
-                                        uint ParId = uint.Parse(values[0]);
+                                        uint feature = uint.Parse(values[0]);
 
                                         // Only rows with first field 0 are loaded; EseguiSave
                                         // writes every row back with feature 0, so the two must
                                         // agree.
-                                        if (ParId == 0)
+                                        if (feature == 0)
                                         {
                                             NumElements++;
                                         }
@@ -142,19 +142,19 @@ namespace WBSD_UI.Screens.Custom
                                         {
                                             Modules module = Modules.MMP;
 
-                                            uint ParId = uint.Parse(values[0]);
+                                            uint feature = uint.Parse(values[0]);
 
-                                            if (ParId == 0)
+                                            if (feature == 0)
                                             {
                                                 uint subPar = uint.Parse(values[1]);
 
                                                 // Address is the first field shifted into the high
                                                 // 16 bits, ORed with the second field: id 0, sub 5
                                                 // gives 5; id 2, sub 3 gives 0x20003 (131075).
-                                                var param = new Request(RequestType.PARAMETER, true, new Parameter(module, (int)((ParId << 16) | subPar), 0), true, true);
-                                                if ((Utils.PostRequestAndWaitUntilReady(param, AppSettings.GetAppSettings().CommTimeout)) && param.ResultOk)
+                                                var request = new Request(RequestType.PARAMETER, true, new Parameter(module, (int)((feature << 16) | subPar), 0), true, true);
+                                                if ((Utils.PostRequestAndWaitUntilReady(request, AppSettings.GetAppSettings().CommTimeout)) && request.ResultOk)
                                                 {
-                                                    int value = param.Parameter.Value;
+                                                    int value = request.Parameter.Value;
                                                     // Grid columns are sub-parameter, description (field
                                                     // 3), value, unit (field 7); columns 0 and 2 are
                                                     // read back by EseguiSave.
@@ -269,8 +269,8 @@ namespace WBSD_UI.Screens.Custom
                                     // cell fails the save from this row on.
                                     int value = int.Parse(riga.Cells[2].Value.ToString());
 
-                                    var param = new Request(RequestType.PARAMETER, false, new Parameter(module, (int)((Feature << 16) | ParId), value), true, true);
-                                    if (!(Utils.PostRequestAndWaitUntilReady(param, AppSettings.GetAppSettings().CommTimeout)) || !param.ResultOk)
+                                    var request = new Request(RequestType.PARAMETER, false, new Parameter(module, (int)((Feature << 16) | ParId), value), true, true);
+                                    if (!(Utils.PostRequestAndWaitUntilReady(request, AppSettings.GetAppSettings().CommTimeout)) || !request.ResultOk)
                                     {
                                         Result = false;
                                     }
