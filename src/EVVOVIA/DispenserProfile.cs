@@ -268,15 +268,15 @@ namespace EVVOVIA
 			}
 
 			// Read next parameter
-			byte[] p2 = br.ReadBytes(12);
+			byte[] record = br.ReadBytes(12);
 
-			if(p2.Length != 12)
+			if(record.Length != 12)
 			{
 				p = null;
 				return false;
 			}
 
-			p = GetParameterInfo(p2);
+			p = GetParameterInfo(record);
 
 			if (p == null)
 			{

@@ -96,9 +96,9 @@ namespace EVVOVIA
 									String hex = items[0].Trim();
 									if( hex.StartsWith("0x", StringComparison.OrdinalIgnoreCase) )
 										hex = hex.Substring(2);
-									UInt32 id2 = UInt32.Parse( hex, NumberStyles.HexNumber );
+									UInt32 csvId = UInt32.Parse( hex, NumberStyles.HexNumber );
 									
-									this.MmpErrorId.Add( id2 );
+									this.MmpErrorId.Add( csvId );
 									this.MmpErrorDescription.Add( items[1] );
 								}
 								catch

@@ -176,7 +176,7 @@ namespace EVVOVIA.Elements.Setting
             
             // This is queried once before the switch so every MMP entry in one list follows the
             // same firmware answer.
-            bool mmpUpgradeAvailable = VerifyFirmwareCapabilities();
+            bool mmpLayoutsUnsupported = VerifyFirmwareCapabilities();
 
             // The insertion order here sets the combo box order and the index mapping used by
             // SetValue. Types not listed get an empty list.
@@ -216,7 +216,7 @@ namespace EVVOVIA.Elements.Setting
                     domainItems.Add(new DomainItem((int)ConfigRecord.CR_1BIB_NGB_DECAF_FOAMINO_ICED, "TXT_1BIB_NGB_DECAF_FOAMINO_ICED"));
                     
                     // 1XLP MMP: Add MMP configuration only when the firmware supports it
-                    if (!mmpUpgradeAvailable)
+                    if (!mmpLayoutsUnsupported)
                     { 
                         domainItems.Add(new DomainItem((int)ConfigRecord.CR_1BIB_NGB_COFFEE_MMP, "TXT_1BIB_NGB_COFFEE_MMP"));
                     }
@@ -233,7 +233,7 @@ namespace EVVOVIA.Elements.Setting
                     domainItems.Add(new DomainItem((int)ConfigRecord.CR_1BIB_NGF_DECAF_FOAMINO_ICED, "TXT_1BIB_NGF_DECAF_FOAMINO_ICED"));
 
                     // 1XLP MMP: Add MMP configuration only when the firmware supports it
-                    if (!mmpUpgradeAvailable)
+                    if (!mmpLayoutsUnsupported)
                     {
                         domainItems.Add(new DomainItem((int)ConfigRecord.CR_1BIB_NGF_COFFEE_MMP, "TXT_1BIB_NGF_COFFEE_MMP"));
                     }
@@ -278,7 +278,7 @@ namespace EVVOVIA.Elements.Setting
                     domainItems.Add(new DomainItem((int)ConfigRecord.CR_2BIB_NGF_MILK_TEA, "TXT_2BIB_NGF_MILK_TEA"));
 
                     // 1XLP MMP: Add MMP configuration only when the firmware supports it
-                    if (!mmpUpgradeAvailable)
+                    if (!mmpLayoutsUnsupported)
                     {
                         // The text keys put MMP before the ingredient names, while the record
                         // names put it after.
@@ -306,7 +306,7 @@ namespace EVVOVIA.Elements.Setting
                     domainItems.Add(new DomainItem((int)ConfigRecord.CR_2BIB_NGF_DECAF_TEA_ICED, "TXT_2BIB_NGF_DECAF_TEA_ICED"));
 
                     // 1XLP MMP: Add MMP Coffee SO configuration only when the firmware supports it
-                    if (!mmpUpgradeAvailable)
+                    if (!mmpLayoutsUnsupported)
                     {
                         // This record is always in the dictionaries, but it is offered only on
                         // supporting firmware.
@@ -669,7 +669,7 @@ namespace EVVOVIA.Elements.Setting
         {
             // This is evaluated once per build. If the firmware changes afterwards, the MMP
             // entries stay as built until ConfigurationClear forces a rebuild.
-            bool mmpUpgradeAvailable = VerifyFirmwareCapabilities();
+            bool mmpLayoutsUnsupported = VerifyFirmwareCapabilities();
 
             // The dispenser type is part of every key. The same ingredient set read on a C160 and
             // on a C100 resolves to different records.
@@ -787,8 +787,8 @@ namespace EVVOVIA.Elements.Setting
 
             /*************C100 Requirement****************/
             // MMP Options
-            //mmpUpgradeAvailable parameter will be false when the firmware supports the MMP options
-            if (!mmpUpgradeAvailable)
+            //mmpLayoutsUnsupported parameter will be false when the firmware supports the MMP options
+            if (!mmpLayoutsUnsupported)
             {
                 // The C100 MMP layouts put milk in the middle ingredient with Mmp.YES. On saving,
                 // that triggers the middle-outlet branch of WriteConfigRecordParameters.
@@ -845,8 +845,8 @@ namespace EVVOVIA.Elements.Setting
 
             /*************C100 Requirement****************/
             // MMP Options
-            //mmpUpgradeAvailable parameter will be false when the firmware supports the MMP options
-            if (!mmpUpgradeAvailable)
+            //mmpLayoutsUnsupported parameter will be false when the firmware supports the MMP options
+            if (!mmpLayoutsUnsupported)
             {
                 config = new Configuration(Ingredient.COFFEE, Mad.YES, Foamino.YES, Cold.NO, Ingredient.MILK, Mad.NO, Foamino.NO, Cold.NO, Ingredient.NONE, Mad.NO, Foamino.NO, Cold.NO, Foamino.NO, Cold.NO, Mmp.YES, SwitchOver.DISABLE, HighFlow.DISABLED, DispenserType.C100);
                 configurations[ConfigRecord.CR_1BIB_NGF_COFFEE_MMP] = config;
@@ -1004,8 +1004,8 @@ namespace EVVOVIA.Elements.Setting
 
             /*************C600 Requirement****************/
             // MMP Options
-            //mmpUpgradeAvailable parameter will be false when the firmware supports the MMP options
-            if (!mmpUpgradeAvailable)
+            //mmpLayoutsUnsupported parameter will be false when the firmware supports the MMP options
+            if (!mmpLayoutsUnsupported)
             {
                 // Here the left ingredient is NONE and milk sits in the middle position, with the
                 // MMP flag set. The left BIB gives up its ingredient to the MMP unit.
@@ -1124,12 +1124,12 @@ namespace EVVOVIA.Elements.Setting
             char majorVersion = (char)((platformVersion >> 24) & 0xFF);
 
             // Determine the date revision value from last 24 bits
-            int dateRevisoinId = (platformVersion & 0xFFFFFF);
+            int dateRevisionId = (platformVersion & 0xFFFFFF);
 
             // The value is inverted: true means the firmware does NOT support the MMP layouts.
             // Both FillDomainList and InitializeDictionaries add the MMP entries only when this is
             // false.
-            bool mmpUpgradeAvailable;           
+            bool mmpLayoutsUnsupported;           
 
             // Check the major version number
             switch (majorVersion)
@@ -1142,11 +1142,11 @@ namespace EVVOVIA.Elements.Setting
                 case 'T':
                     // Date revision should be >= 10045 for C600 and >= 10128 for C100
                     if(dispenserType == 600)
-                        mmpUpgradeAvailable = (dateRevisoinId < 10045);
+                        mmpLayoutsUnsupported = (dateRevisionId < 10045);
                     else if(dispenserType == 100)
-                        mmpUpgradeAvailable = (dateRevisoinId < 10128);
+                        mmpLayoutsUnsupported = (dateRevisionId < 10128);
                     else
-                        mmpUpgradeAvailable = true;
+                        mmpLayoutsUnsupported = true;
                     break;
 
                 // For a 'V' platform the thresholds are different: 10203 on the C600 and 10104 on
@@ -1155,24 +1155,24 @@ namespace EVVOVIA.Elements.Setting
                 case 'V':
                      // Date revision should be >= 10203 for C600 and >= 10104 for C100
                     if (dispenserType == 600)
-                        mmpUpgradeAvailable = (dateRevisoinId < 10203);
+                        mmpLayoutsUnsupported = (dateRevisionId < 10203);
                     else if(dispenserType == 100)
-                        mmpUpgradeAvailable = (dateRevisoinId < 10104);
+                        mmpLayoutsUnsupported = (dateRevisionId < 10104);
                     else
-                        mmpUpgradeAvailable = true;
+                        mmpLayoutsUnsupported = true;
                     break;
 
                 // Unknown major versions fall back to true, so MMP layouts are only ever offered
                 // for the 'T' and 'V' platforms.
                 default:
                     // All other major versions, the MMP options are not supported
-                    mmpUpgradeAvailable = true;
+                    mmpLayoutsUnsupported = true;
                     break;
             }
 
             // The method has no cache. Every call re-reads the firmware parameters, so the list
             // and the dictionaries each see the state at the moment they are built.
-            return mmpUpgradeAvailable;
+            return mmpLayoutsUnsupported;
         }
 
         private static Dictionary<ConfigRecord, Configuration> configurations = new Dictionary<ConfigRecord, Configuration>();

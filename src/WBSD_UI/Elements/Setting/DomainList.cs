@@ -93,7 +93,7 @@ namespace WBSD_UI.Elements.Setting
         public override void OnSettingChange(List<Parameter> parameters)
         {
             base.OnSettingChange(parameters);
-            bool fValueChanged = false;
+            bool fFoaminoOrMmpRecipe = false;
             bool fCold = elementParameters[0].Name.Contains("COLD");
             int recipeId;
 
@@ -114,11 +114,11 @@ namespace WBSD_UI.Elements.Setting
             
 
             RecipeConfig.RecipeIngredient CurrentRecipeIngredient = RecipeConfig.GetRecipeConfig().GetRecipeIngredient(recipeId, elementParameters[0].Name);
-            int iIngridientCount = RecipeConfig.GetRecipeConfig().GetRecipeIngredientCount(recipeId);
+            int iIngredientCount = RecipeConfig.GetRecipeConfig().GetRecipeIngredientCount(recipeId);
             bool fMmpAvailable = (parameterStorage.Get(Modules.MCB, "PAR_MMP_AVAILABLE") != 0);
 
             // check percentage usability
-            switch (iIngridientCount)
+            switch (iIngredientCount)
             {
                 case 0: // NONE only free water may be allowed
                 case 1: // SINGLE can use only the main ingredient, we use 100 for this one
@@ -142,7 +142,7 @@ namespace WBSD_UI.Elements.Setting
                                     // can use MAIN / SECOND ingredient here and use foamino combination
                                     label.Enabled = true;
                                     control.Enabled = true;
-                                    fValueChanged = true;
+                                    fFoaminoOrMmpRecipe = true;
                                     // Leaves the switch before the disable below, keeping this
                                     // control enabled.
                                     break;
@@ -192,20 +192,20 @@ namespace WBSD_UI.Elements.Setting
             bool fFoaminoMmpInfluenceFound = false;
 
             // first check if foamino button is active
-            if (fValueChanged)
+            if (fFoaminoOrMmpRecipe)
             {
                 // check if MAIN or SECOND ingredient
                 if (elementParameters[0].Name.Contains("PERC_MAIN_INGR"))
                 {
                     // Marks the foamino or MMP path so the general correction below is skipped.
                     fFoaminoMmpInfluenceFound = true;
-                    value = GetMmpCorrectedPercentage(parameters, iIngridientCount, elementParameters[0].Value, 2, 3, fCold);
+                    value = GetMmpCorrectedPercentage(parameters, iIngredientCount, elementParameters[0].Value, 2, 3, fCold);
                 }
                 else if (!fFoaminoMmpInfluenceFound &&
                          elementParameters[0].Name.Contains("PERC_SECOND_INGR"))
                 {
                     fFoaminoMmpInfluenceFound = true;
-                    value = GetMmpCorrectedPercentage(parameters, iIngridientCount, elementParameters[0].Value, 1, 3, fCold);
+                    value = GetMmpCorrectedPercentage(parameters, iIngredientCount, elementParameters[0].Value, 1, 3, fCold);
                 }
             }
             // On a recipe change the value is reset to the platform default and the sum correction
@@ -238,29 +238,29 @@ namespace WBSD_UI.Elements.Setting
                 // each branch picks the right pair of other ingredients.
                 if (elementParameters[0].Name.EndsWith("PERC_MAIN_INGR"))
                 {
-                    value = GetCorrectedPercentage(parameters, iIngridientCount, elementParameters[0].Value, 2, 3, false);
+                    value = GetCorrectedPercentage(parameters, iIngredientCount, elementParameters[0].Value, 2, 3, false);
                 }
                 else if (elementParameters[0].Name.EndsWith("PERC_SECOND_INGR"))
                 {
-                    value = GetCorrectedPercentage(parameters, iIngridientCount, elementParameters[0].Value, 1, 3, false);
+                    value = GetCorrectedPercentage(parameters, iIngredientCount, elementParameters[0].Value, 1, 3, false);
                 }
                 else if (elementParameters[0].Name.EndsWith("PERC_THIRD_INGR") &&
-                    iIngridientCount == 3)
+                    iIngredientCount == 3)
                 {
-                    value = GetCorrectedPercentage(parameters, iIngridientCount, elementParameters[0].Value, 1, 2, false);
+                    value = GetCorrectedPercentage(parameters, iIngredientCount, elementParameters[0].Value, 1, 2, false);
                 }
                 else if (elementParameters[0].Name.EndsWith("PERC_MAIN_INGR_COLD"))
                 {
-                    value = GetCorrectedPercentage(parameters, iIngridientCount, elementParameters[0].Value, 2, 3, true);
+                    value = GetCorrectedPercentage(parameters, iIngredientCount, elementParameters[0].Value, 2, 3, true);
                 }
                 else if (elementParameters[0].Name.EndsWith("PERC_SECOND_INGR_COLD"))
                 {
-                    value = GetCorrectedPercentage(parameters, iIngridientCount, elementParameters[0].Value, 1, 3, true);
+                    value = GetCorrectedPercentage(parameters, iIngredientCount, elementParameters[0].Value, 1, 3, true);
                 }
                 else if (elementParameters[0].Name.EndsWith("PERC_THIRD_INGR_COLD") &&
-                    iIngridientCount == 3)
+                    iIngredientCount == 3)
                 {
-                    value = GetCorrectedPercentage(parameters, iIngridientCount, elementParameters[0].Value, 1, 2, true);
+                    value = GetCorrectedPercentage(parameters, iIngredientCount, elementParameters[0].Value, 1, 2, true);
                 }
             }
             // correct value if new percentage is changed but not related to foamino influences
@@ -749,10 +749,10 @@ namespace WBSD_UI.Elements.Setting
 
                 if (recipeId != 0 && !CurrentRecipe.IsIced)
                 {
-                    string PAR_FOAMINO_RECIPE = Utils.GetButtonParameterName(elementParameters[0].Name, "PAR_BTN11_FOAMINO_ACTION");
+                    string foaminoActionName = Utils.GetButtonParameterName(elementParameters[0].Name, "PAR_BTN11_FOAMINO_ACTION");
                     res = parameterStorage.Set(
                         elementParameters[0].Module, 
-                        PAR_FOAMINO_RECIPE,
+                        foaminoActionName,
                         CurrentRecipe.IsFoaminoOrMmp ? (
                             ((parameterStorage.Get(Modules.MCB, "PAR_MMP_AVAILABLE") != 0) ? (int)CoffeeMaker.UseAction.MMP_DISPENSE : (int)CoffeeMaker.UseAction.PREPARATE)) : 
                                                         (int)CoffeeMaker.UseAction.NOTHING_IN_HOPPER);

@@ -27,12 +27,12 @@ namespace WBSD_UI.Elements.State
         // Ziskanie hodnoty elementu zo spravnych parametrov. Tu par. vol. a hodn. sa nastavuje podla Ingr1vol
         public override int GetElementParameterValue()
         {
-            int vol = parameterStorage.Get(elementParameters[0].Module, elementParameters[0].Id, true);
+            int recipeId = parameterStorage.Get(elementParameters[0].Module, elementParameters[0].Id, true);
             // An offset of 0 or less means nothing is selected, so the volume shows as 0.
-            if (vol > 0)
+            if (recipeId > 0)
             {
-                DomainCheck(ref vol);
-                elementParameters[1].Value = parameterStorage.Get(elementParameters[1].Module, elementParameters[1].Id+vol, true);
+                DomainCheck(ref recipeId);
+                elementParameters[1].Value = parameterStorage.Get(elementParameters[1].Module, elementParameters[1].Id+recipeId, true);
 
                 if(unit == VolumeUnit.LITRES)
                     return elementParameters[1].Value / 10;
