@@ -38,9 +38,9 @@ namespace RALVETEC
 
             try
 			{
-				WBSD_UI.WBSDForm d = WBSD_UI.WBSDForm.GetWBSDForm();
-				d.Init();
-				Application.Run(d);
+				WBSD_UI.WBSDForm form = WBSD_UI.WBSDForm.GetWBSDForm();
+				form.Init();
+				Application.Run(form);
 				Application.Exit();
 
 			}

@@ -79,22 +79,21 @@ namespace EVVOVIA.Screens.Generated
             // col width
             int colW = (this.ClientSize.Width - 30)/2;
             // col start
-            int colS2 = colW + 20;
-            // At width 240: colS2 = 125, triggerWidth = 92, and a = 2 * 105 + 10 - 13 = 207 spans
-            // both columns.
+            int rightColumnLeft = colW + 20;
+            // At width 240: rightColumnLeft = 125, triggerWidth = 92, and
+            // fullRowWidth = 2 * 105 + 10 - 13 = 207 spans both columns.
             int triggerWidth = colW - 13;
             // element width
-            int b = colW;
-            int a = colW*2 + 10 - 13;
+            int fullRowWidth = colW*2 + 10 - 13;
 
             // element resize calls
-            ResizeElement(label0a, 10, b, 1);
-            ResizeElement(label0b, colS2, triggerWidth, 1);
-            ResizeElement(label1a, 10, b, 1);
-            ResizeElement(label1b, colS2, triggerWidth, 1);
-            ResizeElement(button2, 10, a, 1);
-            ResizeElement(label3, 10, b, 1);
-            ResizeElement(pushButton3, colS2, triggerWidth, 1);
+            ResizeElement(label0a, 10, colW, 1);
+            ResizeElement(label0b, rightColumnLeft, triggerWidth, 1);
+            ResizeElement(label1a, 10, colW, 1);
+            ResizeElement(label1b, rightColumnLeft, triggerWidth, 1);
+            ResizeElement(button2, 10, fullRowWidth, 1);
+            ResizeElement(label3, 10, colW, 1);
+            ResizeElement(pushButton3, rightColumnLeft, triggerWidth, 1);
             this.ResumeLayout(false);
         }
 

@@ -181,28 +181,28 @@ namespace WBSD_UI.Screens.Custom
             }
             else if (parameter.Id == ParIdButtonState)
             {
-                for (int column = 0; column < PIB_NR_OF_COLUMNS; column++)
+                for (int bit = 0; bit < PIB_NR_OF_COLUMNS; bit++)
                 {
                     // The bit order runs opposite to the buttons array. Bit 0 maps to column 3
                     // (Enter) and bit 3 maps to column 0 (Left). For example, Value 5 (bits 0 and
                     // 2) lights Enter and Up, and Left and Down are cleared.
-                    int col = PIB_NR_OF_COLUMNS-1-column;
+                    int column = PIB_NR_OF_COLUMNS-1-bit;
                     bool pressed = false;
-                    if ((parameter.Value & (1 << column)) != 0)
+                    if ((parameter.Value & (1 << bit)) != 0)
                     {
                         pressed = true;
                     }
                     // Changes can arrive from the polling timer's thread pool thread, so button
                     // colours are only touched on the UI thread through BeginInvoke. BeginInvoke
                     // returns without waiting, so the updates are applied later on the UI thread.
-                    if (buttons[0, col].InvokeRequired)
+                    if (buttons[0, column].InvokeRequired)
                     {
                         ButtonPressedCb cb = new ButtonPressedCb(ButtonPressed);
-                        buttons[0, col].BeginInvoke(cb, new Object[] { buttons[0, col], pressed });
+                        buttons[0, column].BeginInvoke(cb, new Object[] { buttons[0, column], pressed });
                     }
                     else
                     {
-                        ButtonPressed(buttons[0, col], pressed);
+                        ButtonPressed(buttons[0, column], pressed);
                     }
                 }
             }

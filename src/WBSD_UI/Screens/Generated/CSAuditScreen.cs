@@ -158,10 +158,10 @@ namespace WBSD_UI.Screens.Generated
             Size = new System.Drawing.Size(640, 480);
 
             // localized texts
-            Language _cultureInfo = Language.GetLanguage();
-            this.Text = _cultureInfo.GetText("TXT_SCR_NAME_19", false);
-            label0a.Text = _cultureInfo.GetText("TXT_PAR_CS_MANUFACTURER_CODE", true);
-            label1a.Text = _cultureInfo.GetText("TXT_PAR_CS_TURNOVER_TOTAL", true);
+            Language language = Language.GetLanguage();
+            this.Text = language.GetText("TXT_SCR_NAME_19", false);
+            label0a.Text = language.GetText("TXT_PAR_CS_MANUFACTURER_CODE", true);
+            label1a.Text = language.GetText("TXT_PAR_CS_TURNOVER_TOTAL", true);
 
             // prepare for menu size adjustment 
             platformInitialized = true;

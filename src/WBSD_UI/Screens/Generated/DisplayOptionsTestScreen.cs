@@ -65,9 +65,9 @@ namespace WBSD_UI.Screens.Generated
             {
                 // This instance is first created only to read SelectDrinkButton. It is shown
                 // itself only when no drink button needs to be chosen first.
-                UibButtonScreen uibBtCalibScr = new UibButtonScreen();
+                UibButtonScreen uibButtonScreen = new UibButtonScreen();
   
-                if (uibBtCalibScr.SelectDrinkButton)
+                if (uibButtonScreen.SelectDrinkButton)
                 {
                     // When a drink button must be picked first, a button-selection screen is shown
                     // instead. It is given the id of the calibration it leads to.
@@ -82,11 +82,11 @@ namespace WBSD_UI.Screens.Generated
                 }
                 else 
                 {
-                    uibBtCalibScr.PlatformInit();
+                    uibButtonScreen.PlatformInit();
                     
-                    WBSDForm.GetWBSDForm().AddScreenToList(uibBtCalibScr);
-                    uibBtCalibScr.ShowDialog();
-                    WBSDForm.GetWBSDForm().RemoveScreenFromList(uibBtCalibScr);
+                    WBSDForm.GetWBSDForm().AddScreenToList(uibButtonScreen);
+                    uibButtonScreen.ShowDialog();
+                    WBSDForm.GetWBSDForm().RemoveScreenFromList(uibButtonScreen);
                 }           
             }
             catch(AppException ex)
@@ -144,9 +144,9 @@ namespace WBSD_UI.Screens.Generated
         {
             try
             {
-                CupSensorCalibrationScreen culDetCalibScr = new CupSensorCalibrationScreen();
+                CupSensorCalibrationScreen cupSensorCalibScreen = new CupSensorCalibrationScreen();
   
-                if (culDetCalibScr.SelectDrinkButton)
+                if (cupSensorCalibScreen.SelectDrinkButton)
                 {
                     // Cup sensor calibration goes through the same button-selection screen as the
                     // button calibration, but with the cup sensor screen id.
@@ -159,11 +159,11 @@ namespace WBSD_UI.Screens.Generated
                 }
                 else 
                 {
-                    culDetCalibScr.PlatformInit();
+                    cupSensorCalibScreen.PlatformInit();
                     
-                    WBSDForm.GetWBSDForm().AddScreenToList(culDetCalibScr);
-                    culDetCalibScr.ShowDialog();
-                    WBSDForm.GetWBSDForm().RemoveScreenFromList(culDetCalibScr);
+                    WBSDForm.GetWBSDForm().AddScreenToList(cupSensorCalibScreen);
+                    cupSensorCalibScreen.ShowDialog();
+                    WBSDForm.GetWBSDForm().RemoveScreenFromList(cupSensorCalibScreen);
                 }           
             }
             catch(AppException ex)

@@ -107,23 +107,23 @@ namespace WBSD_UI.Screens.Generated
 
       SuspendLayout();
       // Labels take the left half and inputs the right, with a 10-pixel margin on each side and a
-      // 10-pixel gap. For example, a client width of 640 gives lw = 305: labels at x = 10 with
-      // width 305, inputs at x = 325 with width 292.
-      int lw = (ClientSize.Width - 30) / 2;
-      ResizeElement(label0, 10, lw, 1);      
+      // 10-pixel gap. For example, a client width of 640 gives labelWidth = 305: labels at x = 10
+      // with width 305, inputs at x = 325 with width 292.
+      int labelWidth = (ClientSize.Width - 30) / 2;
+      ResizeElement(label0, 10, labelWidth, 1);      
       // The input is 13 pixels narrower than its column, so its right edge stays short of the
       // client edge.
-      ResizeElement(comboBox0, lw + 20, lw - 13, 1);
-      ResizeElement(label1, 10, lw, 1);      
-      ResizeElement(comboBox1, lw + 20, lw - 13, 1);
-      ResizeElement(label2, 10, lw, 1);      
-      ResizeElement(dateTimePicker2, lw + 20, lw - 13, 1);
-      ResizeElement(label3, 10, lw, 1);      
-      ResizeElement(dateTimePicker3, lw + 20, lw - 13, 1);
-      ResizeElement(label4, 10, lw, 1);      
-      ResizeElement(numericUpDown4, lw + 20, lw - 13, 1);
-      ResizeElement(label5, 10, lw, 1);      
-      ResizeElement(comboBox5, lw + 20, lw - 13, 1);
+      ResizeElement(comboBox0, labelWidth + 20, labelWidth - 13, 1);
+      ResizeElement(label1, 10, labelWidth, 1);      
+      ResizeElement(comboBox1, labelWidth + 20, labelWidth - 13, 1);
+      ResizeElement(label2, 10, labelWidth, 1);      
+      ResizeElement(dateTimePicker2, labelWidth + 20, labelWidth - 13, 1);
+      ResizeElement(label3, 10, labelWidth, 1);      
+      ResizeElement(dateTimePicker3, labelWidth + 20, labelWidth - 13, 1);
+      ResizeElement(label4, 10, labelWidth, 1);      
+      ResizeElement(numericUpDown4, labelWidth + 20, labelWidth - 13, 1);
+      ResizeElement(label5, 10, labelWidth, 1);      
+      ResizeElement(comboBox5, labelWidth + 20, labelWidth - 13, 1);
       ResumeLayout(false);
     }
 

@@ -38,7 +38,7 @@ namespace WBSD_UI.Screens.Generated
 		/// <summary>
 		/// Required designer variable.
 		/// </summary>
-		private System.ComponentModel.Container Container = null;
+		private System.ComponentModel.Container components = null;
         /// <summary>
         /// Shows the main board firmware variant. VersionsScreenResize never moves or sizes it, so
         /// it keeps its designer position.
@@ -202,9 +202,9 @@ namespace WBSD_UI.Screens.Generated
             // label3c is set only here, from the values stored at init time. A later change of
             // PAR_DISPENSER_TYPE or PAR_DISPENSER_FW_TYPE does not update it. For C160, C700 or an
             // unlisted firmware type, no case matches and label3c keeps the text it already had.
-            ParameterStorage set = ParameterStorage.GetParameterStorage();
-            int dispType = set.Get(Modules.MCB, "PAR_DISPENSER_TYPE");
-            int fwType = set.Get(Modules.MCB, "PAR_DISPENSER_FW_TYPE");
+            ParameterStorage parameterStorage = ParameterStorage.GetParameterStorage();
+            int dispType = parameterStorage.Get(Modules.MCB, "PAR_DISPENSER_TYPE");
+            int fwType = parameterStorage.Get(Modules.MCB, "PAR_DISPENSER_FW_TYPE");
             switch (dispType)
             {
                 case (int)DispenserType.C100:
@@ -341,9 +341,9 @@ namespace WBSD_UI.Screens.Generated
 		{
 			if (disposing)
 			{
-				if(Container!=null)
+				if(components!=null)
 				{
-					Container.Dispose();
+					components.Dispose();
 				}
 			}
 			base.Dispose(disposing);

@@ -68,9 +68,9 @@ namespace WBSD_UI.Screens.Generated
 			this.SettingChanged(domainList3);
 			// The first value seen only records the baseline, so no warning appears on load. Only
 			// a later change away from that baseline asks for a restart.
-			if (ParBoiledTemp2EnabledFirst != -1)
+			if (ParBoilerTemp2EnabledFirst != -1)
 			{
-				if (ParBoiledTemp2EnabledFirst != val)
+				if (ParBoilerTemp2EnabledFirst != val)
 				{
 					//>>>translatedstring>>>
 					MessageBox.Show(Language.GetLanguage().GetText("TXT_YOU_NEED_TO_RESTART", false), "Warning", MessageBoxButtons.OK);
@@ -79,7 +79,7 @@ namespace WBSD_UI.Screens.Generated
 			}
 			else
 			{
-				ParBoiledTemp2EnabledFirst = val;
+				ParBoilerTemp2EnabledFirst = val;
 			}
 			if (val == 1)
 			{
@@ -890,7 +890,7 @@ namespace WBSD_UI.Screens.Generated
 			// first selection does not trigger a restart warning or the cleaning defaults.
 			base.FillComboBox(comboBox3, domainList3);
 			domainList3.Update();
-			ParBoiledTemp2EnabledFirst = comboBox3.SelectedIndex;
+			ParBoilerTemp2EnabledFirst = comboBox3.SelectedIndex;
 			this.comboBox3.SelectedIndexChanged +=new System.EventHandler(comboBox3_Changed);
 			this.comboBox3.KeyPress +=new System.Windows.Forms.KeyPressEventHandler(comboBox3_KeyPress);
 			this.numericUpDown4.SelectedIndexChanged +=new System.EventHandler(numericUpDown4_Changed);
@@ -920,7 +920,7 @@ namespace WBSD_UI.Screens.Generated
 		}
 		//<<<methods<<<
 
-		private int ParBoiledTemp2EnabledFirst = -1;
+		private int ParBoilerTemp2EnabledFirst = -1;
 
 		protected override void Dispose(bool disposing)
 		{
