@@ -591,7 +591,7 @@ namespace WBSD_UI
 					{
 						return false;
 					}
-					lastDispenserSupportedMMPParameterId = 200000;
+					lastDispenserSupportedMMPParameterId = Constants.PAR_MCB_VOLATILE_BASE;
 					break;
 				case Modules.PIB:
 					//Counters of obsolete C100 parameters that cannot exist anymore in new C100
@@ -624,7 +624,7 @@ namespace WBSD_UI
 							return false;
 					}
 
-					lastDispenserSupportedMMPParameterId = 200000;
+					lastDispenserSupportedMMPParameterId = Constants.PAR_PIB_VOLATILE_BASE;
 					break;
 				case Modules.UIB:
 				case Modules.WBSD:
@@ -831,127 +831,127 @@ namespace WBSD_UI
 			switch (p.Id)
 			{
 				//There is no need to send parameters to WBSD: it's all local PC stuff
-				case 1000001:
+				case Constants.PAR_DISPENSER_CONFIG:
 					p.Value = value;
 					break;
 
-				case 1000002:
+				case Constants.PAR_RECIPE_HOT:
 					this.HotRecipeId = p.Value = value;
 					break;
 
-				case 1000003:
+				case Constants.PAR_RECIPE_COLD:
 					this.ColdRecipeId = p.Value = value;
 					break;
 
-				case 1000004:
+				case Constants.PAR_RECIPE_HOT_VALID:
 					this.HotRecipeValid = (value != 0);
 					p.Value = this.HotRecipeValid ? 1 : 0;
 					break;
 
-				case 1000005:
+				case Constants.PAR_RECIPE_COLD_VALID:
 					this.ColdRecipeValid = (value != 0);
 					p.Value = this.ColdRecipeValid ? 1 : 0;
 					break;
 
-				case 1011005:
+				case Constants.PAR_RECIPE_MAIN_INGR_HOT:
 					// Writing ingredient 4 as the first hot ingredient clears FirstIngrIsNotMilk,
 					// and any other value sets it to 1. 1000201 can override it afterwards.
 					HotRecipeIngr[0] = p.Value = value;	
 					FirstIngrIsNotMilk = value == 4 ? 0 : 1;
 					break;
 
-                case 1000201:
+                case Constants.PAR_WBSD_FIRST_IS_NOT_MILK:
                     this.FirstIngrIsNotMilk = p.Value = value;
                     break;
 
-				case 1011006:
+				case Constants.PAR_RECIPE_SECOND_INGR_HOT:
 					HotRecipeIngr[1] = p.Value = value;
 					break;
 
-				case 1011007:
+				case Constants.PAR_RECIPE_THIRD_INGR_HOT:
 					HotRecipeIngr[2] = p.Value = value;
 					break;
 
-				case 1011055:
+				case Constants.PAR_RECIPE_MAIN_INGR_COLD:
 					ColdRecipeIngr[0] = p.Value = value;
 					break;
 
-				case 1011056:
+				case Constants.PAR_RECIPE_SECOND_INGR_COLD:
 					ColdRecipeIngr[1] = p.Value = value;
 					break;
 
-				case 1011057:
+				case Constants.PAR_RECIPE_THIRD_INGR_COLD:
 					ColdRecipeIngr[2] = p.Value = value;
 					break;
 
-				case 1700005:
+				case Constants.PAR_CSB_CALIB_HIGH_RESULT:
 					p.Value = value;
 					// Only the low nibble is kept. Example: 0x3A is stored as 0x0A.
 					this.CsbCalibHighResult = (byte)(p.Value & 0x0F);
 					break;
 
-				case 1700006:
+				case Constants.PAR_CSB_CALIB_LOW_RESULT:
 					p.Value = value;
 					this.CsbCalibLowResult = (byte)(p.Value & 0x0F);
 					break;
 
-				case 1000007:
+				case Constants.PAR_CLEANING_ENABLED:
 					// Stored as 0 or 1 whatever nonzero value is passed.
 					p.Value = value == 0 ? 0 : 1;	//normalize value for internal purpose
 					this.CleaningEnabled = (value != 0);
 					break;
 
-				case 1000010:
-				case 1000011:
-				case 1000012:
-				case 1000013:
-				case 1000014:
-				case 1000015:
-				case 1000016:
+				case Constants.PAR_FLUSHING_DAYS_SUN:
+				case Constants.PAR_FLUSHING_DAYS_MON:
+				case Constants.PAR_FLUSHING_DAYS_TUE:
+				case Constants.PAR_FLUSHING_DAYS_WED:
+				case Constants.PAR_FLUSHING_DAYS_THU:
+				case Constants.PAR_FLUSHING_DAYS_FRI:
+				case Constants.PAR_FLUSHING_DAYS_SAT:
 					if (value == 1)
 					{
 						// Ids 1000010 to 1000016 are bits 0 to 6 of FlushingDays. Example: 1000013
 						// with value 1 sets 0x08, and any value other than 1 clears the bit.
-						this.FlushingDays |= (byte)(0x01 << (p.Id - 1000010));
+						this.FlushingDays |= (byte)(0x01 << (p.Id - Constants.PAR_FLUSHING_DAYS_SUN));
 					}
 					else
 					{
-						this.FlushingDays &= (byte)~(0x01 << (p.Id - 1000010));
+						this.FlushingDays &= (byte)~(0x01 << (p.Id - Constants.PAR_FLUSHING_DAYS_SUN));
 					}
 
 					//last parameter of this group stores the flushing days on MCB
-					if (p.Id == 1000016)
+					if (p.Id == Constants.PAR_FLUSHING_DAYS_SAT)
 					{
 						return Set(Modules.MCB, "PAR_FLUSHING_DAYS", this.FlushingDays, -1);
 					}
 					break;
 
-				case 1000020:
-				case 1000021:
-				case 1000022:
-				case 1000023:
-				case 1000024:
-				case 1000025:
-				case 1000026:
+				case Constants.PAR_CLEANING_DAYS_SUN:
+				case Constants.PAR_CLEANING_DAYS_MON:
+				case Constants.PAR_CLEANING_DAYS_TUE:
+				case Constants.PAR_CLEANING_DAYS_WED:
+				case Constants.PAR_CLEANING_DAYS_THU:
+				case Constants.PAR_CLEANING_DAYS_FRI:
+				case Constants.PAR_CLEANING_DAYS_SAT:
 					if (value == 1)
 					{
 						// Same layout for cleaning days: ids 1000020 to 1000026 are bits 0 to 6,
 						// and MCB is written when 1000026 arrives.
-						this.CleaningDays |= (byte)(0x01 << (p.Id - 1000020));
+						this.CleaningDays |= (byte)(0x01 << (p.Id - Constants.PAR_CLEANING_DAYS_SUN));
 					}
 					else
 					{
-						this.CleaningDays &= (byte)~(0x01 << (p.Id - 1000020));
+						this.CleaningDays &= (byte)~(0x01 << (p.Id - Constants.PAR_CLEANING_DAYS_SUN));
 					}
 
 					//last parameter of this group stores the cleaning days on MCB
-					if (p.Id == 1000026)
+					if (p.Id == Constants.PAR_CLEANING_DAYS_SAT)
 					{
 						return Set(Modules.MCB, "PAR_CLEANING_DAYS", this.CleaningDays, -1);
 					}
 					break;
 
-				case 1000030:
+				case Constants.PAR_WATER_FILTER_THROUGHPUT_COUNTER:
 					// -1 leaves the MCB filter counter untouched. Any other value is written
 					// through.
 					if (value != -1)
@@ -960,7 +960,7 @@ namespace WBSD_UI
 					}
 					break;
 
-				case 1000040:
+				case Constants.PAR_C300_DOOR_TYPE:
 					{
 						bool ok = false;
 						// 0 selects one outlet mapping for nine buttons, and any other value
@@ -995,19 +995,19 @@ namespace WBSD_UI
 						return ok;
 					}
 
-				case 1000101:
+				case Constants.PAR_WBSD_ADAPTER_VERSION:
 					WbsdAdapterVersion = p.Value = value; break;
 
-				case 1000102:
+				case Constants.PAR_WBSD_ADAPTER_SERIALNR:
 					WbsdAdapterSerialNr = p.Value = value; break;
 
-				case 1000103:
+				case Constants.PAR_WBSD_ADAPTER_CHIPSIDE:
 					WbsdAdapterChipSide = p.Value = value; break;
 
-				case 1800000:
+				case Constants.PAR_WBSD_EMPTY_DET_AVAILABLE:
 					WbsdEmptyDetectionAvailable = p.Value = value; break;
 
-				case 1800001:
+				case Constants.PAR_WBSD_TEMP2_AVAILABLE:
 					WbsdBoilerTemp2Available = p.Value = value; break;
 
 				default:
@@ -1023,66 +1023,66 @@ namespace WBSD_UI
 		{
 			switch (p.Id)
 			{
-				case 1000000:
+				case Constants.PAR_APP_MODE:
 					p.Value = (int)mode; break;
 
-				case 1000001:
+				case Constants.PAR_DISPENSER_CONFIG:
 					p.Value = 0; break;
 
-				case 1000002:
+				case Constants.PAR_RECIPE_HOT:
 					p.Value = HotRecipeId; break;
 
-				case 1000003:
+				case Constants.PAR_RECIPE_COLD:
 					p.Value = ColdRecipeId; break;
 
-				case 1000004:
+				case Constants.PAR_RECIPE_HOT_VALID:
 					p.Value = HotRecipeValid == true ? 1 : 0; break;
 
-				case 1000005:
+				case Constants.PAR_RECIPE_COLD_VALID:
 					p.Value = ColdRecipeValid == true ? 1 : 0; break;
 
-				case 1011005:
+				case Constants.PAR_RECIPE_MAIN_INGR_HOT:
 					p.Value = HotRecipeIngr[0]; break;
 
-				case 1011006:
+				case Constants.PAR_RECIPE_SECOND_INGR_HOT:
 					p.Value = HotRecipeIngr[1]; break;
 
-				case 1011007:
+				case Constants.PAR_RECIPE_THIRD_INGR_HOT:
 					p.Value = HotRecipeIngr[2]; break;
 
-				case 1011055:
+				case Constants.PAR_RECIPE_MAIN_INGR_COLD:
 					p.Value = ColdRecipeIngr[0]; break;
 
-				case 1011056:
+				case Constants.PAR_RECIPE_SECOND_INGR_COLD:
 					p.Value = ColdRecipeIngr[1]; break;
 
-				case 1011057:
+				case Constants.PAR_RECIPE_THIRD_INGR_COLD:
 					p.Value = ColdRecipeIngr[2]; break;
 
-				case 1000006:
+				case Constants.PAR_CS_REFUND_CAPABILITY:
 					p.Value = 1; break;
 
-				case 1700005:
+				case Constants.PAR_CSB_CALIB_HIGH_RESULT:
 					p.Value = this.CsbCalibHighResult; break;
 
-				case 1700006:
+				case Constants.PAR_CSB_CALIB_LOW_RESULT:
 					p.Value = this.CsbCalibLowResult; break;
 
-				case 1000007:
+				case Constants.PAR_CLEANING_ENABLED:
 					p.Value = this.CleaningEnabled ? 1 : 0; break;
 
-				case 1000010:
-				case 1000011:
-				case 1000012:
-				case 1000013:
-				case 1000014:
-				case 1000015:
-				case 1000016:
+				case Constants.PAR_FLUSHING_DAYS_SUN:
+				case Constants.PAR_FLUSHING_DAYS_MON:
+				case Constants.PAR_FLUSHING_DAYS_TUE:
+				case Constants.PAR_FLUSHING_DAYS_WED:
+				case Constants.PAR_FLUSHING_DAYS_THU:
+				case Constants.PAR_FLUSHING_DAYS_FRI:
+				case Constants.PAR_FLUSHING_DAYS_SAT:
 					// Day flags are always re-read from MCB, and the local mask is brought in line
 					// with the bit. Example: PAR_FLUSHING_DAYS = 0x05 gives 1 for 1000010 and
 					// 1000012.
 					byte mcbFlushingDays = (byte)Get(Modules.MCB, "PAR_FLUSHING_DAYS");
-					byte mask = (byte)(0x01 << (p.Id - 1000010));
+					byte mask = (byte)(0x01 << (p.Id - Constants.PAR_FLUSHING_DAYS_SUN));
 					if ((mask & mcbFlushingDays) != 0)
 					{
 						this.FlushingDays |= mask;
@@ -1095,15 +1095,15 @@ namespace WBSD_UI
 					}
 					break;
 
-				case 1000020:
-				case 1000021:
-				case 1000022:
-				case 1000023:
-				case 1000024:
-				case 1000025:
-				case 1000026:
+				case Constants.PAR_CLEANING_DAYS_SUN:
+				case Constants.PAR_CLEANING_DAYS_MON:
+				case Constants.PAR_CLEANING_DAYS_TUE:
+				case Constants.PAR_CLEANING_DAYS_WED:
+				case Constants.PAR_CLEANING_DAYS_THU:
+				case Constants.PAR_CLEANING_DAYS_FRI:
+				case Constants.PAR_CLEANING_DAYS_SAT:
 					byte mcbCleaningDays = (byte)Get(Modules.MCB, "PAR_CLEANING_DAYS");
-					byte mask1 = (byte)(0x01 << (p.Id - 1000020));
+					byte mask1 = (byte)(0x01 << (p.Id - Constants.PAR_CLEANING_DAYS_SUN));
 					if ((mask1 & mcbCleaningDays) != 0)
 					{
 						this.CleaningDays |= mask1;
@@ -1116,20 +1116,20 @@ namespace WBSD_UI
 					}
 					break;
 
-				case 1000030:
+				case Constants.PAR_WATER_FILTER_THROUGHPUT_COUNTER:
 					p.Value = Get(Modules.MCB, "PAR_WATER_FILTER_THROUGHPUT_COUNTER");
 					break;
 
-				case 1000040:
+				case Constants.PAR_C300_DOOR_TYPE:
 					// Read back from BTN41 alone: outlet 4 reports 0, anything else reports 1.
 					p.Value = Get(Modules.MCB, "PAR_BTN41_OUTLET_ID") == 4 ? 0 : 1;
 					break;
 
-				case 1000100:
-					p.Value = 1442851876;
+				case Constants.PAR_WBSD_APPLICATION_VERSION:
+					p.Value = Constants.PAR_WBSD_VERSION;
 					break;
 
-				case 1000200:
+				case Constants.PAR_WBSD_MMP_TURNED_ON:
 					{
 						int csbActivated = Get(Modules.MCB, "PAR_MMP_FW_UC_VERSION");
 						// -1 from MCB reports 0, any other value reports 1.
@@ -1137,11 +1137,11 @@ namespace WBSD_UI
 					}
 					break;
 
-				case 1000201:
+				case Constants.PAR_WBSD_FIRST_IS_NOT_MILK:
 					p.Value = FirstIngrIsNotMilk;
 					break;
 
-				case 1800003:
+				case Constants.PAR_WBSD_TEMP2_REALLY_ENABLED:
 					// Reports 1 only when MCB allows temp2, the adapter reports it available and
 					// MCB has it enabled. Checked in that order, so the later reads happen only
 					// when the earlier ones pass.
@@ -1159,23 +1159,23 @@ namespace WBSD_UI
 					}
 					break;
 
-				case 1000101:
+				case Constants.PAR_WBSD_ADAPTER_VERSION:
 					p.Value = WbsdAdapterVersion;
 					break;
 
-				case 1000102:
+				case Constants.PAR_WBSD_ADAPTER_SERIALNR:
 					p.Value = WbsdAdapterSerialNr;
 					break;
 
-				case 1000103:
+				case Constants.PAR_WBSD_ADAPTER_CHIPSIDE:
 					p.Value = WbsdAdapterChipSide;
 					break;
 
-				case 1800000:
+				case Constants.PAR_WBSD_EMPTY_DET_AVAILABLE:
 					p.Value = WbsdEmptyDetectionAvailable;
 					break;
 
-				case 1800001:
+				case Constants.PAR_WBSD_TEMP2_AVAILABLE:
 					p.Value = WbsdBoilerTemp2Available;
 					break;
 
