@@ -22,7 +22,7 @@ namespace WBSD_UI.Elements
         /// Indexed by (int)Ingredient, so the six slots cover the Ingredient values used below; a
         /// value of 6 or more would throw.
         /// </summary>
-        public int[] IngrPriorities = new int[6]; //IngrPriorities[(int)Ingredient.COFFEE] - priorite pre ingredienty
+        public int[] IngrPriorities = new int[(int)Ingredient.NROF_INGREDIENTS]; //IngrPriorities[(int)Ingredient.COFFEE] - priorite pre ingredienty
         private  List<RecipeDefinition> RecipeDefinitions = new List<RecipeDefinition>(); //Recepty z csv
 
         private RecipeConfig()

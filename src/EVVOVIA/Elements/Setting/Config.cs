@@ -1116,8 +1116,8 @@ namespace EVVOVIA.Elements.Setting
             // This value is read but takes no part in the decision below.
             int mcbVersion = parameterStorage.Get(Modules.MCB, "PAR_MCB_VERSION");
             int platformVersion = parameterStorage.Get(Modules.MCB, "PAR_PLATFORM_VERSION");
-            // The dispenser type is compared as the plain numbers 600 and 100 here. The rest of
-            // the class uses Utils.GetDispenserType() instead.
+            // The dispenser type is read as a plain number here and compared with the DispenserType
+            // values cast to int. The rest of the class uses Utils.GetDispenserType() instead.
             int dispenserType = parameterStorage.Get(Modules.MCB, "PAR_DISPENSER_TYPE"); 
 
             // Determine the major version, from the first 8 bits of the platform version
@@ -1141,9 +1141,9 @@ namespace EVVOVIA.Elements.Setting
                 // the MMP layouts stay hidden.
                 case 'T':
                     // Date revision should be >= 10045 for C600 and >= 10128 for C100
-                    if(dispenserType == 600)
+                    if(dispenserType == (int)DispenserType.C600)
                         mmpLayoutsUnsupported = (dateRevisionId < 10045);
-                    else if(dispenserType == 100)
+                    else if(dispenserType == (int)DispenserType.C100)
                         mmpLayoutsUnsupported = (dateRevisionId < 10128);
                     else
                         mmpLayoutsUnsupported = true;
@@ -1154,9 +1154,9 @@ namespace EVVOVIA.Elements.Setting
                 // firmware but not on 'T' firmware.
                 case 'V':
                      // Date revision should be >= 10203 for C600 and >= 10104 for C100
-                    if (dispenserType == 600)
+                    if (dispenserType == (int)DispenserType.C600)
                         mmpLayoutsUnsupported = (dateRevisionId < 10203);
-                    else if(dispenserType == 100)
+                    else if(dispenserType == (int)DispenserType.C100)
                         mmpLayoutsUnsupported = (dateRevisionId < 10104);
                     else
                         mmpLayoutsUnsupported = true;

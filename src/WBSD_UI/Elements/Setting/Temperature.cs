@@ -29,7 +29,7 @@ namespace WBSD_UI.Elements.Setting
         {
             // PAR_UNIT_TEMP equal to 1 selects degrees; any other value, including 0 or an
             // unexpected code, falls through to Fahrenheit.
-            if (parameterStorage.Get(Modules.MCB, "PAR_UNIT_TEMP") == 1)
+            if (parameterStorage.Get(Modules.MCB, "PAR_UNIT_TEMP") == (int)TemperatureUnit.DEGREES)
                 unit = TemperatureUnit.DEGREES;
             else
                 unit = TemperatureUnit.FAHRENHEIT;

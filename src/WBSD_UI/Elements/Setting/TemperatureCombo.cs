@@ -27,7 +27,7 @@ namespace WBSD_UI.Elements.Setting
         public TemperatureCombo(Label label, ComboBox control, Parameter[] dependencies) : base(label, control, dependencies)
         {
             // PAR_UNIT_TEMP equal to 1 selects degrees; any other value uses Fahrenheit.
-            if (parameterStorage.Get(Modules.MCB, "PAR_UNIT_TEMP") == 1)
+            if (parameterStorage.Get(Modules.MCB, "PAR_UNIT_TEMP") == (int)TemperatureUnit.DEGREES)
                 unit = TemperatureUnit.DEGREES;
             else
                 unit = TemperatureUnit.FAHRENHEIT;

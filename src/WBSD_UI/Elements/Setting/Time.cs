@@ -51,7 +51,7 @@ namespace WBSD_UI.Elements.Setting
             : base(label, control, dependencies)
         {
             // PAR_TIME_FORMAT equal to 1 selects 12-hour display; any other value uses 24-hour.
-            if (parameterStorage.Get(Modules.MCB, "PAR_TIME_FORMAT") == 1)  // 12hour format
+            if (parameterStorage.Get(Modules.MCB, "PAR_TIME_FORMAT") == (int)TimeFormat.FORMAT_12H)  // 12hour format
             {
                 // The warning is shown before the 12-hour format is applied, and at most once per
                 // process because its flag is static.
@@ -167,7 +167,7 @@ namespace WBSD_UI.Elements.Setting
                 // Get the time format used.
                 if (p.Name.Equals("PAR_TIME_FORMAT"))
                 {
-                    if (p.Value == 1)
+                    if (p.Value == (int)TimeFormat.FORMAT_12H)
                     {
                         displayAmPmWarning();
                         format = TimeFormat.FORMAT_12H;

@@ -33,13 +33,13 @@ namespace WBSD_UI.Elements.Setting
         {
             // PAR_PLATFORM_IDENTIFICATION equal to 2 selects the US defaults; any other value uses
             // the international ones.
-            if (parameterStorage.Get(Modules.MCB, "PAR_PLATFORM_IDENTIFICATION") == 2)
+            if (parameterStorage.Get(Modules.MCB, "PAR_PLATFORM_IDENTIFICATION") == (int)PlatformId.UNITED_STATES)
                 this.PlatformId = PlatformId.UNITED_STATES;
             else
                 this.PlatformId = PlatformId.INTERNATIONAL;
 
             // PAR_UNIT_VOLUME equal to 1 selects litres; any other value shows ounces.
-            if (parameterStorage.Get(Modules.MCB, "PAR_UNIT_VOLUME") == 1)
+            if (parameterStorage.Get(Modules.MCB, "PAR_UNIT_VOLUME") == (int)VolumeUnit.LITRES)
                 unit = VolumeUnit.LITRES;
             else
                 unit = VolumeUnit.GALLONS;
@@ -78,7 +78,7 @@ namespace WBSD_UI.Elements.Setting
             // Get the dependant recipe.
             int recipeId = parameterStorage.Get(Modules.WBSD,
                 elementParameters[0].Name.Contains("COLD") ?
-                    1000003 : 1000002, true);
+                    Constants.PAR_RECIPE_COLD : Constants.PAR_RECIPE_HOT, true);
             // When the selected recipe changes after one was already tracked, the value resets to
             // the new recipe's platform default, clamped to that recipe's range.
             if (recipeId != 0 && CurRecipeId > 0 && recipeId != CurRecipeId)

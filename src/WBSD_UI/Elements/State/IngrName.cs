@@ -23,7 +23,7 @@ namespace WBSD_UI.Elements.State
         public override void OnParameterChange(Parameter p)
         {
             // Ci je test ledu alebo teplej kavy
-            int RecipeId = parameterStorage.Get(Modules.WBSD, (elementParameters[0].Name.Contains("COLD")) ? 1000003 : 1000002, true);
+            int RecipeId = parameterStorage.Get(Modules.WBSD, (elementParameters[0].Name.Contains("COLD")) ? Constants.PAR_RECIPE_COLD : Constants.PAR_RECIPE_HOT, true);
 
             //Ak je nastaveny iny recept
             if (RecipeId != CurRecipeId)

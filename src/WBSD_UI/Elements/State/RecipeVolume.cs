@@ -16,7 +16,7 @@ namespace WBSD_UI.Elements.State
             : base (label, control)
         {
             // Volume unit setting 1 means litres; any other value is treated as gallons.
-            if (parameterStorage.Get(Modules.MCB, "PAR_UNIT_VOLUME") == 1)
+            if (parameterStorage.Get(Modules.MCB, "PAR_UNIT_VOLUME") == (int)VolumeUnit.LITRES)
                 unit = VolumeUnit.LITRES;
             else
                 unit = VolumeUnit.GALLONS;

@@ -16,7 +16,7 @@ namespace WBSD_UI.Elements.State
             : base(label, control)
         {
             // Temperature unit setting 1 means Celsius; any other value means Fahrenheit.
-            if (parameterStorage.Get(Modules.MCB, "PAR_UNIT_TEMP") == 1)
+            if (parameterStorage.Get(Modules.MCB, "PAR_UNIT_TEMP") == (int)TemperatureUnit.DEGREES)
                 unit = TemperatureUnit.DEGREES;
             else
                 unit = TemperatureUnit.FAHRENHEIT;

@@ -17,7 +17,7 @@ namespace WBSD_UI.Elements.State
         public Volume(Label label, Label control)
             :base(label, control)
         {
-            if (parameterStorage.Get(Modules.MCB, "PAR_UNIT_VOLUME") == 1)
+            if (parameterStorage.Get(Modules.MCB, "PAR_UNIT_VOLUME") == (int)VolumeUnit.LITRES)
                 unit = VolumeUnit.LITRES;
             else
                 unit = VolumeUnit.GALLONS;
