@@ -19,13 +19,13 @@ namespace EVVOVIA.Screens.Custom
     /// </summary>
     private const UInt32 TestingTimeoutValue = 20000; // ms
     // Test ID
-    private const Byte IdActivateGearPump = (Byte)0x01;
-    private const Byte IdActivateAirValve = (Byte)0x02;
-    private const Byte IdActivateWaterValve = (Byte)0x03;
-    private const Byte IdActivateMilkValve = (Byte)0x04;
-    private const Byte IdActivateCleaningValve = (Byte)0x05;
-    private const Byte IdActivateFanHydraulicBox = (Byte)0x07;
-    private const Byte IdActivateFlowMeter = (Byte)0x09;
+    private const Byte IdActivateGearPump = 0x01;
+    private const Byte IdActivateAirValve = 0x02;
+    private const Byte IdActivateWaterValve = 0x03;
+    private const Byte IdActivateMilkValve = 0x04;
+    private const Byte IdActivateCleaningValve = 0x05;
+    private const Byte IdActivateFanHydraulicBox = 0x07;
+    private const Byte IdActivateFlowMeter = 0x09;
     // Testing response status
     private const UInt32 ReadResultIdle = 0x00;
     private const UInt32 ReadResultOk = 0x01;
@@ -33,10 +33,10 @@ namespace EVVOVIA.Screens.Custom
     private const UInt32 ReadTimeout = 0xFF;
     private const UInt32 ReadOutOfRange = 0xFFFFFFFF;
     //Read ID
-    private const Byte IdReadConductivitySensor = (Byte)0x81;
-    private const Byte IdReadNtcMixingBlock = (Byte)0x82;
-    private const Byte IdReadFthEfast = (Byte)0x84;
-    private const Byte IdReadMilkContainerEmptyDetection = (Byte)0x8A;
+    private const Byte IdReadConductivitySensor = 0x81;
+    private const Byte IdReadNtcMixingBlock = 0x82;
+    private const Byte IdReadFthEfast = 0x84;
+    private const Byte IdReadMilkContainerEmptyDetection = 0x8A;
 
     #endregion
 
@@ -154,8 +154,6 @@ namespace EVVOVIA.Screens.Custom
     /// </summary>
     private void TestStart(Byte ID)
     {
-      Modules Destination = Modules.MMP;
-
       TestId = ID;
       ReadId = 0;
 
@@ -168,10 +166,8 @@ namespace EVVOVIA.Screens.Custom
       // Suspend read parameters from dispenser
       Dispenser.ReadParametersSuspended = true;
 
-      Req = new Request(RequestType.CAN, Destination, DefMessageId.MSG_MMP_TEST_REQUEST, ID, 0, 0);
+      Req = new Request(RequestType.CAN, Modules.MMP, DefMessageId.MSG_MMP_TEST_REQUEST, ID, 0, 0);
       Dispenser.PostRequest(Req);
-
-      UInt32 Result = Req.MmpResult;
     }
 
     private void buttonConductivitySensor_Click(object sender, EventArgs e)
@@ -202,8 +198,6 @@ namespace EVVOVIA.Screens.Custom
     /// </summary>
     private void buttonResetDefault_Click(object sender, EventArgs e)
     {
-      Modules Destination = Modules.MMP;
-
       TestId = 0;
       ReadId = 0;
 
@@ -215,10 +209,8 @@ namespace EVVOVIA.Screens.Custom
       // Suspend read parameters from dispenser
       Dispenser.ReadParametersSuspended = true;
 
-      Req = new Request(RequestType.CAN, Destination, DefMessageId.MSG_MMP_AUTORESET_MODE, 0, 0, 0);
+      Req = new Request(RequestType.CAN, Modules.MMP, DefMessageId.MSG_MMP_AUTORESET_MODE, 0, 0, 0);
       Dispenser.PostRequest(Req);
-
-      UInt32 Result = Req.MmpResult;
     }
 
     /// <summary>
@@ -226,8 +218,6 @@ namespace EVVOVIA.Screens.Custom
     /// </summary>
     private void ReadExecute(Byte ID)
     {
-      Modules Destination = Modules.MMP;
-
       TestId = 0;
       ReadId = ID;
 
@@ -239,10 +229,8 @@ namespace EVVOVIA.Screens.Custom
       // Suspend read parameters from dispenser
       Dispenser.ReadParametersSuspended = true;
 
-      Req = new Request(RequestType.CAN, Destination, DefMessageId.MSG_MMP_TEST_REQUEST, ID, 0, 0);
+      Req = new Request(RequestType.CAN, Modules.MMP, DefMessageId.MSG_MMP_TEST_REQUEST, ID, 0, 0);
       Dispenser.PostRequest(Req);
-
-      UInt32 Result = Req.MmpResult;
     }
 
     /// <summary>

@@ -93,8 +93,7 @@ namespace WBSD_UI.Screens.Custom
                  */
                 if (logEntry.getCategory() != ErrorLogEntry.LogCategory.MMP)
                 {
-                    ListViewItem aItem = new ListViewItem(logEntry.GetItemArray());
-                    errorListView.Items.Add(aItem);
+                    errorListView.Items.Add(new ListViewItem(logEntry.GetItemArray()));
                 }
             }
 

@@ -86,7 +86,6 @@ namespace WBSD_UI.Screens.Custom
         private void SetPoint(uint NumSetPoint)
         {
             // Variabili
-            Modules DestinationModules = Modules.MMP;
             DispenserCommunication WbdCom = DispenserCommunication.GetDispenserCommunication();
 
             // Controls are locked and the countdown armed before the request is posted, so a
@@ -99,14 +98,13 @@ namespace WBSD_UI.Screens.Custom
             LanciatoSalva = false;
 
             Req = new Request(RequestType.CAN,           /* type of request */
-                                   DestinationModules,     /* destination */
+                                   Modules.MMP,            /* destination */
                                    DefMessageId.MSG_MMP_CALIBRATION_CMD, /* message id */
                                    0x00,                   /* Pump_Number*/
                                    Percentuale[NumSetPoint], /* percentage */
                                    0);
 
             WbdCom.PostRequest(Req);
-            uint Result = Req.MmpResult;
         }
 
         private void ButtonsEnable(bool Enabled)
@@ -140,7 +138,7 @@ namespace WBSD_UI.Screens.Custom
             {
                 // Text that is empty, non-numeric or outside 0 to 65535 throws, and the catch
                 // below reports it. No request is sent in that case.
-                ushort Value = (ushort)ushort.Parse(textBoxCurrentValue1.Text);
+                ushort Value = ushort.Parse(textBoxCurrentValue1.Text);
                 SaveSetPoint(0, Value);
             }
             catch
@@ -159,7 +157,7 @@ namespace WBSD_UI.Screens.Custom
         {
             try
             {
-                ushort Value = (ushort)ushort.Parse(textBoxCurrentValue2.Text);
+                ushort Value = ushort.Parse(textBoxCurrentValue2.Text);
                 SaveSetPoint(1, Value);
             }
             catch
@@ -177,7 +175,7 @@ namespace WBSD_UI.Screens.Custom
         {
             try
             {
-                ushort Value = (ushort)ushort.Parse(textBoxCurrentValue3.Text);
+                ushort Value = ushort.Parse(textBoxCurrentValue3.Text);
                 SaveSetPoint(2, Value);
             }
             catch
@@ -195,7 +193,7 @@ namespace WBSD_UI.Screens.Custom
         {
             try
             {
-                ushort Value = (ushort)ushort.Parse(textBoxCurrentValue4.Text);
+                ushort Value = ushort.Parse(textBoxCurrentValue4.Text);
                 SaveSetPoint(3, Value);
             }
             catch
@@ -215,7 +213,6 @@ namespace WBSD_UI.Screens.Custom
         /// </summary>
         private void SaveSetPoint(uint NumSetPoint, ushort Value)
         {
-            Modules DestinationModules = Modules.MMP;
             DispenserCommunication WbdCom = DispenserCommunication.GetDispenserCommunication();
             ButtonsEnable(false);
             WbdCom.ReadParametersSuspended = true;
@@ -223,14 +220,13 @@ namespace WBSD_UI.Screens.Custom
             LanciatoSalva = true;
 
             Req = new Request(RequestType.CAN,           /* type of request */
-                               DestinationModules,     /* destination */
+                               Modules.MMP,            /* destination */
                                DefMessageId.MSG_MMP_CALIBRATION_SETVALUE, /* message id */
                                0x00,                   /* Pump_Number */
                                Percentuale[NumSetPoint], /* percentage */
-                               (ushort)Value);           /* measured value in mL */
+                               Value);           /* measured value in mL */
 
             WbdCom.PostRequest(Req);
-            uint Result = Req.MmpResult;
         }
 
         private void buttonOffset_Click(object sender, System.EventArgs e)

@@ -113,7 +113,7 @@ namespace WBSD_UI.Screens.Custom
             // The parameter address puts the page in the upper 16 bits and the id in the lower 16.
             // With page 0 and id 124, the address is (0 << 16) + 124 = 124.
             Request readRequest = new Request(RequestType.PARAMETER, true, new Parameter(Module, ((int)Page << 16) + ((int)Id), 0), true, true);
-            if (Utils.PostRequestAndWaitUntilReady(readRequest, (Int32)2000) && readRequest.ResultOk)
+            if (Utils.PostRequestAndWaitUntilReady(readRequest, 2000) && readRequest.ResultOk)
             {
                 int DaScrivere = readRequest.Parameter.Value;
 
@@ -270,13 +270,12 @@ namespace WBSD_UI.Screens.Custom
             Modules Module = Modules.MMP;
             uint id;
             uint page;
-            uint Id = IdLiters;
             int  valueToWrite;
             Request request;
             Language Lang;
             string Mess;
             page = 0x00;
-            id = Id;
+            id = IdLiters;
             // The value sent is taken from the table, not from the combo text. Index 0 writes 0,
             // which disables descaling.
             valueToWrite = (int)Liters[comboBoxHardness.SelectedIndex];
@@ -338,10 +337,9 @@ namespace WBSD_UI.Screens.Custom
 
         private void MmpDescaling_FormClosing(object sender, FormClosingEventArgs e)
         {
-            DispenserCommunication DisCom = DispenserCommunication.GetDispenserCommunication();
             // On closing, the dispenser's parameter reading is turned back on, whatever state this
             // screen left it in.
-            DisCom.ReadParametersSuspended = false;
+            DispenserCommunication.GetDispenserCommunication().ReadParametersSuspended = false;
         }
 
 

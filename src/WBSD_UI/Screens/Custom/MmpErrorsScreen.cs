@@ -152,10 +152,8 @@ namespace WBSD_UI.Screens.Custom
 			{
 				if(Entry.getCategory() == ErrorLogEntry.LogCategory.MMP)
 				{
-				    // use strings to make a list view item
-                    ListViewItem Item = new ListViewItem(Entry.GetItemArray());
-				    // add list view item to list
-				    errorListView.Items.Add(Item);
+				    // use strings to make a list view item and add it to the list
+				    errorListView.Items.Add(new ListViewItem(Entry.GetItemArray()));
 				}
 			}
 			// This is set only after the list is filled. Resize handling depends on it, so

@@ -46,8 +46,7 @@ namespace WBSD_UI.Screens.Custom
             this.labelSelectedVersion.Text = language.GetText("TXT_SEL_VERSION_LABEL", true);
             this.labelDescription.Text = language.GetText("TXT_SEL_VERSION_DESCRIPTION", true);
 
-            int platformSoftwareVersion = this.parameterStorage.Get(Modules.MCB, "PAR_MMP_FW_UC_VERSION");
-            this.labelCurrentVersionVal.Text = PlatformVersion(platformSoftwareVersion);
+            this.labelCurrentVersionVal.Text = PlatformVersion(this.parameterStorage.Get(Modules.MCB, "PAR_MMP_FW_UC_VERSION"));
             this.labelSelectedVersionVal.Text = "";
             this.labelDescriptionVal.Text = language.GetText("TXT_NONE", true);
 
@@ -75,7 +74,7 @@ namespace WBSD_UI.Screens.Custom
         private void buttonSelect_Click(object sender, EventArgs e)
         {
             // Presenting a platform package open file dialog for selecting file...
-            this.openFileDialog.Filter = string.Format("Hex files (*.hex)|*.hex");
+            this.openFileDialog.Filter = "Hex files (*.hex)|*.hex";
             String selectedFileName;
             String initialDirectory = this.GetInitialDirectory();
 
@@ -194,8 +193,7 @@ namespace WBSD_UI.Screens.Custom
                     this.parameterStorage.Invalidate(new Parameter("PAR_MMP_FW_UC_VERSION", Modules.MCB, 200016));
                     Thread.Sleep(100);
                     // Re-fetch current software version...
-                    int platformSoftwareVersion = this.parameterStorage.Get(Modules.MCB, "PAR_MMP_FW_UC_VERSION");
-                    string versionText = PlatformVersion(platformSoftwareVersion);
+                    string versionText = PlatformVersion(this.parameterStorage.Get(Modules.MCB, "PAR_MMP_FW_UC_VERSION"));
                     this.BeginInvoke(new MethodInvoker(delegate { this.labelCurrentVersionVal.Text = versionText; }));
                     break;
                 case 2:     // Corrupted

@@ -102,8 +102,7 @@ namespace WBSD_UI.Screens.Custom
                                 // once.
                                 if ((category != 0) && (category != previousCategory))
                                 {
-                                    RecipeConfig Rc = RecipeConfig.GetRecipeConfig();
-                                    RecipeConfig.RecipeDefinition Recipe = Rc.GetRecipe((int)category);
+                                    RecipeConfig.RecipeDefinition Recipe = RecipeConfig.GetRecipeConfig().GetRecipe((int)category);
                                     // A name containing TXT_OUT_OF_RANGE means the category is not
                                     // a known recipe, so it is not offered.
                                     if (!Recipe.Name.Contains("TXT_OUT_OF_RANGE"))
@@ -118,8 +117,7 @@ namespace WBSD_UI.Screens.Custom
                                             IngredientisPresent = true;
                                             for (int i = 0; i < ingredientCount && IngredientisPresent; i++)
                                             {
-                                                RecipeConfig.RecipeIngredient Ingr = Recipe.Ingredients[i];
-                                                if (!RecipeIngredientIsPresent(Ingr.Type)) IngredientisPresent = false;
+                                                if (!RecipeIngredientIsPresent(Recipe.Ingredients[i].Type)) IngredientisPresent = false;
                                             }
                                         }
                                         if (IngredientisPresent)
@@ -220,7 +218,6 @@ namespace WBSD_UI.Screens.Custom
                     {
                         try
                         {
-                            Modules Modulo = Modules.MMP;
                             uint NewId = uint.Parse(Parti[0]);
                             if (NewId == CategoriaAttuale)
                             {
@@ -229,18 +226,17 @@ namespace WBSD_UI.Screens.Custom
                                 // The parameter key carries the category in the high 16 bits and
                                 // the parameter ID in the low 16 bits, e.g. category 3, ID 5 gives
                                 // 0x00030005 = 196613. EseguiSave builds the key the same way.
-                                Request Req = new Request(RequestType.PARAMETER, true, new Parameter(Modulo, (int)(NewId << 16) | (int)ParId, 0), true, true);
+                                Request Req = new Request(RequestType.PARAMETER, true, new Parameter(Modules.MMP, (int)(NewId << 16) | (int)ParId, 0), true, true);
                                 if (Utils.PostRequestAndWaitUntilReady(Req, AppSettings.GetAppSettings().CommTimeout) && Req.ResultOk)
                                 {
                                     // inserisce nella griglia una riga con il valore ottenuto
-                                    int value = Req.Parameter.Value;
                                     // Columns: ID, description from field 3, value read from the
                                     // module, unit from field 7. Missing fields show as empty
                                     // text.
                                     dataGridViewParameters.Rows.Add(new string[] {
                                         ParId.ToString(),
                                         (4 <= Parti.Length ? Parti[3] : ""),
-                                        value.ToString(), 
+                                        Req.Parameter.Value.ToString(), 
                                         (8 <= Parti.Length ? Parti[7] : "") });
                                 }
                                 else
@@ -325,12 +321,11 @@ namespace WBSD_UI.Screens.Custom
                     {
                         try
                         {
-                            Modules Modulo = Modules.MMP;
                             uint ParId = uint.Parse(Rigaa.Cells[0].Value.ToString());
                             // Column 0 holds the parameter ID and column 2 the edited value.
                             int value = int.Parse(Rigaa.Cells[2].Value.ToString());
 
-                            Request Req = new Request(RequestType.PARAMETER, false, new Parameter(Modulo, (int)(Categoria << 16) | (int)ParId, value), true, true);
+                            Request Req = new Request(RequestType.PARAMETER, false, new Parameter(Modules.MMP, (int)(Categoria << 16) | (int)ParId, value), true, true);
                             if (!Utils.PostRequestAndWaitUntilReady(Req, AppSettings.GetAppSettings().CommTimeout) || !Req.ResultOk)
                             {
                                 Errore = true;
@@ -411,10 +406,9 @@ namespace WBSD_UI.Screens.Custom
                     if (Modificato)
                     {
                         Language language = Language.GetLanguage();
-                        String Domanda1 = language.GetText("TXT_UI_MESSAGE_41");
                         // The default button is No. Yes drops the unsaved edits so that the new
                         // recipe is loaded.
-                        if (DialogResult.Yes == MessageBox.Show(this, Domanda1, language.GetText("TXT_UI_MESSAGE_01"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2))
+                        if (DialogResult.Yes == MessageBox.Show(this, language.GetText("TXT_UI_MESSAGE_41"), language.GetText("TXT_UI_MESSAGE_01"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2))
                         {
                             Modificato = false;
                             SetAllSettingsSaved(true);

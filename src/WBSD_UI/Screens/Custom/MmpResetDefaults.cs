@@ -29,7 +29,6 @@ namespace WBSD_UI.Screens.Custom
 
         private void buttonYes_Click(object sender, EventArgs e)
         {
-            Modules Mmp = Modules.MMP;
             DispenserCommunication Dc = DispenserCommunication.GetDispenserCommunication();
             ButtonsEnable(false);
             // Periodic parameter reads are paused during the reset. They are resumed both on the
@@ -37,9 +36,8 @@ namespace WBSD_UI.Screens.Custom
             Dc.ReadParametersSuspended = true;
             System.Threading.Thread.Sleep(100);
             // il tempo ad attesa della risposta vale ResetTimeoutValue quale direttamente funzione dell'intervallo del timer
-            Req = new Request(RequestType.CAN, Mmp, DefMessageId.MSG_MMP_AUTORESET_MODE, 0, 0, 0);
+            Req = new Request(RequestType.CAN, Modules.MMP, DefMessageId.MSG_MMP_AUTORESET_MODE, 0, 0, 0);
             Dc.PostRequest(Req);
-            Boolean Risp = (Req.MmpResult != 0);
         }
 
         private void ButtonsEnable(bool Enabled)

@@ -214,21 +214,17 @@ namespace WBSD_UI.Screens.Custom
                                     string[] values = line.Split(';');
                                     if (values.Length >= 2)
                                     {
-                                        Modules module = Modules.MMP;
-
                                         uint Id = uint.Parse(values[0]);
                                         uint subCode = uint.Parse(values[1]);
 
-                                        var request = new Request(RequestType.PARAMETER, true, new Parameter(module, (int)((Id << 16) | subCode), 0), true, true);
+                                        var request = new Request(RequestType.PARAMETER, true, new Parameter(Modules.MMP, (int)((Id << 16) | subCode), 0), true, true);
 
                                         if ((Utils.PostRequestAndWaitUntilReady(request, AppSettings.GetAppSettings().CommTimeout)) && request.ResultOk)
                                         {
-                                            int value = request.Parameter.Value;
-
                                             // This three-field layout without a header is the one
                                             // EseguiLeggi expects, so the two must change
                                             // together.
-                                            newCsv.Add(Id.ToString() + ";" + subCode.ToString() + ";" + value.ToString());
+                                            newCsv.Add(Id.ToString() + ";" + subCode.ToString() + ";" + request.Parameter.Value.ToString());
                                         }
                                         else
                                         {
@@ -337,14 +333,12 @@ namespace WBSD_UI.Screens.Custom
                             {
                                 try
                                 {
-                                    Modules module = Modules.MMP;
-
                                     uint Id = uint.Parse(values[0]);
                                     uint subCode = uint.Parse(values[1]);
                                     int value = int.Parse(values[2]);
 
                                     // Same address packing as the save: (Id << 16) | subCode.
-                                    var request = new Request(RequestType.PARAMETER, false, new Parameter(module, (int)((Id << 16) | subCode), value), true, true);
+                                    var request = new Request(RequestType.PARAMETER, false, new Parameter(Modules.MMP, (int)((Id << 16) | subCode), value), true, true);
                                     if (!(Utils.PostRequestAndWaitUntilReady(request, AppSettings.GetAppSettings().CommTimeout)) || !request.ResultOk)
                                     {
                                         Result = false;
@@ -377,13 +371,11 @@ namespace WBSD_UI.Screens.Custom
                         // negative.
                         int FingerPrint = (md5Bytes[0] << 24) | (md5Bytes[1] << 16) | (md5Bytes[2] << 8) | md5Bytes[3];
 
-                        Modules module = Modules.MMP;
-
                         uint Feature = 0;
 
                         // Sent last, so the device carries a fingerprint only after a complete
                         // restore.
-                        var request = new Request(RequestType.PARAMETER, false, new Parameter(module, (int)((Feature << 16) | FingerPrintId), FingerPrint), true, true);
+                        var request = new Request(RequestType.PARAMETER, false, new Parameter(Modules.MMP, (int)((Feature << 16) | FingerPrintId), FingerPrint), true, true);
                         if ((Utils.PostRequestAndWaitUntilReady(request, AppSettings.GetAppSettings().CommTimeout)) && request.ResultOk)
                         {
                             System.Threading.Thread.Sleep(400);

@@ -140,8 +140,6 @@ namespace WBSD_UI.Screens.Custom
                                     {
                                         try
                                         {
-                                            Modules module = Modules.MMP;
-
                                             uint feature = uint.Parse(values[0]);
 
                                             if (feature == 0)
@@ -151,7 +149,7 @@ namespace WBSD_UI.Screens.Custom
                                                 // Address is the first field shifted into the high
                                                 // 16 bits, ORed with the second field: id 0, sub 5
                                                 // gives 5; id 2, sub 3 gives 0x20003 (131075).
-                                                var request = new Request(RequestType.PARAMETER, true, new Parameter(module, (int)((feature << 16) | subPar), 0), true, true);
+                                                var request = new Request(RequestType.PARAMETER, true, new Parameter(Modules.MMP, (int)((feature << 16) | subPar), 0), true, true);
                                                 if ((Utils.PostRequestAndWaitUntilReady(request, AppSettings.GetAppSettings().CommTimeout)) && request.ResultOk)
                                                 {
                                                     int value = request.Parameter.Value;
@@ -259,8 +257,6 @@ namespace WBSD_UI.Screens.Custom
                             {
                                 try
                                 {
-                                    Modules module = Modules.MMP;
-
                                     uint Feature = 0;
 
                                     uint ParId = uint.Parse(riga.Cells[0].Value.ToString());
@@ -269,7 +265,7 @@ namespace WBSD_UI.Screens.Custom
                                     // cell fails the save from this row on.
                                     int value = int.Parse(riga.Cells[2].Value.ToString());
 
-                                    var request = new Request(RequestType.PARAMETER, false, new Parameter(module, (int)((Feature << 16) | ParId), value), true, true);
+                                    var request = new Request(RequestType.PARAMETER, false, new Parameter(Modules.MMP, (int)((Feature << 16) | ParId), value), true, true);
                                     if (!(Utils.PostRequestAndWaitUntilReady(request, AppSettings.GetAppSettings().CommTimeout)) || !request.ResultOk)
                                     {
                                         Result = false;
