@@ -50,15 +50,15 @@ namespace WBSD_UI
                         ParameterStorage ps = ParameterStorage.GetParameterStorage();
                         // Stores the adapter info in parameters 1000101-1000103. 1000103 is reset
                         // to 0 when the adapter cannot be read.
-                        ps.Set(Modules.WBSD, 1000101, adapterInfo.iVersion, -1);
-                        ps.Set(Modules.WBSD, 1000102, 0, -1);
-                        ps.Set(Modules.WBSD, 1000103, adapterInfo.iChipSide, -1);
+                        ps.Set(Modules.WBSD, Constants.PAR_WBSD_ADAPTER_VERSION, adapterInfo.iVersion, -1);
+                        ps.Set(Modules.WBSD, Constants.PAR_WBSD_ADAPTER_SERIALNR, 0, -1);
+                        ps.Set(Modules.WBSD, Constants.PAR_WBSD_ADAPTER_CHIPSIDE, adapterInfo.iChipSide, -1);
                     }
                     catch (Exception ex)
                     {
                         // Set to offline mode if can not find adapter
                         GetLog().Info("Failed to read data from WBSD Adapter: " + ex.Message);
-                        ParameterStorage.GetParameterStorage().Set(Modules.WBSD, 1000103, 0, -1);
+                        ParameterStorage.GetParameterStorage().Set(Modules.WBSD, Constants.PAR_WBSD_ADAPTER_CHIPSIDE, 0, -1);
                         SetMode(AppMode.OFFLINE);
                         WBSDForm.GetWBSDForm().SendApplicationEvent(this, AppMode.OFFLINE, DispenserType.C100);
                         continue;
@@ -129,12 +129,12 @@ namespace WBSD_UI
             {
                 if (rxBufferCount > 0)
                 {
-                    if (rxBuffer[0] == 0xa0 ||
-                        rxBuffer[0] == 0xa1 ||
-                        rxBuffer[0] == 0xa2 ||
-                        rxBuffer[0] == 0xa3 ||
-                        rxBuffer[0] == 0xa4 ||
-                        rxBuffer[0] == 0xa5)
+                    if (rxBuffer[0] == Constants.CLEAR_DISPLAY ||
+                        rxBuffer[0] == Constants.MOVE_LEFT ||
+                        rxBuffer[0] == Constants.BLINK_ON ||
+                        rxBuffer[0] == Constants.BLINK_OFF ||
+                        rxBuffer[0] == Constants.MOVE_BEGIN_LINE_2 ||
+                        rxBuffer[0] == Constants.MOVE_BEGIN_LINE_1)
                     {
                         return true;
                     }
@@ -150,7 +150,7 @@ namespace WBSD_UI
         /// </summary>
         private bool PollNewDispenser(out DispenserType type)
         {
-            int diParameter = 41232;
+            int diParameter = Constants.MCB_PAR_GET_MSG_ID;
             byte[] buffer = new byte[16];
             int savedAddress = 0;
 
@@ -161,8 +161,8 @@ namespace WBSD_UI
             }
 
             // Read device ID parameter request
-            buffer[0] = 2;      // Start byte
-            buffer[1] = 0xb7;   // Protocol ID
+            buffer[0] = Constants.STX_CHARACTER;      // Start byte
+            buffer[1] = Constants.PROTOCOL_ID;   // Protocol ID
             // Big-endian, 16 bits.
             buffer[2] = (byte) (diParameter >> 8);
             buffer[3] = (byte) diParameter;
@@ -184,7 +184,7 @@ namespace WBSD_UI
                     rxBuffer[0] == 2 &&     // Start byte
                     rxBuffer[1] == 0xb7 &&  // Protocol ID
                     rxBuffer[2] == 0xa1 &&  // READ response
-                    rxBuffer[3] == 0x12 &&  // Data length
+                    rxBuffer[3] == 0x12 &&  //       "
                     rxBuffer[4] == 0 &&     // Param ID
                     rxBuffer[5] == 0 &&     //       "
                     rxBuffer[6] == 0x00 &&  //       "

@@ -557,7 +557,7 @@ namespace WBSD_UI
                 }
 
                 ulong magic = bin.ReadUInt64();
-                if (magic != 0xFEEDF00DCAFEBABE)
+                if (magic != Constants.PP_MAGIC_WORD)
                 {
                     Utils.GetLog().ErrorFormat("Invalid magic word in settings file {0} ({1})", settingsFile, magic);
                     return false;

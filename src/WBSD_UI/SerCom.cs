@@ -54,8 +54,8 @@ namespace WBSD_UI
 		// A threshold of 1 raises DataReceived as soon as any single byte arrives. Mono does not
 		// implement the setter; there StartMonoReader passes on every byte.
 		if (!isMono) serialPort.ReceivedBytesThreshold = 1;
-        serialPort.WriteBufferSize = 1088;
-        serialPort.ReadBufferSize = 1088;
+        serialPort.WriteBufferSize = Constants.RTX_BUFFER_SIZE;
+        serialPort.ReadBufferSize = Constants.RTX_BUFFER_SIZE;
         serialPort.Open();
 
         // Until a caller installs its own callback, received bytes are only written to the debug
@@ -102,7 +102,7 @@ namespace WBSD_UI
 		// Gives the adapter time after the port opens before the request is sent.
 		System.Threading.Thread.Sleep(250);
 
-		byte[] command = new byte[] { 0x02, 0xB7, 0xA0, 0x14 };
+		byte[] command = new byte[] { Constants.STX_CHARACTER, Constants.PROTOCOL_ID, 0xA0, 0x14 };
 
 		serialPort.Write(command, 0, 4);
 

@@ -401,7 +401,7 @@ namespace WBSD_UI
                 // parameter read started by ReInitParameters a head start. After that it repeats
                 // every 2000 ms.
                 refreshParametersTimer =
-                  new Timer(refreshParametersTimerDelegate, null, 5000, 2000);
+                  new Timer(refreshParametersTimerDelegate, null, Constants.PARAMETER_REFRESH_DELAY, Constants.PARAMETER_REFRESH_INTERVAL);
                 parameterRefreshBusy = false;
             }
             else if (mode == AppMode.OFFLINE)
