@@ -219,7 +219,7 @@ namespace EVVOVIA.Screens.Custom
 				{
 					// The field-test flag is only recorded when the set succeeds, so the back
 					// action resets it only in that case.
-					if (this.parameterStorage.Set(Modules.CSB, CSB_TST_FIELD_TEST, (int)1,-1))
+					if (this.parameterStorage.Set(Modules.CSB, CSB_TST_FIELD_TEST, 1,-1))
 					{
 						this.fCsbTestMode = true;
 					}
@@ -375,7 +375,7 @@ namespace EVVOVIA.Screens.Custom
 				pressed = false;
 				// Bit 0 of the loop is the most significant bit of the value, so index i tests
 				// mask 0x80000000 shifted right by i.
-				if ((param.Value & (uint)(0x80000000 >> i)) != 0)
+				if ((param.Value & (0x80000000 >> i)) != 0)
 				{
 					pressed = true;
 				}
@@ -468,7 +468,7 @@ namespace EVVOVIA.Screens.Custom
 			{
 				// Clears the field-test flag set in PlatformInit before the handler is removed and
 				// the screen closes.
-				parameterStorage.Set(Modules.CSB, CSB_TST_FIELD_TEST, (int)0,-1);
+				parameterStorage.Set(Modules.CSB, CSB_TST_FIELD_TEST, 0,-1);
 			}
 			this.UninstallEventHandlers();
 			this.Close();

@@ -138,8 +138,7 @@ namespace EVVOVIA.Screens.Generated
 			push3.Preset();
 			// This Size change happens while the flag is still false, so the Resize handler
 			// ignores it.
-			Size size = new Size(640, 480);
-			Size = size;
+			Size = new Size(640, 480);
 			Language language = Language.GetLanguage();
 			Text = language.GetText("TXT_SCR_NAME_26", false);
 			label0a.Text = language.GetText("TXT_PAR_BIB_EMPTY_LEFT", true);

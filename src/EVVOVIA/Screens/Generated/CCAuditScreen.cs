@@ -111,14 +111,10 @@ namespace EVVOVIA.Screens.Generated
       // without forcing an extra layout pass.
       this.SuspendLayout();
 
-      int ucWidth  = ClientSize.Width;
-
-      int width;
-
       // The width is split into two equal columns with 10 px on the left, 10 px between the
       // columns and 10 px on the right, hence the 30. For example, a client width of 640 gives
       // (640 - 30) / 2 = 305. Integer division drops the odd pixel, so 241 gives 105.
-      width = (ucWidth - 30)/ 2;
+      int width = (ClientSize.Width - 30)/ 2;
 
       ResizeElement(label0a, 10, width, 1);
       // The value column starts one gap after the caption column and is 13 px narrower. At a width

@@ -85,8 +85,7 @@ namespace WBSD_UI.Screens.Custom
                 // Do not display MMP errors
                 if (error.getCategory() != ErrorLogEntry.LogCategory.MMP)
                 {
-                    ListViewItem item = new ListViewItem(error.GetItemArray());
-                    errorListView.Items.Add(item);
+                    errorListView.Items.Add(new ListViewItem(error.GetItemArray()));
                 }
             }
 

@@ -125,7 +125,7 @@ namespace WBSD_UI.Screens.Custom
                     fileName = string.Format("{0}.{1}", fileName, Utils.GetDispenserType().ToString());
                 }
 
-                this.fIncludeCounters = this.storeCounterCbx.SelectedIndex == 0 ? false : true;
+                this.fIncludeCounters = this.storeCounterCbx.SelectedIndex != 0;
                 // The store runs on its own thread so the busy indicator can show while the UI
                 // stays responsive; the file name is passed as the thread argument.
                 new Thread(new ParameterizedThreadStart(this.StoreProfile)).Start(fileName);
@@ -183,7 +183,7 @@ namespace WBSD_UI.Screens.Custom
                     }
                 }
 
-                this.fIncludeCounters = this.retrieveCounterCbx.SelectedIndex == 0 ? false : true;
+                this.fIncludeCounters = this.retrieveCounterCbx.SelectedIndex != 0;
                 new Thread(new ParameterizedThreadStart(this.RetrieveProfile)).Start(this.openFileDialog.FileName);
             }
         }	

@@ -97,8 +97,7 @@ namespace WBSD_UI.Screens.Custom
                 // We don't show errors of type MMP because these errors can never be resolved!!!
                 if (error.getCategory() != ErrorLogEntry.LogCategory.MMP)
                 {
-                    ListViewItem lvi = new ListViewItem(error.GetItemArray());
-                    this.errorListView.Items.Add(lvi);
+                    this.errorListView.Items.Add(new ListViewItem(error.GetItemArray()));
                 }
             }
 

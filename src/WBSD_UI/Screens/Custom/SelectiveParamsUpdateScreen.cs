@@ -290,8 +290,7 @@ namespace WBSD_UI.Screens.Custom
         private void exportButton_Click(object sender, EventArgs e)
         {
             folderBrowserDialog.Description = Language.GetLanguage().GetText("TXT_EXPORT_FOLDER_TITLE", false);
-            DialogResult result = folderBrowserDialog.ShowDialog();
-            if (result == DialogResult.OK)
+            if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
             {
                 string filename;
                     
@@ -329,8 +328,7 @@ namespace WBSD_UI.Screens.Custom
                         filename = "UNKNOWN.PAR";
                         break;
                 }
-                String fullpath = Path.Combine(folderBrowserDialog.SelectedPath, filename);
-                StoreSelectiveParameters(fullpath);
+                StoreSelectiveParameters(Path.Combine(folderBrowserDialog.SelectedPath, filename));
             }
         }
 
@@ -452,7 +450,7 @@ namespace WBSD_UI.Screens.Custom
                 {
                     // NewValue is used because the clicked row's Checked property still holds its
                     // old value while ItemCheck runs.
-                    li.Checked = (e.NewValue == CheckState.Checked) ? true : false;
+                    li.Checked = e.NewValue == CheckState.Checked;
                 }
                 this.paramsListView.ItemCheck += new ItemCheckEventHandler(this.paramsListView_ItemCheck);
             }

@@ -125,7 +125,7 @@ namespace WBSD_UI.Screens.Generated
             //
             unitless0 = new Unitless(label0a, label0b);
             // The domain is 0 to int.MaxValue, so negative counter values fall outside it.
-            unitless0.SetDomain(0, 2147483647);
+            unitless0.SetDomain(0, int.MaxValue);
             unitless0.ListenTo(new Parameter("PAR_CS_MANUFACTURER_CODE", Modules.PIB, 3031));
             stateElements.Add(unitless0);
             unitless0.AddDispenserType(DispenserType.C100);
@@ -143,7 +143,7 @@ namespace WBSD_UI.Screens.Generated
             //      Element type:        ParameterElementUnitless
             //
             unitless1 = new Unitless(label1a, label1b);
-            unitless1.SetDomain(0, 2147483647);
+            unitless1.SetDomain(0, int.MaxValue);
             unitless1.ListenTo(new Parameter("PAR_CS_TURNOVER_TOTAL", Modules.PIB, 3010));
             stateElements.Add(unitless1);
             unitless1.AddDispenserType(DispenserType.C100);

@@ -198,8 +198,8 @@ namespace WBSD_UI.Screens.Generated
       this.temperature4.ListenTo(new Parameter[] { new Parameter("PAR_BOILER_TEMP_ENERGY_SAVING_C", Modules.MCB, 1150) });
       this.settingElements.Add(this.temperature4);
       // Minimum is set before Maximum, so Minimum never exceeds Maximum while the limits widen.
-      this.numericUpDown4.Minimum = (Decimal)0;
-      this.numericUpDown4.Maximum = (Decimal)10000;
+      this.numericUpDown4.Minimum = 0;
+      this.numericUpDown4.Maximum = 10000;
       this.temperature4.AddDispenserType(new DispenserType[] { DispenserType.C100 });
       this.temperature4.AddDispenserType(new DispenserType[] { DispenserType.C160 });
       this.temperature4.AddDispenserType(new DispenserType[] { DispenserType.C300 });
