@@ -26,7 +26,7 @@ namespace WBSD_UI.Elements.Action
         {
             // An index of -1 or an empty domain list leaves the pending value unchanged.
             if (domainItems.Count != 0 && index != -1)
-                enableValue = ((DomainItem)domainItems[index]).ItemValue;
+                enableValue = domainItems[index].ItemValue;
         }
 
         /// <summary>

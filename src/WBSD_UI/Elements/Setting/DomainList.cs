@@ -169,14 +169,14 @@ namespace WBSD_UI.Elements.Setting
                         {
                             // MAIN or SECOND
                             label.Enabled = true;
-                            ((NumericUpDown)control).Enabled = true;
+                            control.Enabled = true;
                         }
                         break;
                     }
                 case 3: // FULL
                     {
                         label.Enabled = true;
-                        ((NumericUpDown)control).Enabled = true;
+                        control.Enabled = true;
                         break;
                     }
             }//ENDSWITCH

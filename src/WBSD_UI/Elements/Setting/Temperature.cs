@@ -105,7 +105,7 @@ namespace WBSD_UI.Elements.Setting
         {
             // The stored value is in hundredths; in Fahrenheit it is truncated to whole degrees
             // before conversion, so 8550 is converted from 85.
-            decimal value = (decimal)GetElementParameterValue();
+            decimal value = GetElementParameterValue();
             if (unit == TemperatureUnit.FAHRENHEIT)
                 value = Utils.Convert2Fahrenheit((int)value / 100);
             else

@@ -83,7 +83,7 @@ namespace WBSD_UI.Elements.Setting
         /// <returns>Control text.</returns>
         protected override string GetControlText()
         {
-            decimal value = (decimal)GetElementParameterValue();
+            decimal value = GetElementParameterValue();
             // In Fahrenheit the value is truncated to whole degrees Celsius before conversion.
             if (unit == TemperatureUnit.FAHRENHEIT)
                 value = Utils.Convert2Fahrenheit((int)value / 100);

@@ -163,11 +163,11 @@ namespace WBSD_UI.Elements.Setting
         /// <returns>Control text.</returns>
         protected override string GetControlText()
         {
-            decimal value = (decimal)GetElementParameterValue();
+            decimal value = GetElementParameterValue();
             if (unit == VolumeUnit.LITRES)
                 value = value / 10;
             else
-                value = (decimal)Utils.Convert2oz((int)value) / 10.0m;
+                value = Utils.Convert2oz((int)value) / 10.0m;
             return value.ToString();
         }
 
