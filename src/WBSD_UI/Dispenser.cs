@@ -285,9 +285,9 @@ namespace WBSD_UI
             {
                 messageQueue.Clear();
                 WriteBytes(txBuf, txBuf.Length, MessageLength.MSG_LOG_ENTRY_REQ);
-                int EntriesToRead = entriesToRead;
+                int remaining = entriesToRead;
                 
-                while (EntriesToRead > 0)
+                while (remaining > 0)
                 { 
                     ErrorLogEntry e;
                     fOk = LogEntryMessage(out e);
@@ -299,7 +299,7 @@ namespace WBSD_UI
                     }
 
                     logEntries.Add(e);
-                    EntriesToRead--;
+                    remaining--;
                 }
 
                 if (!fOk)

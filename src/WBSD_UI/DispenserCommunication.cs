@@ -720,19 +720,19 @@ namespace WBSD_UI
                     byte[] data = message.GetData();
                     if (data[0] == Constants.BUTTON_REPORT)  // buttons event
                     {
-                        ParameterStorage cp = ParameterStorage.GetParameterStorage();
+                        ParameterStorage parameterStorage = ParameterStorage.GetParameterStorage();
                         int iParameter;
                         // Big-endian 32 bits from bytes 1-4; a high byte of 0x80 or more gives a
                         // negative int.
                         int iValue = (data[1] << 24) + (data[2] << 16) + (data[3] << 8) + data[4];
 
-                        iParameter = cp.GetParameterId(Modules.UIB, "PAR_UIB_BUTTONS_READ1");
-                        cp.Update(Modules.UIB, iParameter, iValue);
+                        iParameter = parameterStorage.GetParameterId(Modules.UIB, "PAR_UIB_BUTTONS_READ1");
+                        parameterStorage.Update(Modules.UIB, iParameter, iValue);
 
                         // Bytes 5-7 fill the top three bytes; the low byte stays 0.
                         iValue = (data[5] << 24) + (data[6] << 16) + (data[7] << 8);
-                        iParameter = cp.GetParameterId(Modules.UIB, "PAR_UIB_BUTTONS_READ2");
-                        cp.Update(Modules.UIB, iParameter, iValue);
+                        iParameter = parameterStorage.GetParameterId(Modules.UIB, "PAR_UIB_BUTTONS_READ2");
+                        parameterStorage.Update(Modules.UIB, iParameter, iValue);
                     }
                 } break;
                 case Constants.PIB_SERVICE_RESPONSE_ID:

@@ -145,14 +145,14 @@ namespace WBSD_UI
         }
 
         /// <summary>
-        /// Sends an 8-byte read of parameter diParameter and waits 1 s. Values other than 100, 160,
+        /// Sends an 8-byte messageId read of parameter 1 and waits 1 s. Values other than 100, 160,
         /// 300, 600 and 700 leave type C100.
         /// </summary>
         private bool PollNewDispenser(out DispenserType type)
         {
-            int diParameter = Constants.MCB_PAR_GET_MSG_ID;
+            int messageId = Constants.MCB_PAR_GET_MSG_ID;
             byte[] buffer = new byte[16];
-            int savedAddress = 0;
+            int dispenserTypeValue = 0;
 
             // Clear Rx buffer
             lock (rxLock)
@@ -164,8 +164,8 @@ namespace WBSD_UI
             buffer[0] = Constants.STX_CHARACTER;      // Start byte
             buffer[1] = Constants.PROTOCOL_ID;   // Protocol ID
             // Big-endian, 16 bits.
-            buffer[2] = (byte) (diParameter >> 8);
-            buffer[3] = (byte) diParameter;
+            buffer[2] = (byte) (messageId >> 8);
+            buffer[3] = (byte) messageId;
             buffer[4] = 0;
             buffer[5] = 0;
             buffer[6] = 0;
@@ -190,12 +190,12 @@ namespace WBSD_UI
                     rxBuffer[6] == 0x00 &&  //       "
                     rxBuffer[7] == 0x01)    // Param ID
                 {
-                    savedAddress = (rxBuffer[8] << 24);
-                    savedAddress += (rxBuffer[9] << 16);
-                    savedAddress += (rxBuffer[10] << 8);
-                    savedAddress += rxBuffer[11];
+                    dispenserTypeValue = (rxBuffer[8] << 24);
+                    dispenserTypeValue += (rxBuffer[9] << 16);
+                    dispenserTypeValue += (rxBuffer[10] << 8);
+                    dispenserTypeValue += rxBuffer[11];
                     type = DispenserType.C100; // Default
-                    switch (savedAddress)
+                    switch (dispenserTypeValue)
                     {
                         case 100:
                             type = DispenserType.C100;

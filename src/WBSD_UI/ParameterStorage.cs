@@ -580,7 +580,7 @@ namespace WBSD_UI
 		//to say that a Parameter is to be cloned on not
 		private bool CloneParameter(Parameter p)
 		{
-			int lastDispenserSupportedMMPParameterId = 0; //initialized for safety
+			int cloneIdLimit = 0; //initialized for safety
 			// Only MCB and PIB parameters below id 200000 are cloned. UIB and WBSD never are, and
 			// any other module keeps the limit of 0.
 			switch (p.Module)
@@ -591,7 +591,7 @@ namespace WBSD_UI
 					{
 						return false;
 					}
-					lastDispenserSupportedMMPParameterId = Constants.PAR_MCB_VOLATILE_BASE;
+					cloneIdLimit = Constants.PAR_MCB_VOLATILE_BASE;
 					break;
 				case Modules.PIB:
 					//Counters of obsolete C100 parameters that cannot exist anymore in new C100
@@ -624,14 +624,14 @@ namespace WBSD_UI
 							return false;
 					}
 
-					lastDispenserSupportedMMPParameterId = Constants.PAR_PIB_VOLATILE_BASE;
+					cloneIdLimit = Constants.PAR_PIB_VOLATILE_BASE;
 					break;
 				case Modules.UIB:
 				case Modules.WBSD:
 					return false;
 			}
 
-			return p.Id < lastDispenserSupportedMMPParameterId;
+			return p.Id < cloneIdLimit;
 		}
 
 		//to say that a Parameter is a Counter/Total: its value on the Dispenser must not be updated to 0
@@ -1131,9 +1131,9 @@ namespace WBSD_UI
 
 				case Constants.PAR_WBSD_MMP_TURNED_ON:
 					{
-						int csbActivated = Get(Modules.MCB, "PAR_MMP_FW_UC_VERSION");
+						int mmpFwUcVersion = Get(Modules.MCB, "PAR_MMP_FW_UC_VERSION");
 						// -1 from MCB reports 0, any other value reports 1.
-						p.Value = (csbActivated == -1) ? 0 : 1;
+						p.Value = (mmpFwUcVersion == -1) ? 0 : 1;
 					}
 					break;
 

@@ -637,8 +637,8 @@ namespace WBSD_UI
                 String line;
                 while ((line = sr.ReadLine()) != null)
                 {
-                    char[] tempString = line.ToCharArray();
-                    if (tempString[7] == '0' && tempString[8] == '0')
+                    char[] chars = line.ToCharArray();
+                    if (chars[7] == '0' && chars[8] == '0')
                     {
                          size += Convert.ToInt32(line.Substring(1, 2), 16);
                     }
