@@ -80,8 +80,7 @@ namespace EVVOVIA
 
 		private void AddErrorDescription(uint errorNr, string error)
 		{
-			ErrorDescription ed = new ErrorDescription(errorNr,  Language.GetLanguage().GetText(error, false));
-			errorDescriptionList.Add(ed);
+			errorDescriptionList.Add(new ErrorDescription(errorNr,  Language.GetLanguage().GetText(error, false)));
 		}
 
 		#region Public methods

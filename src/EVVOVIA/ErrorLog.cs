@@ -53,8 +53,7 @@ namespace EVVOVIA
 			}
 
 			// Compare ErrorLogEntry, return false if entry already exist
-			ErrorLogEntry e = errorLog.errorList.Find(delegate(ErrorLogEntry e2) { return e2.Equals(logEntry); });
-			if (e != null)
+			if (errorLog.errorList.Find(delegate(ErrorLogEntry e2) { return e2.Equals(logEntry); }) != null)
 			{
 				return false;
 			}
@@ -132,8 +131,7 @@ namespace EVVOVIA
 					{
 						// there is no log of the active error (e.g. power off during error handling)
 						// add an dynamically created log entry
-						ErrorLogEntry errEntry = new ErrorLogEntry((Byte)i, 1);
-						activeErrors.Add(errEntry);
+						activeErrors.Add(new ErrorLogEntry((Byte)i, 1));
 					}
 				}
 			}

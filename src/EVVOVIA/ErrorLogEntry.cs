@@ -133,8 +133,7 @@ namespace EVVOVIA
 					if( i == this.MmpErrorId.Count )
 					{
 						// An id missing from the CSV gets the generic localized MMP text.
-						Language lang = Language.GetLanguage();
-						this.description = lang.GetText("TXT_ERROR_DESC_MMP", false);
+						this.description = Language.GetLanguage().GetText("TXT_ERROR_DESC_MMP", false);
 						return;
 					}
 				}
@@ -142,8 +141,7 @@ namespace EVVOVIA
 				// or it is not a valid file
 				else
 				{
-					Language lang = Language.GetLanguage();
-					this.description = lang.GetText("TXT_ERROR_DESC_MMP", false);
+					this.description = Language.GetLanguage().GetText("TXT_ERROR_DESC_MMP", false);
 					return;
 				}
 			}

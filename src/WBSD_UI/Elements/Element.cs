@@ -181,8 +181,7 @@ namespace WBSD_UI.Elements
             DomainCheck(ref value);
             SetElementParameterValue(value);            
             //////////////////////
-            string str = GetControlText();
-            ControlSetValue(str);
+            ControlSetValue(GetControlText());
         }
         ///////////////////////////////////////////////////////////////////////
         public virtual void OnParameterChange(Parameter p)

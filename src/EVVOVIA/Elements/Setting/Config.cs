@@ -96,10 +96,9 @@ namespace EVVOVIA.Elements.Setting
 
             // The layout is re-read from the machine parameters on every update. This overwrites
             // any unsaved selection held in elementParameters[0].
-            Configuration configuration = ReadConfigRecordParameters(parameterStorage);            
             // The record's integer is stored so it can be compared with DomainItem.ItemValue,
             // which is filled from the same casts.
-            elementParameters[0].Value = (int)GetConfigRecord(configuration);
+            elementParameters[0].Value = (int)GetConfigRecord(ReadConfigRecordParameters(parameterStorage));
 
             int index = 0;
             // A record that is valid but missing from the list (hidden MMP layouts,
@@ -172,8 +171,6 @@ namespace EVVOVIA.Elements.Setting
         /// </summary>
         private void FillDomainList()
         {          
-            Language l = Language.GetLanguage();
-            
             // This is queried once before the switch so every MMP entry in one list follows the
             // same firmware answer.
             bool mmpLayoutsUnsupported = VerifyFirmwareCapabilities();

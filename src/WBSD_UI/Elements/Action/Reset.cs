@@ -30,8 +30,7 @@ namespace WBSD_UI.Elements.Action
             state = TriggerState.INACTIVE;
             control.Text = Language.GetLanguage().GetText("TXT_BUTTON_RESET", true);
 
-            int value = safeValue;
-            parameterStorage.Set(elementParameters[0].Module, elementParameters[0].Name, value, -1);
+            parameterStorage.Set(elementParameters[0].Module, elementParameters[0].Name, safeValue, -1);
             bool ctrlEnable = IsEnabled();
             LabelEnable(ctrlEnable);
             ControlEnable(ctrlEnable);

@@ -600,10 +600,8 @@ namespace WBSD_UI.Elements.Setting
             }
 
             // get value from the parameter storage
-            int value = parameterStorage.Get(elementParameters[0].Module, elementParameters[0].Name);
-            elementParameters[0].Value = value;
-            value = parameterStorage.Get(elementParameters[1].Module, elementParameters[1].Name);
-            elementParameters[1].Value = value;
+            elementParameters[0].Value = parameterStorage.Get(elementParameters[0].Module, elementParameters[0].Name);
+            elementParameters[1].Value = parameterStorage.Get(elementParameters[1].Module, elementParameters[1].Name);
 
             // set new control value
             string controlValue = GetControlText();
@@ -961,8 +959,7 @@ namespace WBSD_UI.Elements.Setting
                 // element value.
                 int value = parameterStorage.Get(elementParameters[0].Module, elementParameters[0].Name);
                 DomainCheck(ref value);
-                string controlValue = GetControlText();
-                ControlSetValue(controlValue);
+                ControlSetValue(GetControlText());
                 if (!IsDispenserSupported(Utils.GetDispenserType()))
                 {
                     SetEnabled(false);

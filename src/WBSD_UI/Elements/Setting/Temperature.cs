@@ -149,8 +149,7 @@ namespace WBSD_UI.Elements.Setting
 
                 // The quality set temperature is checked against the setpoint currently stored in
                 // the MCB, not against any value still being edited.
-                int setpoint = parameterStorage.Get(Modules.MCB, "PAR_BOILER_TEMP_SETPOINT_C");
-                int high_limit = setpoint - 500;
+                int high_limit = parameterStorage.Get(Modules.MCB, "PAR_BOILER_TEMP_SETPOINT_C") - 500;
 
                 if (elementParameters[0].Value > high_limit)
                     return false;

@@ -125,8 +125,7 @@ namespace WBSD_UI.Elements.Setting
             {
 
                 // The check uses the setpoint stored in the MCB.
-                int setpoint = parameterStorage.Get(Modules.MCB, "PAR_BOILER_TEMP_SETPOINT_C");
-                int high_limit = setpoint - 500;
+                int high_limit = parameterStorage.Get(Modules.MCB, "PAR_BOILER_TEMP_SETPOINT_C") - 500;
 
                 if (elementParameters[0].Value > high_limit)
                     return false;

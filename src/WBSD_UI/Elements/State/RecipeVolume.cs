@@ -65,8 +65,7 @@ namespace WBSD_UI.Elements.State
             string str;
             if (unit == VolumeUnit.LITRES)
             {
-                int intValue = this.GetElementParameterValue();
-                str = intValue.ToString() + " ml";
+                str = this.GetElementParameterValue().ToString() + " ml";
             }
             else
             {                                                           // ignorovanie desatinej casti

@@ -64,8 +64,7 @@ namespace WBSD_UI.Elements.State
             string str;
             if (unit == TemperatureUnit.DEGREES)
             {
-                int intValue = this.GetElementParameterValue();
-                str = intValue.ToString() + " °C";
+                str = this.GetElementParameterValue().ToString() + " °C";
             }
             else
             {                                                           
