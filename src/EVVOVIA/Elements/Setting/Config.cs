@@ -597,7 +597,6 @@ namespace EVVOVIA.Elements.Setting
             {
                 //******************************
                 //FW ENHANCEMENT FIX 
-                //CR 7364, CR 4956, CR 7869
                 //******************************
                 if (configuration.SwitchOver.Equals(SwitchOver.ENABLE) || configuration.HighFlow.Equals(HighFlow.ENABLED))
                 {
@@ -646,7 +645,7 @@ namespace EVVOVIA.Elements.Setting
                     parameterStorage.Set(Modules.MCB, "PAR_BIBL_OUTLETR_ID", (int)FlavourSource.NONE, -1);
                     parameterStorage.Set(Modules.MCB, "PAR_BIBM_OUTLETL_ID", (int)FlavourSource.HOPPER, -1);
                     parameterStorage.Set(Modules.MCB, "PAR_BIBM_OUTLETR_ID", (int)FlavourSource.NONE, -1);
-                    parameterStorage.Set(Modules.MCB, "PAR_BIBR_OUTLETL_ID", (int)FlavourSource.HOPPER, -1); //Setting back to HOPPER - Fix for CR 7869
+                    parameterStorage.Set(Modules.MCB, "PAR_BIBR_OUTLETL_ID", (int)FlavourSource.HOPPER, -1); //Setting back to HOPPER
                     parameterStorage.Set(Modules.MCB, "PAR_BIBR_OUTLETR_ID", (int)FlavourSource.MMP_COFFEE, -1);
                 }
                 /*********************************************/
