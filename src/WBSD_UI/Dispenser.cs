@@ -675,7 +675,7 @@ namespace WBSD_UI
                 // low 12 bits, matching the (MessageId >> 12) and (MessageId & 0xFFF) checks in
                 // ParameterResponseMessage.
                 messageId = (ushort)((byte)module << 12);
-                messageId |= (ushort)(isRead ? DefMessageId.MSG_DISP_PAR_REQ : DefMessageId.MSG_DISP_PAR_WRITE_REQ);    // Common part of MSG_XXX_PAR_WRITE_REQ
+                messageId |= isRead ? DefMessageId.MSG_DISP_PAR_REQ : DefMessageId.MSG_DISP_PAR_WRITE_REQ;    // Common part of MSG_XXX_PAR_WRITE_REQ
             }
 
             MessageHeader(messageId, ref buffer, bufferOffset);
@@ -1141,7 +1141,7 @@ namespace WBSD_UI
                     res = 8;
                     break;
                 case DefMessageId.MSG_MMP_DESCALE_COUNTER_RESET:
-                    res = 4; // Actually 4 bytes containing the position of MMP descaling counter before reset (added for prototype 214cdf1... and later)
+                    res = 4; // Actually 4 bytes containing the position of MMP descaling counter before reset (added for prototype and later)
                     break;
                 case DefMessageId.MSG_MMP_AUTORESET_MODE:
                     res = 4; // No more data than 4 bytes
@@ -1304,8 +1304,7 @@ namespace WBSD_UI
                     {
                         // Any module ID in the top 4 bits with the MSG_DISP_RESPONSE low part
                         // counts as a parameter response.
-                        int type = messageId & 0xFFF;
-                        if (type == DefMessageId.MSG_DISP_RESPONSE)
+                        if ((messageId & 0xFFF) == DefMessageId.MSG_DISP_RESPONSE)
                         {
                             // A response arrived to we enqueue it for further processing.
                             messageQueue.Enqueue(rxMessage);

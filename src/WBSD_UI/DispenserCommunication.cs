@@ -112,7 +112,7 @@ namespace WBSD_UI
                                 HandleCanRequest(reqs[0]);
                                 break;
                             default:
-                                Utils.GetLog().ErrorFormat("Unknown request received ({0})", reqs[0].Type.ToString());
+                                Utils.GetLog().ErrorFormat("Unknown request received ({0})", reqs[0].Type);
                                 break;
                         }
 

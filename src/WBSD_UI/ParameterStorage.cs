@@ -103,8 +103,7 @@ namespace WBSD_UI
 			}
 			if (OnParameterChangeHandler != null)
 			{
-				ParameterChangeArgs e = new ParameterChangeArgs(p);
-				OnParameterChangeHandler(this, e);
+				OnParameterChangeHandler(this, new ParameterChangeArgs(p));
 			}
 		}
 
@@ -302,8 +301,7 @@ namespace WBSD_UI
 					}
 					else
 					{
-						string moduleParameterName = Language.GetLanguage().GetModuleName(module);
-						throw new AppException(AppError.MOD_COMM_TIMEOUT, null, moduleParameterName);
+						throw new AppException(AppError.MOD_COMM_TIMEOUT, null, Language.GetLanguage().GetModuleName(module));
 					}
 				}
 				b.EndWaiting();
@@ -323,8 +321,7 @@ namespace WBSD_UI
 		public int Get(Modules module, string name)
 		{
 			int id = GetParameterId(module, name);
-			int rawValue = Get(module, id, true);
-			return CorrectParameterValue(module, name, rawValue);
+			return CorrectParameterValue(module, name, Get(module, id, true));
 		}
 
 		private int CorrectParameterValue(Modules module, string name, int value)
@@ -376,9 +373,7 @@ namespace WBSD_UI
 					p.Status = Status.INVALID;
 				}
 			}
-			int rawValue = Get(module, id, highPriority);
-
-			return CorrectParameterValue(module, name, rawValue);
+			return CorrectParameterValue(module, name, Get(module, id, highPriority));
 		}
 
 		private int Get(Modules module, int id, bool readThrough, bool highPriority)
@@ -409,9 +404,7 @@ namespace WBSD_UI
 				}
 			}
 
-			int rawValue = Get(module, p.Id, highPriority);
-
-			return rawValue;
+			return Get(module, p.Id, highPriority);
 		}
 
 		//invalidate A parameter value using its Id: the ParameterStorage will be used for

@@ -237,9 +237,8 @@ namespace WBSD_UI
 
             for (int i = 0; i < packageFileList.Length / 2; i++)
             {
-                FileInfo fileInfo = new FileInfo(packageIdFile);
                 string sFileName = System.IO.Path.Combine(packagePath, packageFileList[i, 1]);
-                fileInfo = new FileInfo(sFileName);
+                FileInfo fileInfo = new FileInfo(sFileName);
                 if (fileInfo.Exists)
                 {
                     long nFileLen = fileInfo.Length;

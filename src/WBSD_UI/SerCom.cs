@@ -130,9 +130,7 @@ namespace WBSD_UI
 		serialPort.DataReceived += new SerialDataReceivedEventHandler(DataReceiveHandler);
 		StartMonoReader(serialPort);
 
-		WbsdAdapterInfo info = new WbsdAdapterInfo(InformationData);
-
-		return info;
+		return new WbsdAdapterInfo(InformationData);
 	}
 
 

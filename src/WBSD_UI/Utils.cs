@@ -329,7 +329,7 @@ namespace WBSD_UI
                 {
                     // Bit 31 of each word maps to index 0, so errors[1] = 0x80000000 with offset 1
                     // yields 33.
-                    if ((errors[i] & (uint)0x80000000 >> j) != 0)
+                    if ((errors[i] & 0x80000000 >> j) != 0)
                     {
                         errorList.Add((uint)((i * 32) + j + valueOffset));
                     }
@@ -404,8 +404,7 @@ namespace WBSD_UI
             String text = l.GetText("TXT_UI_MESSAGE_14", false);
             if (text.Length > 0)
             {
-                String title = l.GetText("TXT_UI_MESSAGE_01", false);
-                MessageBox.Show(text, title);
+                MessageBox.Show(text, l.GetText("TXT_UI_MESSAGE_01", false));
             }
         }
     }
