@@ -1141,7 +1141,7 @@ namespace WBSD_UI
                     res = 8;
                     break;
                 case DefMessageId.MSG_MMP_DESCALE_COUNTER_RESET:
-                    res = 4; // Actually 4 bytes containing the position of MMP descaling counter before reset (added for prototype and later)
+                    res = 4; // Actually 4 bytes containing the position of MMP descaling counter before reset (added in later prototypes)
                     break;
                 case DefMessageId.MSG_MMP_AUTORESET_MODE:
                     res = 4; // No more data than 4 bytes

@@ -145,7 +145,7 @@ namespace WBSD_UI
         }
 
         /// <summary>
-        /// Sends an 8-byte messageId read of parameter 1 and waits 1 s. Values other than 100, 160,
+        /// Sends an 8-byte read request (messageId) of parameter 1 and waits 1 s. Values other than 100, 160,
         /// 300, 600 and 700 leave type C100.
         /// </summary>
         private bool PollNewDispenser(out DispenserType type)
