@@ -93,6 +93,7 @@ namespace WBSD.Tests
             Assert.Equal(language.GetText("TXT_UI_MESSAGE_41"), App.MessageBox(DialogResult.No));
             App.Post(App.Find<Button>(recipes, b => b.Name == "buttonSave").PerformClick);
             Assert.Equal(language.GetText("TXT_UI_MESSAGE_25"), App.MessageBox());
+            App.Until(() => App.Ui(() => recipe.Enabled));
             Assert.Equal(new[] { 120, 150 }, new[] { 13, 17 }.Select(c => app.StandIn.GetParameter(Modules.MMP, c << 16 | 1)));
             App.Close(recipes);
             App.Close(App.Open<MmpErrorsScreen>(FreshMilkButton(milk, "ERRORS_SCREEN")));
