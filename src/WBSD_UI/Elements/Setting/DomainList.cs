@@ -135,9 +135,12 @@ namespace WBSD_UI.Elements.Setting
                                 elementParameters[0].Name.Contains("PERC_SECOND"))
                             {
                                 // currently foamino or mmp recipe
-                                if (recipeId == (int)RecipeName.CAPPUCCINO_FAST || recipeId == (int)RecipeName.DECAF_CAPPUCCINO_FAST || recipeId == (int)RecipeName.CAPPUCCINO || recipeId == (int)RecipeName.DECAF_CAPPUCCINO ||
-                                    recipeId == (int)RecipeName.CAFEAULAIT || recipeId == (int)RecipeName.DECAF_CAFEAULAIT || recipeId == (int)RecipeName.CAFE_MILK || recipeId == (int)RecipeName.DECAF_CAFE_MILK ||
-                                    recipeId == (int)RecipeName.ICED_CAPPUCCINO || recipeId == (int)RecipeName.ICED_DECAF_CAPPUCCINO || recipeId == (int)RecipeName.ICED_CAFEAULAIT || recipeId == (int)RecipeName.ICED_DECAF_CAFEAULAIT)
+                                if (recipeId == (int)RecipeName.CAPPUCCINO_FAST || recipeId == (int)RecipeName.DECAF_CAPPUCCINO_FAST ||
+                                    recipeId == (int)RecipeName.CAPPUCCINO || recipeId == (int)RecipeName.DECAF_CAPPUCCINO ||
+                                    recipeId == (int)RecipeName.CAFEAULAIT || recipeId == (int)RecipeName.DECAF_CAFEAULAIT ||
+                                    recipeId == (int)RecipeName.CAFE_MILK || recipeId == (int)RecipeName.DECAF_CAFE_MILK ||
+                                    recipeId == (int)RecipeName.ICED_CAPPUCCINO || recipeId == (int)RecipeName.ICED_DECAF_CAPPUCCINO ||
+                                    recipeId == (int)RecipeName.ICED_CAFEAULAIT || recipeId == (int)RecipeName.ICED_DECAF_CAFEAULAIT)
                                 {
                                     // can use MAIN / SECOND ingredient here and use foamino combination
                                     label.Enabled = true;
