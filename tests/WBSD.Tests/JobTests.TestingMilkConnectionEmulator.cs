@@ -113,7 +113,9 @@ namespace WBSD.Tests
             app.StandIn.MmpCalibrationResult = ResultCode.MAV_COMMAND_ACCEPTED;
             App.Close(calibration);
             // Mono keeps the message boxes as owned forms of the window; left to the finalizer it
-            // would lay out its text boxes with fonts already finalized.
+            // would lay out its text boxes with fonts already finalized. It is disposed once its
+            // modal loop has ended, else that loop and the fresh milk screen's would never end.
+            App.Until(() => App.Ui(() => !WBSDForm.GetWBSDForm().GetOpenScreens().Contains(calibration)));
             App.Ui(() => { calibration.Dispose(); return 0; });
             App.Close(App.Open<MmpSaveRestore>(FreshMilkButton(milk, "SAVE_RESTORE_SCREEN")));
             // A firmware file with a blank line is reported as corrupted; the parameters are read
